@@ -1,0 +1,9 @@
+namespace sal
+{
+    public class ConnectorType
+    {
+        public ConnectorType()
+        {
+        }
+    }
+}

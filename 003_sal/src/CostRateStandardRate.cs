@@ -1,0 +1,32 @@
+namespace sal
+{
+    /// <summary>
+    /// Standard rate paired with the time unit it is quoted in; both may be replaced later.
+    /// </summary>
+    public class CostRateStandardRate
+    {
+        private ResourceRate _Rate;
+        private TimeValue _Format;
+
+        /// <summary>
+        /// Neither argument is checked, so either property may hold null.
+        /// </summary>
+        public CostRateStandardRate(ResourceRate aResourceRate, TimeValue aFormat)
+        {
+            _Rate = aResourceRate;
+            _Format = aFormat;
+        }
+
+        public ResourceRate Rate
+        {
+            get { return _Rate; }
+            set { _Rate = value; }
+        }
+
+        public TimeValue Format
+        {
+            get { return _Format; }
+            set { _Format = value; }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace sal
+{
+    public class ElapsedYear : TimeValue
+    {
+        public ElapsedYear(double aDouble)
+            : base(aDouble)
+        {
+            Abbreviation = "ey";
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace sal
+{
+    public class ResourceFinishDate
+    {
+        DateTime _Value;
+        /// <summary>
+        /// DateTime is a value type, so the stored date is a copy.
+        /// </summary>
+        public ResourceFinishDate(DateTime aDateTime) { _Value = aDateTime; }
+        public DateTime Value { get { return _Value; } }
+    }
+}

@@ -1,0 +1,20 @@
+namespace sal
+{
+    /// <summary>
+    /// Immutable holder for a boolean resource field; it is set only in the constructor.
+    /// </summary>
+    public class ResourceFlag12
+    {
+        private bool _Value;
+
+        public ResourceFlag12(bool aValue)
+        {
+            _Value = aValue;
+        }
+
+        public bool Value
+        {
+            get { return _Value; }
+        }
+    }
+}

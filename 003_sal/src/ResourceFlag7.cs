@@ -1,0 +1,20 @@
+namespace sal
+{
+    /// <summary>
+    /// Immutable holder for a boolean resource field; it is set only in the constructor.
+    /// </summary>
+    public class ResourceFlag7
+    {
+        private bool _Value;
+
+        public ResourceFlag7(bool aValue)
+        {
+            _Value = aValue;
+        }
+
+        public bool Value
+        {
+            get { return _Value; }
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace sal
+{
+    public class ResourceText12
+    {
+        string _Value;
+        /// <summary>
+        /// Stored as given; null and empty strings are both accepted.
+        /// </summary>
+        public ResourceText12(string aValue) { _Value = aValue; }
+        public string Value { get { return _Value; } }
+    }
+}

@@ -1,0 +1,20 @@
+namespace sal
+{
+    /// <summary>
+    /// Immutable holder for a resource text field; null is kept as given.
+    /// </summary>
+    public class ResourceText19
+    {
+        private string _Value;
+
+        public ResourceText19(string aValue)
+        {
+            _Value = aValue;
+        }
+
+        public string Value
+        {
+            get { return _Value; }
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+
+namespace sal
+{
+    /// <summary>
+    /// Immutable holder for a baseline start date; it is set only in the constructor.
+    /// </summary>
+    public class TaskBaseline2StartDate : Field
+    {
+        private DateTime _Value;
+
+        public TaskBaseline2StartDate(DateTime aDateTime)
+        {
+            _Value = aDateTime;
+        }
+
+        public DateTime Value
+        {
+            get { return _Value; }
+        }
+    }
+}

@@ -1,0 +1,20 @@
+namespace sal
+{
+    /// <summary>
+    /// Immutable baseline work value, kept as a time value with its own unit.
+    /// </summary>
+    public class TaskBaseline8Work : Field
+    {
+        private TimeValue _Value;
+
+        public TaskBaseline8Work(TimeValue aValue)
+        {
+            _Value = aValue;
+        }
+
+        public TimeValue Value
+        {
+            get { return _Value; }
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace sal
+{
+    public class TaskDeadlineDate: CalculatedField
+    {
+        DateTime _Value;
+        /// <summary>
+        /// DateTime is a value type, so the stored date is a copy.
+        /// </summary>
+        public TaskDeadlineDate(DateTime aDateTime) { _Value = aDateTime; }
+        public DateTime Value { get { return _Value; } }
+    }
+}

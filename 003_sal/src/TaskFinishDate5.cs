@@ -1,0 +1,22 @@
+using System;
+
+namespace sal
+{
+    /// <summary>
+    /// Immutable holder for a custom task finish date; it is set only in the constructor.
+    /// </summary>
+    public class TaskFinishDate5 : CustomField
+    {
+        private DateTime _Value;
+
+        public TaskFinishDate5(DateTime aDateTime)
+        {
+            _Value = aDateTime;
+        }
+
+        public DateTime Value
+        {
+            get { return _Value; }
+        }
+    }
+}

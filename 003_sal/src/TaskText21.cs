@@ -1,0 +1,12 @@
+namespace sal
+{
+    public class TaskText21 : CustomField
+    {
+        string _Value;
+        /// <summary>
+        /// Stored as given; null and empty strings are both accepted.
+        /// </summary>
+        public TaskText21(string aValue) { _Value = aValue; }
+        public string Value { get { return _Value; } }
+    }
+}

@@ -1,0 +1,20 @@
+namespace sal
+{
+    /// <summary>
+    /// Immutable holder for a custom text field; null is kept as given.
+    /// </summary>
+    public class TaskText26 : CustomField
+    {
+        private string _Value;
+
+        public TaskText26(string aValue)
+        {
+            _Value = aValue;
+        }
+
+        public string Value
+        {
+            get { return _Value; }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace sal.accrueat
+{
+    public class End : Enumeration
+    {
+        public End()
+        {
+        }
+    }
+}

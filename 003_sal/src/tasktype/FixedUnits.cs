@@ -1,0 +1,11 @@
+namespace sal.tasktype
+{
+    public class FixedUnits: Enumeration
+    {
+        /// <summary>
+        /// A fixed label; it overrides the display name from the base class.
+        /// </summary>
+        public override string DisplayName { get { return "Fixed Units"; } }
+        public FixedUnits() {}
+    }
+}

@@ -1,0 +1,9 @@
+namespace sal.workcontour
+{
+    public class DoublePeak : Enumeration
+    {
+        public DoublePeak()
+        {
+        }
+    }
+}

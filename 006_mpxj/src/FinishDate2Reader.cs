@@ -1,0 +1,36 @@
+using sal;
+
+using mpxj;
+using net.sf.mpxj;
+
+namespace mpxj
+{
+    /// <summary>
+    /// Copies task finish date 2, converted through JavaDate; a missing date leaves the field null.
+    /// </summary>
+    internal class FinishDate2Reader : TaskPropertyReader
+    {
+        public override void
+        Read(
+                net.sf.mpxj.Task aMPXJTask,
+                sal.Task aTask,
+                net.sf.mpxj.ProjectFile aMPXJProjectFile,
+                sal.Project aProject,
+                sal.FinderBag aFinderBag
+            )
+        {
+            TaskFinishDate2 lFinishDate = null;
+            java.util.Date lJavaDate;
+
+            lJavaDate = aMPXJTask.getFinish(2);
+            
+            // Null is kept as null rather than replaced with a default date.
+            if (lJavaDate != null)
+            {
+                JavaDate lJavaDateWrapper = new JavaDate(lJavaDate);
+                lFinishDate = new TaskFinishDate2(lJavaDateWrapper.Value);
+            }
+            aTask.FinishDate2 = lFinishDate;
+        }
+    }
+}

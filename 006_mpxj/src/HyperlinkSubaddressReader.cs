@@ -1,0 +1,43 @@
+using System.Linq;
+
+namespace mpxj
+{
+    /// <summary>
+    /// This class retrieves a calculated value from an instance of MPXJ's Task class.
+    /// </summary>
+    internal class HyperlinkSubaddressReader : TaskPropertyReader
+    {
+
+        #region TaskPropertyReader
+        /// <summary>
+        /// This method extracts data for an hyperlink subaddress from an MPXJ
+        /// Task instance.
+        /// </summary>
+        /// <param name="aMPXJTask">MPXJ Task instance</param>
+        /// <param name="aTask">task bean instance</param>
+        /// <param name="aMPXJProjectFile">MPXJ ProjectFile instance</param>
+        /// <param name="aProject">project bean instance</param>
+        /// <param name="aFinderBag">bag of bean finder objects</param>
+        public override void Read(net.sf.mpxj.Task aMPXJTask, sal.Task aTask,
+            net.sf.mpxj.ProjectFile aMPXJProjectFile, sal.Project aProject,
+            sal.FinderBag aFinderBag)
+        {
+            sal.TaskHyperlinkSubaddress result = null;
+            string temp = aMPXJTask.getHyperlinkSubAddress();
+            // Null and an empty string are both treated as no subaddress and leave the field null.
+            if (temp != null)
+            {
+                if (temp != string.Empty)
+                {
+                    result = new sal.TaskHyperlinkSubaddress(temp);
+                }
+            }
+            // Always assigned, so a blank subaddress clears any earlier value.
+            aTask.HyperlinkSubaddress = result;
+        }
+
+        #endregion
+
+    }
+
+}

@@ -1,0 +1,44 @@
+using System.Linq;
+
+namespace mpxj
+{
+    /// <summary>
+    /// This class retrieves a calculated value from an instance of MPXJ's Resource class.
+    /// </summary>
+    internal class HyperlinkSubaddressResourcePropertyReader : ResourcePropertyReader
+    {
+
+        #region ResourcePropertyReader
+
+        /// <summary>
+        /// This method extracts data for an hyperlink subaddress from an MPXJ
+        /// Resource instance.
+        /// </summary>
+        /// <param name="aMPXJResource">MPXJ Resource instance</param>
+        /// <param name="aResource">resource bean instance</param>
+        /// <param name="aMPXJProjectFile">MPXJ ProjectFile instance</param>
+        /// <param name="aProject">project bean instance</param>
+        /// <param name="aFinderBag">bag of bean finder objects</param>
+        public override void Read(net.sf.mpxj.Resource aMPXJResource,
+            sal.Resource aResource, net.sf.mpxj.ProjectFile aMPXJProjectFile,
+            sal.Project aProject, sal.FinderBag aFinderBag)
+        {
+            sal.ResourceHyperlinkSubaddress result = null;
+            string temp = aMPXJResource.getHyperlinkSubAddress();
+            // Null and an empty string are both treated as no subaddress and leave the field null.
+            if (temp != null)
+            {
+                if (temp != string.Empty)
+                {
+                    result = new sal.ResourceHyperlinkSubaddress(temp);
+                }
+            }
+            // Always assigned, so a blank subaddress clears any earlier value.
+            aResource.HyperlinkSubaddress = result;
+        }
+
+        #endregion
+
+    }
+
+}

@@ -1,0 +1,7 @@
+namespace mpxj {
+         /// <summary>
+         /// Adds nothing to the base filter properties.
+         /// </summary>
+         internal class MPXJFilterProperties : sal.FilterProperties {
+         }
+    }

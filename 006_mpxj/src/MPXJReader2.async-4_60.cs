@@ -1,0 +1,28 @@
+using System;
+using net.sf.mpxj;
+using net.sf.mpxj.ProjectFileReaderS;
+
+using Console = ConsoleApplication1.MyConsole;
+
+namespace mpxj
+{
+    /// <summary>
+    /// Relation property set for this reader: lag and relation type.
+    /// </summary>
+    internal
+    class MPXJRelationProperties : sal.RelationProperties
+    {
+        // $G-COP-010
+
+        public
+            MPXJRelationProperties() : base()
+        {
+            // base
+
+            // list statement added
+            base.Types.Add(typeof(sal.RelationLag));
+            // Only the types registered here are listed as relation properties for this source.
+            base.Types.Add(typeof(sal.RelationType));
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+using net.sf.mpxj;
+using net.sf.mpxj.ProjectFileReaderS;
+
+using Console = ConsoleApplication1.MyConsole;
+
+namespace mpxj
+{
+    /// <summary>
+    /// Calendar property set for this reader: name and unique ID.
+    /// </summary>
+    internal
+    class MPXJCalendarProperties : sal.CalendarProperties
+    {
+        // $G-COP-010
+
+        public
+            MPXJCalendarProperties() : base()
+        {
+            // base
+
+            // list statement added
+            base.Types.Add(typeof(sal.CalendarName));
+            // Only the types registered here are listed as calendar properties for this source.
+            base.Types.Add(typeof(sal.CalendarUniqueID));
+        }
+    }
+}

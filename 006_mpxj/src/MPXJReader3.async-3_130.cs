@@ -1,0 +1,55 @@
+using System;
+using net.sf.mpxj;
+using net.sf.mpxj.ProjectFileReaderS;
+
+using Console = ConsoleApplication1.MyConsole;
+
+// $G-NAU-005
+using Duration = net.sf.mpxj.Duration;
+
+namespace mpxj
+{
+    /// <summary>
+    /// Reads the unnumbered baseline duration. The alias picks the library's Duration type.
+    /// </summary>
+    internal class BaselineDurationReader : TaskPropertyReader
+    {
+        private TimeValueFactory _Factory;
+
+        public
+            BaselineDurationReader()
+        {
+            // $G-COP-000
+
+            _Factory = new TimeValueFactory();
+        }
+
+        /// <summary>
+        /// Null or zero durations leave BaselineDuration null.
+        /// </summary>
+        public override
+            void Read(net.sf.mpxj.Task aMPXJTask, sal.Task aTask, ProjectFile aMPXJProjectFile, sal.Project aProject, sal.FinderBag aFinderBag)
+        {
+            // $G-PTJR-008
+
+            sal.TaskBaselineDuration fPropertyValue = null;
+
+            Duration valueDuration = aMPXJTask.getBaselineDuration();
+            if (valueDuration != null)
+            {
+                net.sf.mpxj.TimeUnit valueTimeUnit = valueDuration.getUnits();
+                double valueDouble = valueDuration.getDuration();
+
+                // Only a non-zero amount reaches the factory, together with its original time
+                // unit.
+                if (valueDouble != 0.0d)
+                {
+                    // G-COP-045
+                    fPropertyValue = new sal.TaskBaselineDuration(_Factory.Make(valueDouble, valueTimeUnit));
+                }
+            }
+
+            aTask.BaselineDuration = fPropertyValue;
+        }
+    }
+}

@@ -1,0 +1,31 @@
+namespace mpxj
+{
+    using System.Numerics;
+    using net.sf.mpxj;
+    using net.sf.mpxj.common;
+    using sal;
+    
+    
+    internal class Number2Reader : TaskPropertyReader
+    {
+        
+        /// <summary>
+        /// Copies task number 2 as a double; null or zero leaves the default.
+        /// </summary>
+        public override void Read(net.sf.mpxj.Task aMPXJTask, global::sal.Task aTask, ProjectFile aMPXJProjectFile, global::sal.Project aProject, global::sal.FinderBag aFinderBag)
+        {
+            sal.TaskNumber2 value = default(sal.TaskNumber2);
+            java.lang.Number val = aMPXJTask.getNumber(2);
+            if ((val != null))
+            {
+                double temp = val.doubleValue();
+                // Zero counts as unset, so a genuine 0 is lost on import.
+                if ((temp != 0))
+                {
+                    value = new sal.TaskNumber2(temp);
+                }
+            }
+            aTask.Number2 = value;
+        }
+    }
+}

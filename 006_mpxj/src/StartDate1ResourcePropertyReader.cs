@@ -1,0 +1,29 @@
+namespace mpxj
+{
+    using System.Numerics;
+    using net.sf.mpxj;
+    using net.sf.mpxj.common;
+    using sal;
+    
+    
+    internal class StartDate1ResourcePropertyReader : ResourcePropertyReader
+    {
+        
+        /// <summary>
+        /// Copies resource start date 1; the property is always assigned, so a missing date resets
+        /// it to the default.
+        /// </summary>
+        public override void Read(net.sf.mpxj.Resource aMPXJResource, global::sal.Resource aResource, ProjectFile aMPXJProjectFile, global::sal.Project aProject, global::sal.FinderBag aFinderBag)
+        {
+            sal.ResourceStartDate1 value = default(sal.ResourceStartDate1);
+            java.util.Date val = aMPXJResource.getStart(1);
+            if ((val != null))
+            {
+                // The Java date is converted through JavaDate before building the model value.
+                JavaDate javaDate = new JavaDate(val);
+                value = new sal.ResourceStartDate1(javaDate.Value);
+            }
+            aResource.StartDate1 = value;
+        }
+    }
+}

@@ -1,0 +1,29 @@
+namespace mpxj
+{
+    using System.Numerics;
+    using net.sf.mpxj;
+    using net.sf.mpxj.common;
+    using sal;
+    
+    
+    internal class Text9Reader : TaskPropertyReader
+    {
+        
+        /// <summary>
+        /// Copies task text field 9; null and empty strings both leave the model value at its
+        /// default.
+        /// </summary>
+        public override void Read(net.sf.mpxj.Task aMPXJTask, global::sal.Task aTask, ProjectFile aMPXJProjectFile, global::sal.Project aProject, global::sal.FinderBag aFinderBag)
+        {
+            sal.TaskText9 value = default(sal.TaskText9);
+            string temp = aMPXJTask.getText(9);
+            // Empty text counts as unset, so "" is never stored.
+            if (((temp != null) 
+                        && (temp != string.Empty)))
+            {
+                value = new sal.TaskText9(temp);
+            }
+            aTask.Text9 = value;
+        }
+    }
+}

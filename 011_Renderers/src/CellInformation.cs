@@ -1,0 +1,37 @@
+using System.Drawing;
+
+
+namespace Renderers
+{
+    public class CellInformation
+    {
+        /// <summary>
+        /// Auto is the first member, so a new CellInformation defaults to automatic alignment
+        /// unless one is set.
+        /// </summary>
+        public enum HAlignment
+        {
+            Auto,
+            Left,
+            Center,
+            Right
+        };
+
+        public string CellText { get; set; }
+
+        /// <summary>
+        /// Null leaves the colour unset.
+        /// </summary>
+        public Color? BackgroundColor { get; set; }
+
+        public Color? ForegroundColor { get; set; }
+
+        public bool Bold { get; set; }
+
+        public int? CellSize { get; set; }
+
+        public bool AutoFit { get; set; }
+
+        public HAlignment HorizontalAlignment { get; set; }
+    }
+}
