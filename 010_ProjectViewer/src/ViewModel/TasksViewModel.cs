@@ -62,9 +62,8 @@ namespace ProjectViewer.ViewModel
             foreach (TaskViewModel task in _allTasks)
             {
                 TaskViewModel clonedTask = new TaskViewModel(_projectStartDate, _projectFinishDate, task.Task);
-                // The finish date must equal midnight of tomorrow exactly, so a task finishing
-                // later in that day does not match.
-                if (filterCompletingTomorrow(clonedTask) || (task.FinishDate.HasValue && task.FinishDate.Value == DateTime.Today.AddDays(1)))
+                // Any finish time during tomorrow matches.
+                if (filterCompletingTomorrow(clonedTask) || (task.FinishDate.HasValue && task.FinishDate.Value.Date == DateTime.Today.AddDays(1)))
                     filteredTasks.Add(clonedTask);
             }
             this.Tasks = filteredTasks;
@@ -76,7 +75,7 @@ namespace ProjectViewer.ViewModel
             foreach (TaskViewModel task in _allTasks)
             {
                 TaskViewModel clonedTask = new TaskViewModel(_projectStartDate, _projectFinishDate, task.Task);
-                if (filterCompletingToday(clonedTask) || (task.FinishDate.HasValue && task.FinishDate.Value == DateTime.Today))
+                if (filterCompletingToday(clonedTask) || (task.FinishDate.HasValue && task.FinishDate.Value.Date == DateTime.Today))
                     filteredTasks.Add(clonedTask);
             }
             this.Tasks = filteredTasks;
@@ -114,7 +113,7 @@ namespace ProjectViewer.ViewModel
             foreach (MppTask x in task.Task.ChildTasks)
             {
                 TaskViewModel childTask = new TaskViewModel(_projectStartDate, _projectFinishDate, x);
-                if (filterCompletingToday(childTask) || (x.FinishDate.HasValue && x.FinishDate.Value == DateTime.Today))
+                if (filterCompletingToday(childTask) || (x.FinishDate.HasValue && x.FinishDate.Value.Date == DateTime.Today))
                 {
                     task.ChildTasks.Add(childTask);
                     foundChildTask = true;
@@ -165,7 +164,7 @@ namespace ProjectViewer.ViewModel
             foreach (MppTask x in task.Task.ChildTasks)
             {
                 TaskViewModel childTask = new TaskViewModel(_projectStartDate, _projectFinishDate, x);
-                if (filterCompletingTomorrow(childTask) || (x.FinishDate.HasValue && x.FinishDate.Value == DateTime.Today.AddDays(1)))
+                if (filterCompletingTomorrow(childTask) || (x.FinishDate.HasValue && x.FinishDate.Value.Date == DateTime.Today.AddDays(1)))
                 {
                     task.ChildTasks.Add(childTask);
                     foundChildTask = true;
