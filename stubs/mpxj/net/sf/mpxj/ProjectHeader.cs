@@ -1,0 +1,17 @@
+// Stand-in for MPXJ's ProjectHeader: the project-wide dates, durations and calendar settings.
+namespace net.sf.mpxj
+{
+    public sealed class ProjectHeader : FieldContainer
+    {
+        public java.util.Date getStartDate() { return date("StartDate"); }
+        public java.util.Date getFinishDate() { return date("FinishDate"); }
+        public java.util.Date getStatusDate() { return date("StatusDate"); }
+        public java.util.Date getLastSaved() { return date("LastSaved"); }
+        public Duration getDuration() { return duration("Duration"); }
+        public Duration getBaselineDuration() { return duration("BaselineDuration"); }
+        public java.lang.Number getMinutesPerDay() { return number("MinutesPerDay"); }
+        public java.lang.Number getMinutesPerWeek() { return number("MinutesPerWeek"); }
+        public java.lang.Number getDaysPerMonth() { return number("DaysPerMonth"); }
+        public string getName() { return text("Name"); }
+    }
+}
