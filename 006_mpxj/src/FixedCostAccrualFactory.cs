@@ -8,10 +8,9 @@ namespace mpxj
     /// </summary>
     class FixedCostAccrualFactory
     {
-        private const int StartValue = 0;
-        private const int EndValue = 1;
-        private const int ProratedValue = 2;
-        private const int ProportionalValue = 3;
+        private const int StartValue = 1;
+        private const int EndValue = 2;
+        private const int ProratedValue = 3;
 
         public sal.fixedcostaccrual.Enumeration Make(net.sf.mpxj.AccrueType aAccrueType)
         {
@@ -29,11 +28,6 @@ namespace mpxj
                             return new sal.fixedcostaccrual.End();
                         }
                     case ProratedValue:
-                        {
-                            return new sal.fixedcostaccrual.Prorated();
-                        }
-                    // Proportional has no separate class here and is mapped to Prorated.
-                    case ProportionalValue:
                         {
                             return new sal.fixedcostaccrual.Prorated();
                         }

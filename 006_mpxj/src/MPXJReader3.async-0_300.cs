@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using net.sf.mpxj;
-using net.sf.mpxj.ProjectFileReaderS;
 
-using Console = ConsoleApplication1.MyConsole;
 using java.util;
 
 namespace mpxj

@@ -1,8 +1,6 @@
 using System;
 using net.sf.mpxj;
-using net.sf.mpxj.ProjectFileReaderS;
 
-using Console = ConsoleApplication1.MyConsole;
 
 namespace mpxj
 {

@@ -15,14 +15,14 @@ namespace mpxj
             Boolean aResult = false;
             try 
             {
-                String aFolderPath = Path.GetDirectoryName(aParentPath);
-                String aFileName = Path.GetFileName(aSubProjectPath);
+                String aFolderPath = System.IO.Path.GetDirectoryName(aParentPath);
+                String aFileName = System.IO.Path.GetFileName(aSubProjectPath);
                 // A subproject path ending in a separator has no file name and cannot be matched.
                 if (String.IsNullOrEmpty(aFileName))
                 {
                     return false;
                 }
-                aFolderPath = Path.Combine(aFolderPath, aFileName);
+                aFolderPath = System.IO.Path.Combine(aFolderPath, aFileName);
                 aResult = File.Exists(aFolderPath);
                 if (aResult)
                 {

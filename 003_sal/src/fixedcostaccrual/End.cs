@@ -1,6 +1,6 @@
 namespace sal.fixedcostaccrual
 {
-    public class End : sal.Enumeration
+    public class End : Enumeration
     {
         public End() : base()
         {

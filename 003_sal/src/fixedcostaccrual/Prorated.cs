@@ -1,6 +1,6 @@
 namespace sal.fixedcostaccrual
 {
-    public class Prorated : sal.Enumeration
+    public class Prorated : Enumeration
     {
         public Prorated()
             : base()

@@ -1,6 +1,6 @@
 namespace sal.relationtype
 {
-    public class FinishToStart : sal.Enumeration
+    public class FinishToStart : Enumeration
     {
         public FinishToStart()
             : base()

@@ -1,6 +1,6 @@
 namespace sal.relationtype
 {
-    public class StartToFinish : sal.Enumeration
+    public class StartToFinish : Enumeration
     {
         public StartToFinish()
             : base()

@@ -1,6 +1,6 @@
 namespace sal.tasktype
 {
-    public class FixedDuration : sal.Enumeration
+    public class FixedDuration : Enumeration
     {
         public override string DisplayName
         {

@@ -5,5 +5,7 @@ namespace javax.xml.bind.annotation
     public sealed class XmlElementAttribute : System.Attribute
     {
         public string name { get; set; }
+
+        public System.Type type { get; set; }
     }
 }

@@ -1,0 +1,17 @@
+namespace sal
+{
+    public class ResourceGUID
+    {
+        private string _Value;
+
+        public ResourceGUID(string aValue)
+        {
+            _Value = aValue;
+        }
+
+        public string Value
+        {
+            get { return _Value; }
+        }
+    }
+}

@@ -1,0 +1,17 @@
+namespace sal
+{
+    public class ResourceGroup
+    {
+        private string _Value;
+
+        public ResourceGroup(string aValue)
+        {
+            _Value = aValue;
+        }
+
+        public string Value
+        {
+            get { return _Value; }
+        }
+    }
+}

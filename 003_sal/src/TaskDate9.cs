@@ -1,0 +1,20 @@
+namespace sal
+{
+    /// <summary>
+    /// Immutable holder for a custom field; null is kept as given.
+    /// </summary>
+    public class TaskDate9 : CustomField
+    {
+        private System.DateTime _Value;
+
+        public TaskDate9(System.DateTime aValue)
+        {
+            _Value = aValue;
+        }
+
+        public System.DateTime Value
+        {
+            get { return _Value; }
+        }
+    }
+}

@@ -1,0 +1,20 @@
+namespace sal
+{
+    /// <summary>
+    /// Immutable holder for a custom field; null is kept as given.
+    /// </summary>
+    public class TaskFlag2 : CustomField
+    {
+        private bool _Value;
+
+        public TaskFlag2(bool aValue)
+        {
+            _Value = aValue;
+        }
+
+        public bool Value
+        {
+            get { return _Value; }
+        }
+    }
+}

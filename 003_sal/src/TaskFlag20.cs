@@ -1,0 +1,20 @@
+namespace sal
+{
+    /// <summary>
+    /// Immutable holder for a custom field; null is kept as given.
+    /// </summary>
+    public class TaskFlag20 : CustomField
+    {
+        private bool _Value;
+
+        public TaskFlag20(bool aValue)
+        {
+            _Value = aValue;
+        }
+
+        public bool Value
+        {
+            get { return _Value; }
+        }
+    }
+}

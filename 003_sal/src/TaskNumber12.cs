@@ -1,0 +1,20 @@
+namespace sal
+{
+    /// <summary>
+    /// Immutable holder for a custom field; null is kept as given.
+    /// </summary>
+    public class TaskNumber12 : CustomField
+    {
+        private double _Value;
+
+        public TaskNumber12(double aValue)
+        {
+            _Value = aValue;
+        }
+
+        public double Value
+        {
+            get { return _Value; }
+        }
+    }
+}

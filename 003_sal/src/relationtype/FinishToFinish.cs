@@ -1,0 +1,11 @@
+namespace sal.relationtype
+{
+    public class FinishToFinish : Enumeration
+    {
+        public FinishToFinish()
+            : base()
+        {
+            Abbreviation = "FF";
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace sal.relationtype
+{
+    public class StartToStart : Enumeration
+    {
+        public StartToStart()
+            : base()
+        {
+            Abbreviation = "SS";
+        }
+    }
+}
