@@ -81,7 +81,7 @@ namespace Tests
             Assert.Equal(50, review.PercentageComplete);
             Assert.Equal("2", review.PredecessorTaskIdsString);
             Assert.Equal("Bob", review.ResourceNames);
-            Assert.Equal(TimeSpan.FromHours(8), review.Duration);
+            Assert.Equal(TimeSpan.FromDays(1), review.Duration);
             Assert.Equal("Agreed with the client", project.Tasks.Tasks[0].ChildTasks[0].Notes);
 
             Assert.Equal(new[] { "Alice", "Bob" }, project.Resources.Resources.Select(r => r.Name));

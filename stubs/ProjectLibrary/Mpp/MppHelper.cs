@@ -18,54 +18,56 @@ namespace ProjectLibrary.Mpp
             net.sf.mpxj.mpp.MPPReader reader = new net.sf.mpxj.mpp.MPPReader();
             ProjectFile file = reader.read(new java.io.File(fileName));
             ProjectHeader header = file.getProjectHeader();
-            double minutesPerDay = header.getMinutesPerDay() == null ? 480 : ((java.lang.Number)header.getMinutesPerDay()).doubleValue();
 
             MppProject project = new MppProject();
             project.ProjectFilePath = fileName;
             project.StartDate = ToDateTime(header.getStartDate());
             project.FinishDate = ToDateTime(header.getFinishDate());
-            project.MppFileType = header.getMppFileType() == null ? 0 : ((java.lang.Number)header.getMppFileType()).intValue();
-            project.Header.UniqueId = header.getUniqueID();
             project.Header.Name = header.getName();
             project.Header.Manager = header.getManager();
             project.Header.Company = header.getCompany();
             project.Header.Author = header.getAuthor();
             project.Header.Category = header.getCategory();
-            project.Header.FullApplicationName = header.getFullApplicationName();
-            project.Header.ActualCost = header.getActualCost() == null ? 0 : ((java.lang.Number)header.getActualCost()).floatValue();
-            project.Header.ActualDuration = header.getActualDuration() == null ? 0 : header.getActualDuration().getDuration();
 
-            // Tasks are first copied flat, then hung below their parents; the project summary
-            // task (ID 0) is left out, so its children are the top level.
-            Dictionary<Task, MppTask> tasks = new Dictionary<Task, MppTask>();
+            // The first task is the outline root (the project summary task, unique ID 0): it gives
+            // the project's actual cost and duration and is not listed itself, so its children are
+            // the top level.
             java.util.List allTasks = file.getAllTasks();
-            for (int i = 0; i < allTasks.size(); i++)
+            Task outlineRoot = (Task)allTasks.get(0);
+            project.Header.ActualCost = outlineRoot.getActualCost() == null ? 0 : (float)outlineRoot.getActualCost().doubleValue();
+            project.Header.ActualDuration = outlineRoot.getActualDuration() == null ? 0 : outlineRoot.getActualDuration().getDuration();
+
+            Dictionary<Task, MppTask> tasks = new Dictionary<Task, MppTask>();
+            for (int i = 1; i < allTasks.size(); i++)
             {
                 Task task = (Task)allTasks.get(i);
-                if (task.getID() != null && ((java.lang.Number)task.getID()).intValue() == 0)
-                    continue;
-                tasks.Add(task, ReadTask(task, minutesPerDay));
+                tasks.Add(task, ReadTask(task));
             }
-            HashSet<MppTask> children = new HashSet<MppTask>();
+            // Every task gets the same custom fields: the text fields (Text1 to Text30, in order)
+            // that any task of the project sets, an unset one as an empty string.
+            for (int field = 1; field <= CustomTextFieldCount; field++)
+            {
+                bool used = false;
+                foreach (Task task in tasks.Keys)
+                    used |= task.getText(field) != null;
+                if (!used)
+                    continue;
+                foreach (KeyValuePair<Task, MppTask> pair in tasks)
+                    pair.Value.CustomFields.Add(pair.Key.getText(field) ?? string.Empty);
+            }
             foreach (KeyValuePair<Task, MppTask> pair in tasks)
             {
                 java.util.List childTasks = pair.Key.getChildTasks();
                 for (int i = 0; i < childTasks.size(); i++)
                 {
-                    MppTask child;
-                    if (tasks.TryGetValue((Task)childTasks.get(i), out child))
-                    {
-                        child.ParentTaskId = pair.Value.Id;
-                        pair.Value.ChildTasks.Add(child);
-                        children.Add(child);
-                    }
+                    MppTask child = tasks[(Task)childTasks.get(i)];
+                    child.ParentTaskId = pair.Value.Id;
+                    pair.Value.ChildTasks.Add(child);
                 }
             }
-            foreach (MppTask task in tasks.Values)
-            {
-                if (!children.Contains(task))
-                    project.Tasks.Add(task);
-            }
+            java.util.List topLevel = outlineRoot.getChildTasks();
+            for (int i = 0; i < topLevel.size(); i++)
+                project.Tasks.Add(tasks[(Task)topLevel.get(i)]);
 
             Dictionary<Resource, MppResource> resources = new Dictionary<Resource, MppResource>();
             java.util.List allResources = file.getAllResources();
@@ -73,13 +75,15 @@ namespace ProjectLibrary.Mpp
             {
                 Resource resource = (Resource)allResources.get(i);
                 // Unique ID 0 is the file's own unnamed resource, not one the user entered.
-                if (resource.getUniqueID() != null && ((java.lang.Number)resource.getUniqueID()).intValue() == 0)
+                if (ToLong(resource.getUniqueID()) == 0)
                     continue;
                 MppResource mppResource = ReadResource(resource);
                 resources.Add(resource, mppResource);
                 project.Resources.Add(mppResource);
             }
 
+            // A task lists its resources as records of their own with no tasks, so a task and its
+            // resources do not lead back to each other (the viewer walks both ways).
             java.util.List assignments = file.getAllResourceAssignments();
             for (int i = 0; i < assignments.size(); i++)
             {
@@ -89,14 +93,14 @@ namespace ProjectLibrary.Mpp
                 if (assignment.getTask() != null && assignment.getResource() != null
                     && tasks.TryGetValue(assignment.getTask(), out task) && resources.TryGetValue(assignment.getResource(), out resource))
                 {
-                    task.Resources.Add(resource);
+                    task.Resources.Add(ReadResource(assignment.getResource()));
                     resource.Tasks.Add(task);
                 }
             }
             return project;
         }
 
-        private static MppTask ReadTask(Task task, double minutesPerDay)
+        private static MppTask ReadTask(Task task)
         {
             MppTask mppTask = new MppTask();
             mppTask.Id = ToLong(task.getID());
@@ -108,8 +112,8 @@ namespace ProjectLibrary.Mpp
             mppTask.ActualStartDate = ToDateTime(task.getActualStart());
             mppTask.ActualFinishDate = ToDateTime(task.getActualFinish());
             mppTask.ConstraintDate = ToDateTime(task.getConstraintDate());
-            mppTask.Duration = ToTimeSpan(task.getDuration(), minutesPerDay);
-            mppTask.PercentageComplete = task.getPercentageComplete() == null ? 0 : ((java.lang.Number)task.getPercentageComplete()).doubleValue();
+            mppTask.Duration = ToTimeSpan(task.getDuration());
+            mppTask.PercentageComplete = task.getPercentageComplete() == null ? 0 : task.getPercentageComplete().doubleValue();
             mppTask.Priority = task.getPriority() == null ? MppPriority.None : (MppPriority)task.getPriority().getValue();
             mppTask.ConstraintType = task.getConstraintType() == null ? MppConstraintType.AsSoonAsPossible : (MppConstraintType)task.getConstraintType().getValue();
 
@@ -119,8 +123,6 @@ namespace ProjectLibrary.Mpp
                 for (int i = 0; i < predecessors.size(); i++)
                     mppTask.PredecessorTaskIds.Add(ToLong(((Relation)predecessors.get(i)).getTargetTask().getID()));
             }
-            for (int i = 1; i <= CustomTextFieldCount; i++)
-                mppTask.CustomFields.Add(task.getText(i) ?? string.Empty);
             return mppTask;
         }
 
@@ -141,9 +143,9 @@ namespace ProjectLibrary.Mpp
             return mppResource;
         }
 
-        private static long ToLong(object number)
+        private static long ToLong(java.lang.Integer number)
         {
-            return number == null ? 0 : ((java.lang.Number)number).longValue();
+            return number == null ? 0 : number.intValue();
         }
 
         /// <summary>
@@ -164,7 +166,7 @@ namespace ProjectLibrary.Mpp
         /// Working days and weeks count as whole calendar days and weeks; hours and minutes keep
         /// their length; months and years take 30 and 365 days.
         /// </summary>
-        private static TimeSpan ToTimeSpan(Duration duration, double minutesPerDay)
+        private static TimeSpan ToTimeSpan(Duration duration)
         {
             if (duration == null)
                 return TimeSpan.Zero;

@@ -35,7 +35,8 @@ namespace ProjectLibrary.Mpp
         public List<long> PredecessorTaskIds { get; set; }
 
         /// <summary>
-        /// Text1 to Text30, in that order; an unset field is an empty string.
+        /// The text fields that the project's tasks use, the same ones for every task, in field order;
+        /// an unset field is an empty string.
         /// </summary>
         public List<string> CustomFields { get; set; }
         public List<string> EnterpriseCustomFields { get; set; }

@@ -13,5 +13,9 @@ namespace net.sf.mpxj
         public java.lang.Number getMinutesPerWeek() { return number("MinutesPerWeek"); }
         public java.lang.Number getDaysPerMonth() { return number("DaysPerMonth"); }
         public string getName() { return text("Name"); }
+        public string getManager() { return text("Manager"); }
+        public string getCompany() { return text("Company"); }
+        public string getAuthor() { return text("Author"); }
+        public string getCategory() { return text("Category"); }
     }
 }

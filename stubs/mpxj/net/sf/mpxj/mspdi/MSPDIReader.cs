@@ -70,6 +70,10 @@ namespace net.sf.mpxj.mspdi
             m_minutesPerWeek = number(value(root, "MinutesPerWeek"), 2400);
             m_daysPerMonth = number(value(root, "DaysPerMonth"), 20);
             header.set("Name", value(root, "Title") ?? value(root, "Name"));
+            foreach (string name in new[] { "Manager", "Company", "Author", "Category" })
+            {
+                header.set(name, value(root, name));
+            }
             foreach (string name in new[] { "StartDate", "FinishDate", "StatusDate", "LastSaved" })
             {
                 header.set(name, date(value(root, name)));
