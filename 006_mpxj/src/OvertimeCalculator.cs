@@ -12,8 +12,9 @@ namespace mpxj
         public void Calculate(sal.Project aProject)
         {
             TimeValueFactory factory = new TimeValueFactory();
-            foreach (sal.Task t in aProject.Tasks)
+            for (TaskIterator iterator = new TaskIterator(aProject); iterator.HasNext; )
             {
+                sal.Task t = iterator.Next();
                 bool overallocated = false;
                 double dblOvertimeWork = 0;
                 Type type = null;

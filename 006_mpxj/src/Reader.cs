@@ -57,6 +57,8 @@ namespace mpxj {
 
       // Process and add all calendars.
       project.Calendars = _CalendarReader.Read(mpxjProject, project);
+      foreach (sal.Calendar calendar in project.Calendars)
+        _FinderBag.CalendarFinder.Add(calendar);
 
       // Process and Add all tasks.
       project.Tasks = _TaskReader.Read(mpxjProject, project, _FinderBag, aUniqueIDOffsetModel, aOutlineLevel, aAllTaskDictionary, aExternalPredecessorList, aResourcePoolDictionary, project);
