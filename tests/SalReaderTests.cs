@@ -56,6 +56,9 @@ namespace Tests
             Assert.Equal(new DateTime(2024, 3, 4, 8, 0, 0), project.Header.StartDate.Value);
             Assert.Equal(new DateTime(2024, 3, 15, 17, 0, 0), project.Header.StatusDate.Value);
             Assert.Equal(8, project.Header.HoursPerDay.Value);
+            Assert.Equal(19, project.Header.Duration.Value.Value, 6);
+            Assert.Equal(18, project.Header.BaselineDuration.Value.Value, 6);
+            Assert.Equal("Office Fit-Out", project.Header.ProjectSummaryTask.Name.Value);
 
             // The tree: three top-level tasks, the summary holding its children one level down.
             Assert.Equal(new[] { "Design", "Build", "Snag list" }, project.Tasks.Cast<sal.Task>().Select(t => t.Name.Value));

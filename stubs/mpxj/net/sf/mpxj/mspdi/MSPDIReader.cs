@@ -153,6 +153,11 @@ namespace net.sf.mpxj.mspdi
                 project.addTask(task);
             }
 
+            // The project's durations are those of its summary task.
+            Task summary = (Task)project.getAllTasks().get(0);
+            project.getProjectHeader().set("Duration", summary.getDuration());
+            project.getProjectHeader().set("BaselineDuration", summary.getBaselineDuration());
+
             // Parents come from the outline levels: each task hangs under the nearest task above it
             // one level up.
             List<Task> levels = new List<Task>();
