@@ -125,6 +125,8 @@ namespace Tests
             Assert.Equal(8, project.Assignments.Count);
             Assert.Equal(new[] { "Alice Ng" }, layout.Assignments.Value.Cast<sal.Assignment>().Select(a => a.Resource.Value.Name.Value));
             Assert.Equal(4, layout.OvertimeWork.Value.Value, 6);
+            Assert.Null(layout.Overallocated);
+            Assert.True(Find(project, "Partition walls").Overallocated.Value);
             Assert.IsType<sal.workcontour.BackLoaded>(Find(project, "Electrical works").Assignments.Value.Cast<sal.Assignment>().Single().WorkContour.Value);
         }
 
