@@ -68,6 +68,21 @@ namespace SPACriteria
             return calcSuccessful;
         }
 
+        /// <summary>
+        /// Runs the per-task calculation over the active tasks of a fresh count.
+        /// </summary>
+        public bool PerformCalculation(List<IBelrovelTask> tasks, ProjectInformation projectInformation)
+        {
+            Reset();
+            tasks.FindAll(t => !t.IsNullOrInactive()).ForEach(t => PerformCalculation(t));
+            return true;
+        }
+
+        public string AdditionalTableData
+        {
+            get { return ""; }
+        }
+
         public float GetScore()
         {
             return score;

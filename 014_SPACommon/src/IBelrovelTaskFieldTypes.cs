@@ -208,5 +208,13 @@ namespace SPACommon
         {
             return fieldNameToType[fieldName];
         }
+
+        /// <summary>
+        /// Every field name that has a type, in the order the types were set.
+        /// </summary>
+        public static IEnumerable<String> FieldNames
+        {
+            get { return fieldNameToType.Keys; }
+        }
     }
 }

@@ -159,6 +159,36 @@ namespace SPACommon
         /// float.min - float.max score
         /// </summary>
         RawValue,
+        /// <summary>
+        /// A count that is always good news, and one that must match exactly: neither is weighted.
+        /// </summary>
+        AlwaysAGoodThing,
+        ExactMatch,
+        // Other spellings of the three kinds above, by what the score holds: the matched count,
+        // a percentage, or a raw value.
+        Count = TaskCount,
+        MatchedCount = TaskCount,
+        NumberOfTasks = TaskCount,
+        Task = TaskCount,
+        IsTaskBased = TaskCount,
+        fixedValue = TaskCount,
+        Quality = TaskCount,
+        Score = TaskCount,
+        CompletionImpact = TaskCount,
+        CriteriaScore = TaskCount,
+        DCMA = TaskCount,
+        DurationScore = TaskCount,
+        Percent = Percentage,
+        PercentPass = Percentage,
+        PercentageOfTotal = Percentage,
+        ProjectPercentage = Percentage,
+        ScorePercentage = Percentage,
+        Efficiency = Percentage,
+        Significance = Percentage,
+        Weighted = RawValue,
+        WeightedValue = RawValue,
+        Raw = RawValue,
+        GenericFraction = RawValue,
     }
 
     /// <summary>
@@ -178,6 +208,15 @@ namespace SPACommon
         /// scores and criteria from custom spa filters
         /// </summary>
         CustomSPAFilters,
+        /// <summary>
+        /// scores from a criteria plugin run on the tasks here
+        /// </summary>
+        CriteriaPlugin,
+        /// <summary>
+        /// scores from a tool outside the criteria, such as the 14 point assessment
+        /// </summary>
+        ExternalTool,
+        LocalScore = CriteriaPlugin,
     }
 
     /// <summary>
@@ -199,7 +238,10 @@ namespace SPACommon
         Number,
         TaskList,
         Percent,
-        ResourceList
+        ResourceList,
+        Double,
+        BelrovelNumber = Number,
+        BelrovelDouble = Double
     }
 
     /// <summary>
@@ -215,6 +257,15 @@ namespace SPACommon
         StartToFinish,
         FinishToStart,
         FinishToFinish,
-        NoLink
+        NoLink,
+        SS = StartToStart,
+        StartStart = StartToStart,
+        SF = StartToFinish,
+        StartFinish = StartToFinish,
+        FS = FinishToStart,
+        FinishStart = FinishToStart,
+        Finish_to_Start = FinishToStart,
+        FF = FinishToFinish,
+        FinishFinish = FinishToFinish
     }
 }

@@ -282,7 +282,7 @@ namespace SPACommon
 		/// </summary>
 		/// <param name="tag">The tag.</param>
 		/// <returns>the link type.</returns>
-		private static string getLinkType(string tag)
+		internal static string getLinkType(string tag)
 		{
 			// The type is the two characters just before the first '+' or '-' after the last
 			// backslash; if that spot holds a digit, the link is FS. A '-' found after a '+' sets
@@ -319,8 +319,8 @@ namespace SPACommon
 		/// <returns>the link lag in minutes.</returns>
 		private double getLinkLag(string tag, out bool percent)
 		{
-			// Returns the lag in minutes. Hours are scaled by 60, days by dayDuration and weeks by
-			// five days. Unknown units give 0.
+			// Returns the lag in minutes. Hours are scaled by 60, days by dayDuration hours and
+			// weeks by five days. Unknown units give 0.
 			int i = 0;
 			percent = false;
 			
@@ -398,12 +398,12 @@ namespace SPACommon
 				case "day":
 				case "days":
 				case "edays":
-					scale = dayDuration;
+					scale = dayDuration * 60.0;
 					break;
 					
 				case "wk":
 				case "wks":
-					scale = dayDuration * 5.0;
+					scale = dayDuration * 60.0 * 5.0;
 					break;
 				
 				case "%":

@@ -15,6 +15,7 @@ namespace SPACommon.Objects
         [EnumDescription("Matrix")]
         Matrix,
         [EnumDescription("Comparison")]
-        Comparison
+        Comparison,
+        Simple = SimpleList
     }
 }

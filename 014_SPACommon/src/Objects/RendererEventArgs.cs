@@ -11,7 +11,9 @@ namespace SPACommon.Objects
 		public enum TaskCategories
 		{
 			Matched,
-			Justified
+			Justified,
+			FilteredOnly = Matched,
+			Justification = Justified
 		}
 		
 		public Score Score { get; set; }

@@ -1,6 +1,5 @@
 using System;
 using System.Data.Common;
-using System.Data.SqlServerCe;
 using SPACommon.util;
 
 namespace SPACommon.Objects
