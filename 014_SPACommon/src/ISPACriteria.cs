@@ -264,7 +264,6 @@ namespace SPACommon
         StartFinish = StartToFinish,
         FS = FinishToStart,
         FinishStart = FinishToStart,
-        Finish_to_Start = FinishToStart,
         FF = FinishToFinish,
         FinishFinish = FinishToFinish
     }

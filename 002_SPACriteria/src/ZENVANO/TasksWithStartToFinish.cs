@@ -69,9 +69,9 @@ namespace SPACriteria.ZENVANO
                         List<string> ids = helper.Successors[task.UniqueID];
                         foreach (string pID in ids)
                         {
-                            // Each finish-to-start link adds one to the count. A task with three
+                            // Each start-to-finish link adds one to the count. A task with three
                             // such links adds 3 to the count but is marked only once.
-                            if (helper.getTaskRelationship(task.UniqueID, pID) == TaskRelationship.Finish_to_Start)
+                            if (helper.getTaskRelationship(task.UniqueID, pID) == TaskRelationship.StartToFinish)
                             {
                                 this.matchCount++;
                                 if (!this.markedTasks.Contains(task.UniqueID))

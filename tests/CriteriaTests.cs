@@ -1,0 +1,197 @@
+using System;
+using System.Collections.Generic;
+using SPACommon;
+using SPACriteria;
+using SPACriteria.ZENVANO;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The criteria of SPACriteria, one family of checks per test, on tasks as a task provider
+    /// fills them: durations and slack in minutes, a working day of 8 hours.
+    /// </summary>
+    public class CriteriaTests
+    {
+        internal const double Day = 8 * 60;
+
+        internal static readonly DateTime StatusDate = new DateTime(2020, 6, 1);
+
+        internal static ProjectInformation Info(ITaskProvider provider = null)
+        {
+            return new ProjectInformation { DayDuration = 8, StatusDate = StatusDate, TaskProvider = provider };
+        }
+
+        internal static void AssertRun(ISPACriteria criteria, List<IBelrovelTask> tasks, int matched, int total, params string[] marked)
+        {
+            Assert.True(criteria.PerformCalculation(tasks, Info()), criteria.LastError());
+            Assert.Equal(matched, criteria.GetMatched());
+            Assert.Equal(total, criteria.GetTotal());
+            Assert.Equal(marked, criteria.GetMarkedTasks());
+        }
+
+        [Fact]
+        public void LogicChecksFindMissingAndNonFinishToStartLinks()
+        {
+            var tasks = new List<IBelrovelTask>
+            {
+                new BelrovelTaskBase { UniqueID = "1", Duration = 2 * Day, Successors = "2" },
+                new BelrovelTaskBase { UniqueID = "2", Duration = 2 * Day, Predecessors = "1SS+1d" },
+                new BelrovelTaskBase { UniqueID = "3", Duration = 2 * Day, Predecessors = "2", Successors = "4" },
+                new BelrovelTaskBase { UniqueID = "4", Summary = true },
+                new BelrovelTaskBase { UniqueID = "5", Duration = 2 * Day, Active = false },
+            };
+
+            AssertRun(new MissingPredecessors(), tasks, 1, 3, "1");
+            AssertRun(new MissingSuccessors(), tasks, 1, 3, "2");
+            AssertRun(new NoFinishToStartPred(), tasks, 1, 3, "2");
+        }
+
+        [Fact]
+        public void DateChecksCompareActualsWithEachOtherAndTheStatusDate()
+        {
+            var tasks = new List<IBelrovelTask>
+            {
+                new BelrovelTaskBase { UniqueID = "1", Duration = 2 * Day, ActualStart = new DateTime(2020, 5, 4), ActualFinish = new DateTime(2020, 5, 1) },
+                new BelrovelTaskBase { UniqueID = "2", Duration = 2 * Day, ActualStart = new DateTime(2020, 7, 1) },
+                new BelrovelTaskBase { UniqueID = "3", Duration = 2 * Day, ActualStart = new DateTime(2020, 5, 4), ActualFinish = new DateTime(2020, 5, 6) },
+                new BelrovelTaskBase { UniqueID = "4", Duration = 2 * Day, ActualStart = new DateTime(2020, 7, 1), Active = false },
+            };
+
+            AssertRun(new FinishBeforeStartTasks(), tasks, 1, 3, "1");
+            AssertRun(new ActualStartFutureTasks(), tasks, 1, 3, "2");
+        }
+
+        [Fact]
+        public void DurationAndFloatChecksWorkInDaysOfTheProject()
+        {
+            var tasks = new List<IBelrovelTask>
+            {
+                new BelrovelTaskBase { UniqueID = "1", Duration = 30 * Day, DurationText = "30 days", TotalSlack = 25 * Day },
+                new BelrovelTaskBase { UniqueID = "2", Duration = 5 * Day, DurationText = "5d" },
+                new BelrovelTaskBase { UniqueID = "3", Duration = 21 * Day, PercentComplete = 100, ActualFinish = StatusDate },
+                new BelrovelTaskBase { UniqueID = "4", Duration = 1 * Day, DurationText = "TBD" },
+                new BelrovelTaskBase { UniqueID = "5", Duration = 30 * Day, TotalSlack = 30 * Day, Active = false },
+            };
+
+            AssertRun(new DurationTasks(), tasks, 1, 3, "1");
+            AssertRun(new Duration20Days(), tasks, 1, 3, "1");
+            AssertRun(new SlackTasks(), tasks, 1, 3, "1");
+            var invalid = new InvalidDurationCount();
+            Assert.True(invalid.PerformCalculation(tasks, Info()));
+            Assert.Equal(new[] { "4" }, invalid.GetMarkedTasks());
+
+            // A stored report gives the comparison by number: 2 is "not greater than".
+            var shortTasks = new DurationTasks();
+            shortTasks.SetInputs(new List<CriteriaInput> { new CriteriaInput("Days", CriteriaInputType.Int, 5), new CriteriaInput("Comparison", CriteriaInputType.Combobox, 2) });
+            AssertRun(shortTasks, tasks, 2, 3, "2", "4");
+        }
+
+        [Fact]
+        public void ConstraintChecksCountDateConstraints()
+        {
+            var tasks = new List<IBelrovelTask>
+            {
+                new BelrovelTaskBase { UniqueID = "1", ConstraintType = ConstraintType.MustStartOn },
+                new BelrovelTaskBase { UniqueID = "2", ConstraintType = ConstraintType.StartNoEarlierThan },
+                new BelrovelTaskBase { UniqueID = "3", ConstraintType = ConstraintType.ASAP },
+                new BelrovelTaskBase { UniqueID = "4", ConstraintType = ConstraintType.FNLT },
+            };
+
+            AssertRun(new HardConstraints(), tasks, 2, 4, "1", "4");
+            tasks[3].Active = false;
+            AssertRun(new ConstrainedTasks(), tasks, 2, 3, "1", "2");
+        }
+
+        [Fact]
+        public void BaselineChecksFindMissingBaselinesAndTheExecutionIndex()
+        {
+            var tasks = new List<IBelrovelTask>
+            {
+                new BelrovelTaskBase { UniqueID = "1", Name = "Done", StatusDate = StatusDate, Duration = 2 * Day, BaselineFinish = new DateTime(2020, 5, 1), PercentComplete = 100, ActualFinish = new DateTime(2020, 5, 2) },
+                new BelrovelTaskBase { UniqueID = "2", Name = "Late", StatusDate = StatusDate, Duration = 2 * Day, BaselineFinish = new DateTime(2020, 5, 15) },
+                new BelrovelTaskBase { UniqueID = "3", Name = "Ahead", StatusDate = StatusDate, Duration = 2 * Day, BaselineFinish = new DateTime(2020, 7, 1) },
+                new BelrovelTaskBase { UniqueID = "4", Name = "Unplanned", StatusDate = StatusDate, Duration = 2 * Day },
+                new BelrovelTaskBase { UniqueID = "5", Name = "Dropped", StatusDate = StatusDate, Duration = 2 * Day, Active = false },
+            };
+
+            AssertRun(new TasksNoBaselineFinish(), tasks, 1, 3, "4");
+            var bei = new BaselineExecutionIndex();
+            Assert.True(bei.PerformCalculation(tasks, Info()));
+            Assert.Equal(0.5f, bei.GetScore());
+            Assert.Equal(new[] { "2" }, bei.GetMarkedTasks());
+            Assert.Contains("Unplanned", bei.AdditionalTableData);
+            Assert.DoesNotContain("Dropped", bei.AdditionalTableData);
+        }
+
+        [Fact]
+        public void SummaryChecksFindLinkedAndResourcedSummaries()
+        {
+            var tasks = new List<IBelrovelTask>
+            {
+                new BelrovelTaskBase { UniqueID = "1", Summary = true, Predecessors = "5", ResourceNames = "Engineer" },
+                new BelrovelTaskBase { UniqueID = "2", Summary = true, Successors = "6" },
+                new BelrovelTaskBase { UniqueID = "3", Summary = true },
+                new BelrovelTaskBase { UniqueID = "4", Duration = 2 * Day, Predecessors = "5", Successors = "6", ResourceNames = "Engineer" },
+                new BelrovelTaskBase { UniqueID = "7", Summary = true, Predecessors = "5", Successors = "6", ResourceNames = "Engineer", Active = false },
+            };
+
+            AssertRun(new SummaryPredecessors(), tasks, 1, 3, "1");
+            AssertRun(new SummarySuccesors(), tasks, 1, 4, "2");
+            AssertRun(new SummaryResourceTasks(), tasks, 1, 1, "1");
+        }
+
+        [Fact]
+        public void PerformanceIndexesSumEarnedValueOverDetailTasks()
+        {
+            var tasks = new List<IBelrovelTask>
+            {
+                new BelrovelTaskBase { UniqueID = "1", BCWP = 100, ACWP = 80, BCWS = 100 },
+                new BelrovelTaskBase { UniqueID = "2", BCWP = 50, ACWP = 50, BCWS = 100 },
+                new BelrovelTaskBase { UniqueID = "3", Milestone = true, BCWP = 10, ACWP = 90, BCWS = 90 },
+                new BelrovelTaskBase { UniqueID = "4", BCWP = 10, ACWP = 90, BCWS = 90, Active = false },
+            };
+
+            var cpi = new CostPerformanceIndex();
+            AssertRun(cpi, tasks, 1, 2, "1");
+            Assert.Equal(150f / 130f, cpi.GetScore(), 4);
+            var spi = new SchedulePerformanceIndex();
+            AssertRun(spi, tasks, 1, 2, "2");
+            Assert.Equal(0.75f, spi.GetScore(), 4);
+        }
+
+        [Fact]
+        public void ZenvanoChecksReadLinkTypesLagsAndCriticality()
+        {
+            var tasks = new List<IBelrovelTask>
+            {
+                new BelrovelTaskBase { UniqueID = "101", ID = "1", Project = "P", Critical = true, Successors = "2SF,3SS+2d" },
+                new BelrovelTaskBase { UniqueID = "102", ID = "2", Project = "P", Critical = true, Predecessors = "1SF", Successors = "3" },
+                new BelrovelTaskBase { UniqueID = "103", ID = "3", Project = "P", Critical = true, Predecessors = "1SS+2d,2" },
+                new BelrovelTaskBase { UniqueID = "104", ID = "4", Project = "P", Critical = true, PercentComplete = 100 },
+            };
+
+            AssertRun(new TasksWithStartToFinish(), tasks, 1, 4, "101");
+            AssertRun(new TasksWithSSorFFLinks(), tasks, 2, 4, "101", "103");
+            AssertRun(new CriticalWithPredsContainingLags(), tasks, 1, 4, "103");
+            AssertRun(new CriticalMissingPreds(), tasks, 1, 4, "101");
+        }
+
+        [Fact]
+        public void LicensedCriteriaRefuseWithoutAValidKey()
+        {
+            var tasks = new List<IBelrovelTask>
+            {
+                new BelrovelTaskBase { UniqueID = "1", Duration = 2 * Day, TotalSlack = 5 * Day, Successors = "2" },
+                new BelrovelTaskBase { UniqueID = "2", Duration = 2 * Day, Predecessors = "1", ActualStart = StatusDate.AddDays(-2) },
+            };
+
+            Assert.Equal(0, new CriteriaUtils().Unity());
+            Assert.False(new Delinquent().PerformCalculation(tasks, Info()));
+            Assert.False(new OpenFloat().PerformCalculation(tasks, Info()));
+            var outOfSequence = new OutOfSequenceTasks();
+            Assert.False(outOfSequence.PerformCalculation(tasks, Info()));
+            Assert.Equal(0, outOfSequence.GetMatched());
+        }
+    }
+}
