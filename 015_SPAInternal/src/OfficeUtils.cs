@@ -186,6 +186,68 @@ namespace SPAInternal
             return pptInstance;
         }
 
+        /// <summary>
+        /// Get an Excel instance: the running one when there is one, else a new one; null when
+        /// neither is possible.
+        /// </summary>
+        public static MSExcel.Application GetExcelInstance()
+        {
+            MSExcel.Application excelInstance = null;
+            try
+            {
+                excelInstance = Marshal.GetActiveObject("Excel.Application") as MSExcel.Application;
+            }
+            catch (Exception)
+            {
+                // no running Excel to attach to
+            }
+
+            if (null == excelInstance)
+            {
+                try
+                {
+                    excelInstance = new MSExcel.ApplicationClass();
+                }
+                catch (Exception)
+                {
+                    // Excel can neither be attached nor started
+                }
+            }
+
+            return excelInstance;
+        }
+
+        /// <summary>
+        /// Get a Word instance: the running one when there is one, else a new one; null when
+        /// neither is possible.
+        /// </summary>
+        public static WORD.Application GetWordInstance()
+        {
+            WORD.Application wordInstance = null;
+            try
+            {
+                wordInstance = Marshal.GetActiveObject("Word.Application") as WORD.Application;
+            }
+            catch (Exception)
+            {
+                // no running Word to attach to
+            }
+
+            if (null == wordInstance)
+            {
+                try
+                {
+                    wordInstance = new WORD.ApplicationClass();
+                }
+                catch (Exception)
+                {
+                    // Word can neither be attached nor started
+                }
+            }
+
+            return wordInstance;
+        }
+
         public static void ForceExcelToForeground(MSExcel._Application app)
         {
             if (app != null)

@@ -41,6 +41,24 @@ namespace SPAInternal
             return displayName;
         }
 
+        /// <summary>
+        /// Starts a new Word; null, with LastError and HadError set, when Word cannot be started.
+        /// </summary>
+        public Microsoft.Office.Interop.Word._Application StartWord()
+        {
+            ResetError();
+            try
+            {
+                return new Microsoft.Office.Interop.Word.ApplicationClass();
+            }
+            catch (Exception e)
+            {
+                LastError = "Unable to start Microsoft Word: " + e.Message;
+                HadError = true;
+                return null;
+            }
+        }
+
         public Worksheet CreateExcelTaskWorksheet(Microsoft.Office.Interop.Excel._Application app, List<TaskInformation> taskInformation, List<TaskInformation> justifiedTaskInformation, string worksheetName, string justificationField)
         {
             // Every public builder clears LastError and HadError first, so these reflect only the

@@ -10,9 +10,10 @@ namespace SPAInternal.OfficeHelpers
 		static object missing = Type.Missing;
 
 		/// <summary>
-		/// Writes the table first, then turns the written block into an Excel list object.
+		/// Writes the table first, then turns the written block into an Excel list object, and
+		/// returns the block's range.
 		/// </summary>
-		public static void MakeTable(Worksheet worksheet, int rowIndex, int columnIndex, ExcelTable table)
+		public static Range MakeTable(Worksheet worksheet, int rowIndex, int columnIndex, ExcelTable table)
 		{
 			table.DisplayTable(worksheet, rowIndex, columnIndex);
 			Range topLeft = (Range)worksheet.Cells[rowIndex, columnIndex];
@@ -25,6 +26,7 @@ namespace SPAInternal.OfficeHelpers
 			// xlYes makes Excel take the first row of the range as the table header, so
 			// DisplayTable must have written headers at rowIndex.
 			worksheet.ListObjects.Add(Microsoft.Office.Interop.Excel.XlListObjectSourceType.xlSrcRange, range, missing, XlYesNoGuess.xlYes, missing);
+			return range;
 		}
 
 		public static Range SetCell(Worksheet worksheet, int rowIndex, int columnIndex, ExcelCellInformation cellInformation)

@@ -1,12 +1,12 @@
 using System.Drawing;
 
 
-namespace Renderers
+namespace SPAInternal.OfficeHelpers
 {
-    public class CellInformation
+    public class ExcelCellInformation
     {
         /// <summary>
-        /// Auto is the first member, so a new CellInformation defaults to automatic alignment
+        /// Auto is the first member, so a new ExcelCellInformation defaults to automatic alignment
         /// unless one is set.
         /// </summary>
         public enum HAlignment
@@ -14,7 +14,9 @@ namespace Renderers
             Auto,
             Left,
             Center,
-            Right
+            Right,
+            hAlignGeneral,
+            hAlignCenterAcrossSelection
         };
 
         public string CellText { get; set; }

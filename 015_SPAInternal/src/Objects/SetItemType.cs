@@ -1,0 +1,8 @@
+namespace SPAInternal.Objects
+{
+    public enum SetItemType
+    {
+        ProjectSet,
+        ReportSet
+    }
+}
