@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 
 namespace SPAInternal
 {
@@ -17,6 +18,14 @@ namespace SPAInternal
             {
                 dictionary.Add(key, value);
             }
+        }
+
+        /// <summary>
+        /// A new observable collection holding the items in order.
+        /// </summary>
+        public static ObservableCollection<T> ToObservableCollection<T>(this IEnumerable<T> items)
+        {
+            return new ObservableCollection<T>(items);
         }
     }
 }
