@@ -4,12 +4,8 @@ using SPACommon;
 using Reports.Properties;
 using System.Windows.Controls;
 using System.Windows;
-using QuaneniaSoftware.Text;
-using Reports.wpfControls;
 using SPA.Reports.ViewModel;
 using SPACommon.Util;
-using Reports.wpfControlModels;
-using Reports.wpfControlViewModels;
 using SPAInternal;
 
 namespace Reports {

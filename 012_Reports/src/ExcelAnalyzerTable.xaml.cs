@@ -23,16 +23,61 @@ namespace Reports {
 		private object missing = System.Type.Missing;
 		private ReportUtils reportUtils = new ReportUtils();
 
-		public ExcelAnalyzerTable(ReportOutput reportOutput) {
-			this.reportOutput = reportOutput;
+		/// <summary>
+		/// Opens the window as an options dialog: Generate only accepts the options, which the
+		/// caller reads back from the properties below.
+		/// </summary>
+		public ExcelAnalyzerTable() {
 			Owner = System.Windows.Application.Current.MainWindow;
 			InitializeComponent();
+		}
+
+		/// <summary>
+		/// Opens the window to write the workbook of each project of the report output.
+		/// </summary>
+		public ExcelAnalyzerTable(ReportOutput reportOutput) : this() {
+			this.reportOutput = reportOutput;
+		}
+
+		public bool BoldRedTasks {
+			get { return checkBoxBoldRedTasks.IsChecked == true; }
+			set { checkBoxBoldRedTasks.IsChecked = value; }
+		}
+
+		public bool CreateTaskSheet {
+			get { return checkBoxCreateTaskSheets.IsChecked == true; }
+			set { checkBoxCreateTaskSheets.IsChecked = value; }
+		}
+
+		public bool IncludeCriteriaDescriptions {
+			get { return checkBoxIncludeCriteriaDescriptions.IsChecked == true; }
+			set { checkBoxIncludeCriteriaDescriptions.IsChecked = value; }
+		}
+
+		public bool ColorCells {
+			get { return checkBoxColorCells.IsChecked == true; }
+			set { checkBoxColorCells.IsChecked = value; }
+		}
+
+		public bool IncludeMatchingTaskIds {
+			get { return checkBoxIncludeMatchingTaskIds.IsChecked == true; }
+			set { checkBoxIncludeMatchingTaskIds.IsChecked = value; }
+		}
+
+		public bool IncludeJustifiedTaskIds {
+			get { return checkBoxIncludeJustifiedTaskIds.IsChecked == true; }
+			set { checkBoxIncludeJustifiedTaskIds.IsChecked = value; }
 		}
 
 		private void Window_Loaded(object sender, RoutedEventArgs e) {
 		}
 
 		private void buttonGenerate_Click(object sender, RoutedEventArgs e) {
+			// As an options dialog there is nothing to write: the options are accepted.
+			if (reportOutput == null) {
+				DialogResult = true;
+				return;
+			}
 			if (!OfficeUtils.IsExcelInstalled()) {
 				return;
 			}
@@ -43,6 +88,49 @@ namespace Reports {
 					return;
 				}
 			}
+		}
+
+		/// <summary>
+		/// Writes a new workbook for one project: the header row, then one numbered row per
+		/// criterion in SortOrder, and, with task sheets chosen, a sheet of the matched (and
+		/// justified) tasks of each criterion that has any, linked from the row's number. Returns
+		/// false, after showing the error, when Excel cannot be started or a write fails.
+		/// </summary>
+		private bool GenerateExcelForProjectKey(ReportOutput reportOutput, ExtractedTaskInformation key) {
+			try {
+				if (app == null) {
+					app = new MSExcel.ApplicationClass();
+				}
+				Workbook workbook = app.Workbooks.Add(missing);
+				workbook.Activate();
+				Worksheet worksheet = workbook.ActiveSheet as Worksheet;
+				worksheet.Name = ReportUtils.GetUniqueTaskSheetName(workbook, "Main");
+				SetupColumnHeaders(worksheet);
+				bool autofit = checkBoxAutoSizeColumns.IsChecked == true;
+				int row = 2;
+				foreach (ReportOutputItem reportOutputItem in reportOutput.OutputItems.OrderBy(p => p.SortOrder)) {
+					List<CellInformation> cells = CreateReportItemCells(reportOutputItem, key);
+					cells.Insert(0, new CellInformation() { CellText = (row - 1).ToString() });
+					for (int column = 1; column <= cells.Count; column++) {
+						SetCell(worksheet, row, column, cells[column - 1], autofit);
+					}
+					Score score = reportOutputItem.Score[key];
+					if (CreateTaskSheet && (score.MatchedTasks.Count > 0 || score.JustifiedTasks.Count > 0)) {
+						Worksheet taskWorksheet = reportUtils.CreateExcelTaskWorksheet(app, score.MatchedTasks,
+							IncludeJustifiedTaskIds ? score.JustifiedTasks : new List<TaskInformation>(),
+							reportOutputItem.Criteria.Name, reportOutputItem.Criteria.JustificationField);
+						MSExcel.Range range = worksheet.Cells[row, 1] as MSExcel.Range;
+						range.Hyperlinks.Add(range, "", "'" + taskWorksheet.Name + "'!A1", "", "");
+					}
+					row++;
+				}
+				worksheet.Activate();
+				app.Visible = true;
+			} catch (Exception ex) {
+				MessageBox.Show(this, ex.ToFormattedExceptionString(), Title);
+				return false;
+			}
+			return true;
 		}
 
 		/// <summary>

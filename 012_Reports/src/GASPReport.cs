@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Windows.Controls;
 using SPACommon;
@@ -5,7 +6,6 @@ using SPACommon.Objects;
 using Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Interop.Word;
 using SPACommon.Util;
-using QuaneniaSoftware.Windows.Controls.Docking;
 using System.Windows;
 using SPACommon.Interfaces;
 using SPACommon.RenderInterfaces;
@@ -17,11 +17,13 @@ namespace Reports
     /// Declares no interface, unlike ExcelAnalyzerReport, and uses a property in place of the
     /// GetCustomReportSettingsControl method.
     /// </summary>
-    public class GASPReport
+    public class GASPReport : ISPAReport
     {
         public string Id => "{EC00B7C4-8045-44E3-95A7-F9D8EDDCCFCA}";
         public string ReportName => "GASP Report";
         public string ReportDescription => "GASP Report";
+
+        public bool IsProFeature => false;
 
         public bool RunReport( Dictionary<ExtractedTaskInformation, List<IBelrovelTask>> tasks, Dictionary<ExtractedTaskInformation, List<Score>> scores, object data )
         {
@@ -47,17 +49,14 @@ namespace Reports
         /// Builds the settings panel lazily and then returns that same instance on every read, so
         /// edits made in it last between reads.
         /// </summary>
-        public UserControl GetCustomReportSettingsControl
+        public UserControl GetCustomReportSettingsControl( string id )
         {
-            get
+            if( reportSettings == null )
             {
-                if( reportSettings == null )
-                {
-                    reportSettings = new GASPReportSettings();
-                }
-
-                    return reportSettings;
+                reportSettings = new GASPReportSettings();
             }
+
+            return reportSettings;
         }
         public bool BuiltInRenderer => false;
 
@@ -73,6 +72,30 @@ namespace Reports
         public bool ReportHandlesScore => true;
 
         public bool RequiresInitialSetup => false;
+
+        public bool DisplayReport()
+        {
+            return true;
+        }
+
+        public List<OutputDefinition> FinalOutputs => throw new NotSupportedException();
+
+        public List<Criteria> GetReportCriteria( string id )
+        {
+            return null;
+        }
+
+        public bool SaveInitialSettings( string id )
+        {
+            throw new NotSupportedException();
+        }
+
+        public object GetInitialSettings( string id )
+        {
+            throw new NotSupportedException();
+        }
+
+        public List<string> DefaultRenderers => null;
 
         private void ClearError()
         {

@@ -3,8 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
 
-using QuaneniaSoftware.Windows.Controls.Docking;
-
 using SPA.Reports.ViewModel;
 
 namespace Reports

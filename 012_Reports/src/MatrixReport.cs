@@ -167,6 +167,21 @@ namespace Reports
             get { return false; }
         }
 
+        public List<OutputDefinition> FinalOutputs
+        {
+            get { throw new System.NotImplementedException(); }
+        }
+
+        public bool SaveInitialSettings(string id)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public object GetInitialSettings(string id)
+        {
+            throw new System.NotImplementedException();
+        }
+
         /// <summary>
         /// This is null, not empty, so callers must check for null before they enumerate it.
         /// </summary>

@@ -4,11 +4,7 @@ using SPACommon;
 using Reports.Properties;
 using System.Windows.Controls;
 using System.Windows;
-using QuaneniaSoftware.Text;
-using Reports.wpfControls;
 using SPA.Reports.ViewModel;
-using Reports.wpfControlModels;
-using Reports.wpfControlViewModels;
 using SPAInternal;
 
 namespace Reports

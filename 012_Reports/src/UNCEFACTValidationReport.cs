@@ -100,6 +100,11 @@ namespace Reports
             }
         }
 
+        public List<OutputDefinition> FinalOutputs
+        {
+            get { return null; }
+        }
+
         public bool RequiresReportItems
         {
             get { return false; }

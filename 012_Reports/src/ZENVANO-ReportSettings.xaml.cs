@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using Reports.ViewModel;
 using SPACommon.Enums;
 using SPACommon.Objects;
-using SPAInternal.UpdatedControls;
 
 namespace Reports
 {

@@ -3,7 +3,6 @@ using SPACommon;
 using SPACommon.Extensions;
 using SPACommon.Interfaces;
 using SPACommon.Objects;
-using SPAControls.Controls;
 using SPAInternal.UI;
 using System.Windows;
 using System.Windows.Input;

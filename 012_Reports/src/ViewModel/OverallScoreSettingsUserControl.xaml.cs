@@ -13,7 +13,6 @@ using SPACommon;
 using SPACommon.Objects;
 
 using SPAInternal.Objects;
-using SPAInternal.Objects.ReportBuilder;
 
 
 
