@@ -1,4 +1,4 @@
-// Stand-in helper: a boxed double handed out where MPXJ returns a java.lang.Number (java.lang.Double is
+// Stand-in type: a boxed double handed out where MPXJ returns a java.lang.Number (java.lang.Double is
 // not defined in this assembly, so that files importing both System and java.lang keep their plain names).
 namespace java.lang
 {
