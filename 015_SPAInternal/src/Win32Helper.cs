@@ -21,12 +21,27 @@ namespace SPAInternal
         /// </summary>
         public static int FindWindow(string className, string windowName)
         {
-            return FindWindowNative(className, windowName).ToInt32();
+            try
+            {
+                return FindWindowNative(className, windowName).ToInt32();
+            }
+            catch (TypeLoadException)
+            {
+                // No user32 on this system (DllNotFound, EntryPointNotFound): no window is found.
+                return 0;
+            }
         }
 
         public static bool SetForegroundWindow(IntPtr hWnd)
         {
-            return SetForegroundWindowNative(hWnd);
+            try
+            {
+                return SetForegroundWindowNative(hWnd);
+            }
+            catch (TypeLoadException)
+            {
+                return false;
+            }
         }
 
         /// <summary>
