@@ -25,20 +25,31 @@ namespace SPAInternal
             {
                 return FindWindowNative(className, windowName).ToInt32();
             }
-            catch (TypeLoadException)
+            catch (EntryPointNotFoundException)
             {
-                // No user32 on this system (DllNotFound, EntryPointNotFound): no window is found.
+                // No user32 on this system (no Windows desktop): no window is found.
+                return 0;
+            }
+            catch (DllNotFoundException)
+            {
                 return 0;
             }
         }
 
+        /// <summary>
+        /// False where the system has no user32 (no Windows desktop): there is no window to raise.
+        /// </summary>
         public static bool SetForegroundWindow(IntPtr hWnd)
         {
             try
             {
                 return SetForegroundWindowNative(hWnd);
             }
-            catch (TypeLoadException)
+            catch (EntryPointNotFoundException)
+            {
+                return false;
+            }
+            catch (DllNotFoundException)
             {
                 return false;
             }
