@@ -45,10 +45,13 @@ namespace SPACommon
             return false;
         }
 
+        [XmlIgnore]
         public bool HadError { get; protected set; }
 
+        [XmlIgnore]
         public bool HadWarning { get; protected set; }
 
+        [XmlIgnore]
         public String LastMessage { get; protected set; }
 
         /// <summary>
