@@ -226,7 +226,7 @@ namespace SPACommon
       {
         fieldType = (CriteriaFieldType)Enum.Parse(typeof(CriteriaFieldType), Convert.ToString(input.InputValue), true);
       }
-      return new CriteriaFieldDefinition(fieldType, input.InputType, default(CriteriaFieldDesignation), fieldType.ToString());
+      return new CriteriaFieldDefinition(fieldType, input.InputType, CriteriaFieldDesignation.NotSet);
     }
 
     private static bool HasLinks(string links, string uniqueIDLinks)

@@ -54,7 +54,7 @@ namespace SPACommon
           inputType = CriteriaInputType.DurationField;
           break;
       }
-      return new CriteriaFieldDefinition(fieldType, inputType, default(CriteriaFieldDesignation), fieldName);
+      return new CriteriaFieldDefinition(fieldType, inputType, CriteriaFieldDesignation.NotSet, fieldName);
     }
   }
 }
