@@ -17,8 +17,6 @@ namespace Microsoft.Office.Interop.Excel
             workbooks = new Workbooks(this);
             Hwnd = nextHwnd++;
             WindowState = XlWindowState.xlNormal;
-            DisplayAlerts = true;
-            ScreenUpdating = true;
         }
 
         public Workbooks Workbooks
@@ -31,35 +29,13 @@ namespace Microsoft.Office.Interop.Excel
         /// </summary>
         public Workbook ActiveWorkbook { get; internal set; }
 
-        public object ActiveSheet
-        {
-            get { return ActiveWorkbook == null ? null : ActiveWorkbook.ActiveSheet; }
-        }
-
         public bool Visible { get; set; }
 
         public XlWindowState WindowState { get; set; }
 
         public bool ShowWindowsInTaskbar { get; set; }
 
-        public bool DisplayAlerts { get; set; }
-
-        public bool ScreenUpdating { get; set; }
-
         public int Hwnd { get; private set; }
-
-        public string Version
-        {
-            get { return "12.0"; }
-        }
-
-        public void Quit()
-        {
-            foreach (Workbook workbook in new List<Workbook>(workbooks.Items))
-            {
-                workbook.Close(false);
-            }
-        }
 
         /// <summary>
         /// The range last copied, used by Range.PasteSpecial.
@@ -86,28 +62,6 @@ namespace Microsoft.Office.Interop.Excel
             this.application = application;
         }
 
-        public _Application Application
-        {
-            get { return application; }
-        }
-
-        public int Count
-        {
-            get { return Items.Count; }
-        }
-
-        public Workbook this[object index]
-        {
-            get
-            {
-                if (index is string)
-                {
-                    return Items.Find(p => string.Equals(p.Name, (string)index, StringComparison.OrdinalIgnoreCase));
-                }
-                return Items[Convert.ToInt32(index) - 1];
-            }
-        }
-
         /// <summary>
         /// Adds a new workbook holding Sheet1 to Sheet3, as Excel does, and makes it active.
         /// </summary>
@@ -124,7 +78,7 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         /// <summary>
-        /// Opens a workbook file written by Workbook.Save/SaveAs/SaveCopyAs (plain text). Any other
+        /// Opens a workbook file written by Workbook.Save/SaveCopyAs (plain text). Any other
         /// file opens as a workbook with one empty sheet named Sheet1.
         /// </summary>
         public Workbook Open(string Filename, object UpdateLinks = null, object ReadOnly = null, object Format = null,

@@ -51,13 +51,6 @@ namespace Microsoft.Office.Interop.Excel
         xlHAlignJustify = -4130
     }
 
-    public enum XlVAlign
-    {
-        xlVAlignBottom = -4107,
-        xlVAlignCenter = -4108,
-        xlVAlignTop = -4160
-    }
-
     public enum XlBordersIndex
     {
         xlDiagonalDown = 5,
@@ -86,25 +79,5 @@ namespace Microsoft.Office.Interop.Excel
         xlThin = 2,
         xlMedium = -4138,
         xlThick = 4
-    }
-
-    public enum XlSheetType
-    {
-        xlWorksheet = -4167,
-        xlChart = -4109
-    }
-
-    public enum XlSaveAsAccessMode
-    {
-        xlNoChange = 1,
-        xlShared = 2,
-        xlExclusive = 3
-    }
-
-    public enum XlFileFormat
-    {
-        xlWorkbookNormal = -4143,
-        xlWorkbookDefault = 51,
-        xlExcel8 = 56
     }
 }

@@ -41,16 +41,6 @@ namespace Microsoft.Office.Interop.Excel
             get { return sheet; }
         }
 
-        public object Parent
-        {
-            get { return sheet; }
-        }
-
-        public _Application Application
-        {
-            get { return sheet.Application; }
-        }
-
         public int Row
         {
             get { return r1; }
@@ -90,16 +80,6 @@ namespace Microsoft.Office.Interop.Excel
         public Range Cells
         {
             get { return new Range(sheet, r1, c1, r2, c2, RangeKind.Cells); }
-        }
-
-        public Range Rows
-        {
-            get { return new Range(sheet, r1, c1, r2, c2, RangeKind.Rows); }
-        }
-
-        public Range Columns
-        {
-            get { return new Range(sheet, r1, c1, r2, c2, RangeKind.Columns); }
         }
 
         public Range EntireColumn
@@ -172,13 +152,6 @@ namespace Microsoft.Office.Interop.Excel
             return new Range(sheet, r1 + dr, c1 + dc, r2 + dr, c2 + dc, kind);
         }
 
-        public Range get_Resize(object RowSize = null, object ColumnSize = null)
-        {
-            int rows = RowSize is int ? (int)RowSize : r2 - r1 + 1;
-            int columns = ColumnSize is int ? (int)ColumnSize : c2 - c1 + 1;
-            return new Range(sheet, r1, c1, r1 + rows - 1, c1 + columns - 1, kind);
-        }
-
         /// <summary>
         /// One cell gives its value (null when empty); a larger range gives a 1-based object[,]
         /// of the part that lies within the sheet's used area. Setting an object[,] fills the
@@ -234,27 +207,6 @@ namespace Microsoft.Office.Interop.Excel
             }
         }
 
-        public object Value
-        {
-            get { return Value2; }
-            set { Value2 = value; }
-        }
-
-        public object Text
-        {
-            get
-            {
-                object value = sheet.GetValue(r1, c1);
-                return value == null ? "" : Convert.ToString(value, CultureInfo.CurrentCulture);
-            }
-        }
-
-        public object Formula
-        {
-            get { return Value2; }
-            set { Value2 = value; }
-        }
-
         public Font Font
         {
             get { return Format.Font; }
@@ -276,22 +228,10 @@ namespace Microsoft.Office.Interop.Excel
             set { Format.HorizontalAlignment = value; }
         }
 
-        public object VerticalAlignment
-        {
-            get { return Format.VerticalAlignment; }
-            set { Format.VerticalAlignment = value; }
-        }
-
         public object NumberFormat
         {
             get { return Format.NumberFormat; }
             set { Format.NumberFormat = value; }
-        }
-
-        public object WrapText
-        {
-            get { return Format.WrapText; }
-            set { Format.WrapText = value; }
         }
 
         private CellFormat Format
@@ -326,27 +266,27 @@ namespace Microsoft.Office.Interop.Excel
 
         public Hyperlinks Hyperlinks
         {
-            get { return sheet.Hyperlinks; }
+            get { return sheet.HyperlinkList; }
         }
 
-        public string Address
+        /// <summary>
+        /// The A1-style address with $ signs, as Excel gives it.
+        /// </summary>
+        internal string Address
         {
-            get { return get_Address(); }
-        }
-
-        public string get_Address(object RowAbsolute = null, object ColumnAbsolute = null, object ReferenceStyle = null,
-            object External = null, object RelativeTo = null)
-        {
-            if (r1 == 1 && r2 == _Worksheet.MaxRows)
+            get
             {
-                return "$" + ColumnName(c1) + ":$" + ColumnName(c2);
+                if (r1 == 1 && r2 == _Worksheet.MaxRows)
+                {
+                    return "$" + ColumnName(c1) + ":$" + ColumnName(c2);
+                }
+                if (c1 == 1 && c2 == _Worksheet.MaxColumns)
+                {
+                    return "$" + r1 + ":$" + r2;
+                }
+                string first = "$" + ColumnName(c1) + "$" + r1;
+                return r1 == r2 && c1 == c2 ? first : first + ":$" + ColumnName(c2) + "$" + r2;
             }
-            if (c1 == 1 && c2 == _Worksheet.MaxColumns)
-            {
-                return "$" + r1 + ":$" + r2;
-            }
-            string first = "$" + ColumnName(c1) + "$" + r1;
-            return r1 == r2 && c1 == c2 ? first : first + ":$" + ColumnName(c2) + "$" + r2;
         }
 
         /// <summary>
@@ -379,16 +319,6 @@ namespace Microsoft.Office.Interop.Excel
         public object Select()
         {
             sheet.Activate();
-            return true;
-        }
-
-        public object Activate()
-        {
-            return Select();
-        }
-
-        public object Merge(object Across = null)
-        {
             return true;
         }
 
@@ -428,7 +358,7 @@ namespace Microsoft.Office.Interop.Excel
 
         private Range Snapshot()
         {
-            Worksheet copy = new Worksheet(sheet.Parent, sheet.Name);
+            Worksheet copy = new Worksheet(sheet.Workbook, sheet.Name);
             int lastRow, lastColumn;
             UsedBounds(out lastRow, out lastColumn);
             for (int r = r1; r <= Math.Min(r2, lastRow); r++)
@@ -456,8 +386,8 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         /// <summary>
-        /// Removes the cells: whole columns shift the columns to their right left, anything else
-        /// shifts the cells below up.
+        /// Removes the cells and their links: whole columns shift the columns to their right
+        /// left, anything else shifts the cells below up.
         /// </summary>
         public object Delete(object Shift = null)
         {
@@ -484,18 +414,20 @@ namespace Microsoft.Office.Interop.Excel
             {
                 sheet.Values[entry.Key] = entry.Value;
             }
+            sheet.HyperlinkList.Items.RemoveAll(p => Overlaps(p.Range));
+            foreach (Hyperlink link in sheet.HyperlinkList.Items)
+            {
+                Range anchor = link.Range;
+                if (shiftLeft && anchor.c1 > c2)
+                {
+                    link.Range = anchor.get_Offset(0, -(c2 - c1 + 1));
+                }
+                else if (!shiftLeft && anchor.r1 > r2 && anchor.c1 >= c1 && anchor.c2 <= c2)
+                {
+                    link.Range = anchor.get_Offset(-(r2 - r1 + 1), 0);
+                }
+            }
             return true;
-        }
-
-        public object Clear()
-        {
-            Value2 = null;
-            return true;
-        }
-
-        public object ClearContents()
-        {
-            return Clear();
         }
 
         internal bool Overlaps(Range other)
@@ -623,20 +555,14 @@ namespace Microsoft.Office.Interop.Excel
         public object Size { get; set; }
 
         public object Color { get; set; }
-
-        public object ColorIndex { get; set; }
     }
 
     public class Interior
     {
         public object Color { get; set; }
-
-        public object ColorIndex { get; set; }
-
-        public object Pattern { get; set; }
     }
 
-    public class Borders : IEnumerable
+    public class Borders
     {
         private readonly Dictionary<XlBordersIndex, Border> items = new Dictionary<XlBordersIndex, Border>();
 
@@ -653,22 +579,6 @@ namespace Microsoft.Office.Interop.Excel
                 return border;
             }
         }
-
-        public object LineStyle
-        {
-            set
-            {
-                foreach (XlBordersIndex index in new[] { XlBordersIndex.xlEdgeLeft, XlBordersIndex.xlEdgeTop, XlBordersIndex.xlEdgeBottom, XlBordersIndex.xlEdgeRight })
-                {
-                    this[index].LineStyle = value;
-                }
-            }
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            return items.Values.GetEnumerator();
-        }
     }
 
     public class Border
@@ -676,7 +586,5 @@ namespace Microsoft.Office.Interop.Excel
         public object LineStyle { get; set; }
 
         public object Weight { get; set; }
-
-        public object Color { get; set; }
     }
 }

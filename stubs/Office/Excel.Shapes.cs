@@ -12,11 +12,6 @@ namespace Microsoft.Office.Interop.Excel
     {
         internal readonly List<Shape> Items = new List<Shape>();
 
-        public int Count
-        {
-            get { return Items.Count; }
-        }
-
         public Shape AddTextbox(MsoTextOrientation Orientation, float Left, float Top, float Width, float Height)
         {
             if (Width < 0 || Height < 0)
@@ -51,15 +46,15 @@ namespace Microsoft.Office.Interop.Excel
             Height = height;
         }
 
-        public string Name { get; set; }
+        internal string Name { get; set; }
 
-        public float Left { get; set; }
+        internal float Left { get; set; }
 
-        public float Top { get; set; }
+        internal float Top { get; set; }
 
-        public float Width { get; set; }
+        internal float Width { get; set; }
 
-        public float Height { get; set; }
+        internal float Height { get; set; }
 
         public FillFormat Fill
         {
@@ -113,9 +108,9 @@ namespace Microsoft.Office.Interop.Excel
 
         public float Transparency { get; set; }
 
-        public MsoGradientStyle GradientStyle { get; private set; }
+        internal MsoGradientStyle GradientStyle { get; private set; }
 
-        public int GradientVariant { get; private set; }
+        internal int GradientVariant { get; private set; }
 
         public void TwoColorGradient(MsoGradientStyle Style, int Variant)
         {
@@ -131,16 +126,10 @@ namespace Microsoft.Office.Interop.Excel
     public class LineFormat
     {
         private readonly ColorFormat foreColor = new ColorFormat();
-        private readonly ColorFormat backColor = new ColorFormat();
 
         public ColorFormat ForeColor
         {
             get { return foreColor; }
-        }
-
-        public ColorFormat BackColor
-        {
-            get { return backColor; }
         }
 
         public MsoLineDashStyle DashStyle { get; set; }
@@ -204,7 +193,7 @@ namespace Microsoft.Office.Interop.Excel
             get { return font; }
         }
 
-        public int Count
+        internal int Count
         {
             get { return Math.Max(0, Math.Min(length < 0 ? int.MaxValue : length, frame.Text.Length - start + 1)); }
         }

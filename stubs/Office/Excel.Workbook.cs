@@ -1,5 +1,5 @@
 // Stand-in for Microsoft.Office.Interop.Excel: Workbook and Sheets. A workbook keeps its sheets
-// in memory; Save, SaveAs and SaveCopyAs write them as plain text (see WorkbookText).
+// in memory; Save, SaveCopyAs and Close(true) write them as plain text (see WorkbookText).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -36,13 +36,6 @@ namespace Microsoft.Office.Interop.Excel
             get { return fullName ?? Name; }
         }
 
-        public string Path
-        {
-            get { return fullName == null ? "" : System.IO.Path.GetDirectoryName(fullName); }
-        }
-
-        public bool Saved { get; set; }
-
         public Sheets Sheets
         {
             get { return sheets; }
@@ -72,19 +65,6 @@ namespace Microsoft.Office.Interop.Excel
             string target = fullName ?? System.IO.Path.GetFullPath(Name + ".xls");
             WorkbookText.Write((Workbook)this, target);
             fullName = target;
-            Saved = true;
-        }
-
-        public void SaveAs(object Filename = null, object FileFormat = null, object Password = null,
-            object WriteResPassword = null, object ReadOnlyRecommended = null, object CreateBackup = null,
-            XlSaveAsAccessMode AccessMode = XlSaveAsAccessMode.xlNoChange, object ConflictResolution = null,
-            object AddToMru = null, object TextCodepage = null, object TextVisualLayout = null, object Local = null)
-        {
-            string target = System.IO.Path.GetFullPath((string)Filename);
-            WorkbookText.Write((Workbook)this, target);
-            fullName = target;
-            Name = System.IO.Path.GetFileName(target);
-            Saved = true;
         }
 
         public void SaveCopyAs(object Filename = null)
@@ -98,12 +78,9 @@ namespace Microsoft.Office.Interop.Excel
             {
                 if (Filename is string)
                 {
-                    SaveAs(Filename);
+                    fullName = System.IO.Path.GetFullPath((string)Filename);
                 }
-                else
-                {
-                    Save();
-                }
+                Save();
             }
             application.Workbooks.Remove((Workbook)this);
         }

@@ -32,7 +32,7 @@ namespace Microsoft.Office.Interop.Excel
                 {
                     text.AppendLine("Table: " + table.Range.Address.Replace("$", ""));
                 }
-                foreach (Hyperlink link in sheet.Hyperlinks.Items)
+                foreach (Hyperlink link in sheet.HyperlinkList.Items)
                 {
                     text.AppendLine("Link: " + link.Range.Address.Replace("$", "") + " -> " + (link.Address.Length > 0 ? link.Address : link.SubAddress));
                 }

@@ -31,12 +31,12 @@ namespace Microsoft.Office.Interop.Excel
             this.hyperlinks = new Hyperlinks((Worksheet)this);
         }
 
-        public Workbook Parent
+        internal Workbook Workbook
         {
             get { return workbook; }
         }
 
-        public _Application Application
+        internal _Application Application
         {
             get { return workbook.Application; }
         }
@@ -63,11 +63,6 @@ namespace Microsoft.Office.Interop.Excel
                 }
                 name = value;
             }
-        }
-
-        public int Index
-        {
-            get { return workbook.Sheets.Items.IndexOf((Worksheet)this) + 1; }
         }
 
         public Range Cells
@@ -136,6 +131,11 @@ namespace Microsoft.Office.Interop.Excel
             get { return tab; }
         }
 
+        internal Hyperlinks HyperlinkList
+        {
+            get { return hyperlinks; }
+        }
+
         public ListObjects ListObjects
         {
             get { return listObjects; }
@@ -144,11 +144,6 @@ namespace Microsoft.Office.Interop.Excel
         public Shapes Shapes
         {
             get { return shapes; }
-        }
-
-        public Hyperlinks Hyperlinks
-        {
-            get { return hyperlinks; }
         }
 
         public void Activate()
@@ -220,16 +215,12 @@ namespace Microsoft.Office.Interop.Excel
         public readonly Interior Interior = new Interior();
         public readonly Borders Borders = new Borders();
         public object HorizontalAlignment;
-        public object VerticalAlignment;
         public object NumberFormat;
-        public object WrapText;
     }
 
     public class Tab
     {
         public object Color { get; set; }
-
-        public object ColorIndex { get; set; }
     }
 
     public class ListObjects : IEnumerable
@@ -242,13 +233,9 @@ namespace Microsoft.Office.Interop.Excel
             this.sheet = sheet;
         }
 
-        public int Count
-        {
-            get { return Items.Count; }
-        }
-
         /// <summary>
-        /// Turns a range into a table; with xlYes its first row holds the headers.
+        /// Turns a range into a table (with xlYes its first row holds the headers); tables may
+        /// not overlap.
         /// </summary>
         public ListObject Add(XlListObjectSourceType SourceType = XlListObjectSourceType.xlSrcRange, object Source = null,
             object LinkSource = null, XlYesNoGuess XlListObjectHasHeaders = XlYesNoGuess.xlGuess, object Destination = null)
@@ -265,7 +252,7 @@ namespace Microsoft.Office.Interop.Excel
                     throw new InvalidOperationException("A table cannot overlap another table.");
                 }
             }
-            ListObject table = new ListObject(range, XlListObjectHasHeaders == XlYesNoGuess.xlYes, "Table" + (Items.Count + 1));
+            ListObject table = new ListObject(range);
             Items.Add(table);
             return table;
         }
@@ -278,18 +265,12 @@ namespace Microsoft.Office.Interop.Excel
 
     public class ListObject
     {
-        internal ListObject(Range range, bool hasHeaders, string name)
+        internal ListObject(Range range)
         {
             Range = range;
-            ShowHeaders = hasHeaders;
-            Name = name;
         }
 
-        public Range Range { get; private set; }
-
-        public bool ShowHeaders { get; set; }
-
-        public string Name { get; set; }
+        internal Range Range { get; private set; }
     }
 
     public class Hyperlinks : IEnumerable
@@ -302,11 +283,6 @@ namespace Microsoft.Office.Interop.Excel
             this.sheet = sheet;
         }
 
-        public int Count
-        {
-            get { return Items.Count; }
-        }
-
         /// <summary>
         /// Links the anchor cell to Address (a file or URL) or SubAddress (a place in the
         /// workbook); TextToDisplay, when given, becomes the cell's value.
@@ -314,7 +290,7 @@ namespace Microsoft.Office.Interop.Excel
         public object Add(object Anchor, string Address, object SubAddress = null, object ScreenTip = null, object TextToDisplay = null)
         {
             Range anchor = (Range)Anchor;
-            Hyperlink link = new Hyperlink(anchor, Address, SubAddress as string, ScreenTip as string);
+            Hyperlink link = new Hyperlink(anchor, Address, SubAddress as string);
             if (TextToDisplay != null && TextToDisplay != Type.Missing && !"".Equals(TextToDisplay))
             {
                 anchor.Value2 = TextToDisplay;
@@ -323,8 +299,8 @@ namespace Microsoft.Office.Interop.Excel
             {
                 anchor.Value2 = string.IsNullOrEmpty(Address) ? link.SubAddress : Address;
             }
-            anchor.Worksheet.Hyperlinks.Items.RemoveAll(p => p.Range.Address == anchor.Address);
-            anchor.Worksheet.Hyperlinks.Items.Add(link);
+            anchor.Worksheet.HyperlinkList.Items.RemoveAll(p => p.Range.Address == anchor.Address);
+            anchor.Worksheet.HyperlinkList.Items.Add(link);
             return link;
         }
 
@@ -336,20 +312,17 @@ namespace Microsoft.Office.Interop.Excel
 
     public class Hyperlink
     {
-        internal Hyperlink(Range range, string address, string subAddress, string screenTip)
+        internal Hyperlink(Range range, string address, string subAddress)
         {
             Range = range;
             Address = address ?? "";
             SubAddress = subAddress ?? "";
-            ScreenTip = screenTip ?? "";
         }
 
-        public Range Range { get; private set; }
+        internal Range Range { get; set; }
 
-        public string Address { get; set; }
+        internal string Address { get; private set; }
 
-        public string SubAddress { get; set; }
-
-        public string ScreenTip { get; set; }
+        internal string SubAddress { get; private set; }
     }
 }

@@ -29,12 +29,6 @@ namespace Microsoft.Office.Interop.MSProject
         public string Path { get; private set; }
 
         public PjWindowState WindowState { get; set; }
-
-        public bool Visible { get; set; }
-
-        public void Quit()
-        {
-        }
     }
 
     public class Application : _MSProject
@@ -47,6 +41,5 @@ namespace Microsoft.Office.Interop.MSProject
 
     public class Task
     {
-        public string Name { get; set; }
     }
 }

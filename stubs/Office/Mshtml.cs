@@ -15,42 +15,22 @@ namespace mshtml
     public interface IHTMLDOMNode
     {
         IHTMLDOMNode appendChild(IHTMLDOMNode newChild);
-
-        IHTMLDOMNode insertBefore(IHTMLDOMNode newChild, object refChild);
-
-        IHTMLDOMNode removeChild(IHTMLDOMNode oldChild);
-
-        IHTMLDOMNode parentNode { get; }
-
-        string nodeName { get; }
     }
 
     public interface IHTMLElement
     {
-        string tagName { get; }
-
-        string id { get; set; }
-
         string className { get; set; }
 
         string innerText { get; set; }
 
         string innerHTML { get; set; }
 
-        string outerHTML { get; }
-
         IHTMLElement parentElement { get; }
-
-        object getAttribute(string strAttributeName, int lFlags = 0);
-
-        void setAttribute(string strAttributeName, object AttributeValue, int lFlags = 0);
     }
 
     public interface IHTMLElementCollection : IEnumerable
     {
         int length { get; }
-
-        object item(object name = null, object index = null);
     }
 
     internal class ElementCollection : IHTMLElementCollection
@@ -65,20 +45,6 @@ namespace mshtml
         public int length
         {
             get { return items.Count; }
-        }
-
-        /// <summary>
-        /// By position (0-based) or by id / name.
-        /// </summary>
-        public object item(object name = null, object index = null)
-        {
-            if (name is int)
-            {
-                int at = (int)name;
-                return at >= 0 && at < items.Count ? items[at] : null;
-            }
-            string key = name as string;
-            return items.FirstOrDefault(p => p.id == key || Convert.ToString(p.getAttribute("name")) == key);
         }
 
         public IEnumerator GetEnumerator()
@@ -96,29 +62,9 @@ namespace mshtml
             this.data = data;
         }
 
-        public string data { get; set; }
-
-        public string nodeName
-        {
-            get { return "#text"; }
-        }
-
-        public IHTMLDOMNode parentNode
-        {
-            get { return Parent; }
-        }
+        internal string data { get; set; }
 
         public IHTMLDOMNode appendChild(IHTMLDOMNode newChild)
-        {
-            throw new InvalidOperationException("A text node has no children.");
-        }
-
-        public IHTMLDOMNode insertBefore(IHTMLDOMNode newChild, object refChild)
-        {
-            throw new InvalidOperationException("A text node has no children.");
-        }
-
-        public IHTMLDOMNode removeChild(IHTMLDOMNode oldChild)
         {
             throw new InvalidOperationException("A text node has no children.");
         }
@@ -167,20 +113,9 @@ namespace mshtml
             }
         }
 
-        public string tagName
+        internal string tagName
         {
             get { return tag.ToUpperInvariant(); }
-        }
-
-        public string nodeName
-        {
-            get { return tagName; }
-        }
-
-        public string id
-        {
-            get { return Convert.ToString(getAttribute("id")); }
-            set { setAttribute("id", value); }
         }
 
         public string className
@@ -194,12 +129,7 @@ namespace mshtml
             get { return Parent; }
         }
 
-        public IHTMLDOMNode parentNode
-        {
-            get { return Parent; }
-        }
-
-        public object getAttribute(string strAttributeName, int lFlags = 0)
+        internal object getAttribute(string strAttributeName)
         {
             string name = strAttributeName == "className" ? "class" : strAttributeName.ToLowerInvariant();
             foreach (KeyValuePair<string, string> attribute in Attributes)
@@ -212,7 +142,7 @@ namespace mshtml
             return null;
         }
 
-        public void setAttribute(string strAttributeName, object AttributeValue, int lFlags = 0)
+        internal void setAttribute(string strAttributeName, object AttributeValue)
         {
             string name = strAttributeName == "className" ? "class" : strAttributeName.ToLowerInvariant();
             int index = Attributes.FindIndex(p => p.Key == name);
@@ -287,16 +217,6 @@ namespace mshtml
             }
         }
 
-        public string outerHTML
-        {
-            get
-            {
-                StringBuilder html = new StringBuilder();
-                Write(this, html);
-                return html.ToString();
-            }
-        }
-
         private static void Write(IHTMLDOMNode node, StringBuilder html)
         {
             HTMLDOMTextNode text = node as HTMLDOMTextNode;
@@ -331,7 +251,7 @@ namespace mshtml
         /// <summary>
         /// Moves the node here, before refChild (at the end when that is null).
         /// </summary>
-        public IHTMLDOMNode insertBefore(IHTMLDOMNode newChild, object refChild)
+        internal IHTMLDOMNode insertBefore(IHTMLDOMNode newChild, object refChild)
         {
             if (newChild == null)
             {
@@ -355,7 +275,7 @@ namespace mshtml
             return newChild;
         }
 
-        public IHTMLDOMNode removeChild(IHTMLDOMNode oldChild)
+        internal IHTMLDOMNode removeChild(IHTMLDOMNode oldChild)
         {
             if (!Children.Contains(oldChild))
             {
@@ -415,11 +335,6 @@ namespace mshtml
             string name = v.ToLowerInvariant();
             return new ElementCollection(Descendants().Where(p => name == "*" || p.tag == name));
         }
-
-        public IHTMLElementCollection children
-        {
-            get { return new ElementCollection(Children.OfType<HTMLGenericElement>()); }
-        }
     }
 
     public class HTMLHtmlElement : HTMLGenericElement
@@ -444,18 +359,6 @@ namespace mshtml
             : base("table")
         {
         }
-
-        /// <summary>
-        /// The rows of the table, in its sections or directly in it.
-        /// </summary>
-        public IHTMLElementCollection rows
-        {
-            get
-            {
-                return new ElementCollection(Children.OfType<HTMLGenericElement>()
-                    .SelectMany(p => p is HTMLTableSection ? p.Children.OfType<HTMLTableRow>().Cast<HTMLGenericElement>() : p is HTMLTableRow ? new[] { p } : new HTMLGenericElement[0]));
-            }
-        }
     }
 
     public class HTMLTableSection : HTMLGenericElement
@@ -463,11 +366,6 @@ namespace mshtml
         internal HTMLTableSection(string tag)
             : base(tag)
         {
-        }
-
-        public IHTMLElementCollection rows
-        {
-            get { return new ElementCollection(Children.OfType<HTMLTableRow>()); }
         }
     }
 
@@ -504,12 +402,6 @@ namespace mshtml
             get { return Convert.ToString(getAttribute("href")); }
             set { setAttribute("href", value); }
         }
-
-        public string name
-        {
-            get { return Convert.ToString(getAttribute("name")); }
-            set { setAttribute("name", value); }
-        }
     }
 
     public class HTMLDocument
@@ -531,15 +423,6 @@ namespace mshtml
         public IHTMLElement body
         {
             get { return root.Children.OfType<HTMLBody>().FirstOrDefault(); }
-        }
-
-        public string title
-        {
-            get
-            {
-                HTMLGenericElement title = root.Descendants().FirstOrDefault(p => p.tagName == "TITLE");
-                return title == null ? "" : title.innerText;
-            }
         }
 
         /// <summary>
@@ -565,16 +448,6 @@ namespace mshtml
                 throw new ArgumentException("'" + eTag + "' is not a tag name.");
             }
             return HTMLGenericElement.Create(eTag);
-        }
-
-        public IHTMLElementCollection getElementsByTagName(string v)
-        {
-            return root.getElementsByTagName(v);
-        }
-
-        public IHTMLElement getElementById(string v)
-        {
-            return root.Descendants().FirstOrDefault(p => p.id == v);
         }
 
         /// <summary>
@@ -605,10 +478,6 @@ namespace mshtml
                 parsedRoot.appendChild(newBody);
             }
             root = parsedRoot;
-        }
-
-        public void close()
-        {
         }
     }
 

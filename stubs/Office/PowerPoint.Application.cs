@@ -20,15 +20,11 @@ namespace Microsoft.Office.Interop.PowerPoint
 
     public enum PpSlideLayout
     {
-        ppLayoutTitle = 1,
-        ppLayoutText = 2,
-        ppLayoutTitleOnly = 11,
         ppLayoutBlank = 12
     }
 
     public enum PpSaveAsFileType
     {
-        ppSaveAsPresentation = 1,
         ppSaveAsDefault = 11
     }
 
@@ -37,9 +33,7 @@ namespace Microsoft.Office.Interop.PowerPoint
         ppBorderTop = 1,
         ppBorderLeft = 2,
         ppBorderBottom = 3,
-        ppBorderRight = 4,
-        ppBorderDiagonalDown = 5,
-        ppBorderDiagonalUp = 6
+        ppBorderRight = 4
     }
 
     public class Application
@@ -55,18 +49,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         public Presentations Presentations
         {
             get { return presentations; }
-        }
-
-        public Presentation ActivePresentation
-        {
-            get
-            {
-                if (presentations.Items.Count == 0)
-                {
-                    throw new InvalidOperationException("No presentation is open.");
-                }
-                return presentations.Items.Last();
-            }
         }
 
         public MsoTriState Visible { get; set; }
@@ -85,11 +67,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         /// Text last copied from a text range, for TextRange.Paste and Shapes.Paste.
         /// </summary>
         internal TextRange Clipboard { get; set; }
-
-        public void Quit()
-        {
-            presentations.Items.Clear();
-        }
     }
 
     public class ApplicationClass : Application
@@ -105,23 +82,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         internal Presentations(Application application)
         {
             this.application = application;
-        }
-
-        public int Count
-        {
-            get { return Items.Count; }
-        }
-
-        public Presentation this[object Index]
-        {
-            get
-            {
-                if (Index is string)
-                {
-                    return Items.First(p => string.Equals(p.Name, (string)Index, StringComparison.OrdinalIgnoreCase));
-                }
-                return Items[Convert.ToInt32(Index) - 1];
-            }
         }
 
         public Presentation Add(MsoTriState WithWindow = MsoTriState.msoTrue)
@@ -178,17 +138,12 @@ namespace Microsoft.Office.Interop.PowerPoint
             slides = new Slides(this);
         }
 
-        public Application Application
+        internal Application Application
         {
             get { return application; }
         }
 
-        public string Name { get; private set; }
-
-        public string FullName
-        {
-            get { return fullName ?? Name; }
-        }
+        internal string Name { get; private set; }
 
         public Slides Slides
         {
@@ -200,15 +155,12 @@ namespace Microsoft.Office.Interop.PowerPoint
             get { return pageSetup; }
         }
 
-        public MsoTriState Saved { get; set; }
-
         public void SaveAs(string FileName, PpSaveAsFileType FileFormat = PpSaveAsFileType.ppSaveAsDefault, MsoTriState EmbedTrueTypeFonts = MsoTriState.msoTriStateMixed)
         {
             string path = Path.GetFullPath(FileName);
             PresentationText.Write(this, path);
             fullName = path;
             Name = Path.GetFileName(path);
-            Saved = MsoTriState.msoTrue;
         }
 
         public void Save()
@@ -216,7 +168,6 @@ namespace Microsoft.Office.Interop.PowerPoint
             string path = fullName ?? Path.GetFullPath(Name + ".ppt");
             PresentationText.Write(this, path);
             fullName = path;
-            Saved = MsoTriState.msoTrue;
         }
 
         public void Close()
@@ -234,13 +185,6 @@ namespace Microsoft.Office.Interop.PowerPoint
     {
         internal DocumentWindow(Presentation presentation)
         {
-            Presentation = presentation;
-        }
-
-        public Presentation Presentation { get; private set; }
-
-        public void Activate()
-        {
         }
     }
 
@@ -255,7 +199,7 @@ namespace Microsoft.Office.Interop.PowerPoint
             SlideHeight = 540;
         }
 
-        public float SlideWidth { get; set; }
+        internal float SlideWidth { get; set; }
 
         public float SlideHeight { get; set; }
     }
@@ -275,11 +219,6 @@ namespace Microsoft.Office.Interop.PowerPoint
             get { return Items.Count; }
         }
 
-        public Slide this[object Index]
-        {
-            get { return Items[Convert.ToInt32(Index) - 1]; }
-        }
-
         /// <summary>
         /// Inserts a slide at the 1-based Index (at most one past the last slide).
         /// </summary>
@@ -292,11 +231,6 @@ namespace Microsoft.Office.Interop.PowerPoint
             Slide slide = new Slide(presentation, Layout);
             Items.Insert(Index - 1, slide);
             return slide;
-        }
-
-        internal void Remove(Slide slide)
-        {
-            Items.Remove(slide);
         }
 
         public IEnumerator GetEnumerator()
@@ -319,12 +253,12 @@ namespace Microsoft.Office.Interop.PowerPoint
             background = new ShapeRange(new List<Shape> { new Shape(this, "Background", 0, 0, presentation.PageSetup.SlideWidth, presentation.PageSetup.SlideHeight, false) });
         }
 
-        public Presentation Parent
+        internal Presentation Parent
         {
             get { return presentation; }
         }
 
-        public PpSlideLayout Layout { get; set; }
+        internal PpSlideLayout Layout { get; private set; }
 
         public Shapes Shapes
         {
@@ -339,11 +273,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         public int SlideIndex
         {
             get { return presentation.Slides.Items.IndexOf(this) + 1; }
-        }
-
-        public void Delete()
-        {
-            presentation.Slides.Remove(this);
         }
     }
 }

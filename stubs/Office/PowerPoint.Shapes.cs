@@ -18,31 +18,9 @@ namespace Microsoft.Office.Interop.PowerPoint
             this.slide = slide;
         }
 
-        public int Count
-        {
-            get { return Items.Count; }
-        }
-
-        public Shape this[object Index]
-        {
-            get
-            {
-                if (Index is string)
-                {
-                    return Items.First(p => p.Name == (string)Index);
-                }
-                return Items[Convert.ToInt32(Index) - 1];
-            }
-        }
-
         public Shape AddShape(MsoAutoShapeType Type, float Left, float Top, float Width, float Height)
         {
             return Add(new Shape(slide, Type == MsoAutoShapeType.msoShapeRectangle ? "Rectangle" : "AutoShape", Left, Top, Width, Height, true));
-        }
-
-        public Shape AddTextbox(MsoTextOrientation Orientation, float Left, float Top, float Width, float Height)
-        {
-            return Add(new Shape(slide, "TextBox", Left, Top, Width, Height, true));
         }
 
         /// <summary>
@@ -102,7 +80,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         private readonly object parent;
         private readonly Slide slide;
         private readonly FillFormat fill = new FillFormat();
-        private readonly LineFormat line = new LineFormat();
         private readonly TextFrame textFrame;
         private float width, height;
 
@@ -133,7 +110,7 @@ namespace Microsoft.Office.Interop.PowerPoint
             get { return parent; }
         }
 
-        public string Name { get; set; }
+        internal string Name { get; set; }
 
         public float Left { get; set; }
 
@@ -159,7 +136,7 @@ namespace Microsoft.Office.Interop.PowerPoint
             }
         }
 
-        public float Height
+        internal float Height
         {
             get { return TableData != null ? TableData.RowList.Sum(p => p.Height) : height; }
             set { height = value; }
@@ -204,22 +181,12 @@ namespace Microsoft.Office.Interop.PowerPoint
             get { return fill; }
         }
 
-        public LineFormat Line
-        {
-            get { return line; }
-        }
-
         public void IncrementTop(float Increment)
         {
             Top += Increment;
         }
 
-        public void IncrementLeft(float Increment)
-        {
-            Left += Increment;
-        }
-
-        public void Delete()
+        internal void Delete()
         {
             slide.Shapes.Remove(this);
         }
@@ -234,31 +201,10 @@ namespace Microsoft.Office.Interop.PowerPoint
             this.shapes = shapes;
         }
 
-        public int Count
-        {
-            get { return shapes.Count; }
-        }
-
         public float Top
         {
             get { return shapes[0].Top; }
             set { shapes.ForEach(p => p.Top = value); }
-        }
-
-        public float Left
-        {
-            get { return shapes[0].Left; }
-            set { shapes.ForEach(p => p.Left = value); }
-        }
-
-        public float Width
-        {
-            get { return shapes[0].Width; }
-        }
-
-        public float Height
-        {
-            get { return shapes[0].Height; }
         }
 
         public FillFormat Fill
@@ -271,11 +217,6 @@ namespace Microsoft.Office.Interop.PowerPoint
             shapes.ForEach(p => p.IncrementTop(Increment));
         }
 
-        public void IncrementLeft(float Increment)
-        {
-            shapes.ForEach(p => p.IncrementLeft(Increment));
-        }
-
         public IEnumerator GetEnumerator()
         {
             return shapes.GetEnumerator();
@@ -285,8 +226,6 @@ namespace Microsoft.Office.Interop.PowerPoint
     public class ColorFormat
     {
         public int RGB { get; set; }
-
-        public int SchemeColor { get; set; }
     }
 
     public class FillFormat
@@ -295,20 +234,11 @@ namespace Microsoft.Office.Interop.PowerPoint
         {
             ForeColor = new ColorFormat();
             BackColor = new ColorFormat();
-            Visible = MsoTriState.msoTrue;
         }
 
         public ColorFormat ForeColor { get; set; }
 
         public ColorFormat BackColor { get; set; }
-
-        public MsoTriState Visible { get; set; }
-
-        public float Transparency { get; set; }
-
-        public void Solid()
-        {
-        }
     }
 
     public class LineFormat
@@ -318,7 +248,6 @@ namespace Microsoft.Office.Interop.PowerPoint
             ForeColor = new ColorFormat();
             BackColor = new ColorFormat();
             Style = MsoLineStyle.msoLineSingle;
-            DashStyle = MsoLineDashStyle.msoLineSolid;
             Visible = MsoTriState.msoTrue;
             Weight = 1;
         }
@@ -328,8 +257,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         public ColorFormat BackColor { get; set; }
 
         public MsoLineStyle Style { get; set; }
-
-        public MsoLineDashStyle DashStyle { get; set; }
 
         public float Transparency { get; set; }
 
@@ -388,11 +315,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         {
             get { return frame == null ? copiedText : frame.Text; }
             set { frame.Text = (value ?? "").Replace("\r\n", "\r").Replace("\n", "\r"); }
-        }
-
-        public int Length
-        {
-            get { return Text.Length; }
         }
 
         public Font Font

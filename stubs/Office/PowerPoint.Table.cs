@@ -137,7 +137,7 @@ namespace Microsoft.Office.Interop.PowerPoint
         }
     }
 
-    public class Columns : IEnumerable
+    public class Columns
     {
         private readonly Table table;
 
@@ -181,14 +181,6 @@ namespace Microsoft.Office.Interop.PowerPoint
             }
             return new Column(table, index);
         }
-
-        public IEnumerator GetEnumerator()
-        {
-            for (int i = 0; i < table.ColumnWidths.Count; i++)
-            {
-                yield return new Column(table, i);
-            }
-        }
     }
 
     public class Column
@@ -212,15 +204,6 @@ namespace Microsoft.Office.Interop.PowerPoint
             get { return table.ColumnWidths[index]; }
             set { table.ColumnWidths[index] = value; }
         }
-
-        public void Delete()
-        {
-            table.ColumnWidths.RemoveAt(index);
-            foreach (Row row in table.RowList)
-            {
-                row.CellList.RemoveAt(index);
-            }
-        }
     }
 
     public class CellRange : IEnumerable
@@ -240,11 +223,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         public Cell this[int Index]
         {
             get { return cells[Index - 1]; }
-        }
-
-        public Borders Borders
-        {
-            get { return cells[0].Borders; }
         }
 
         public IEnumerator GetEnumerator()

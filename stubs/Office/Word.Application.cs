@@ -27,7 +27,7 @@ namespace Microsoft.Office.Interop.Word
         /// <summary>
         /// The document last added, opened or activated; Word refuses when none is open.
         /// </summary>
-        public Document ActiveDocument
+        internal Document ActiveDocument
         {
             get
             {
@@ -53,15 +53,6 @@ namespace Microsoft.Office.Interop.Word
 
         public WdWindowState WindowState { get; set; }
 
-        public string Version
-        {
-            get { return "12.0"; }
-        }
-
-        public void Quit(ref object SaveChanges, ref object OriginalFormat, ref object RouteDocument)
-        {
-            documents.Items.Clear();
-        }
     }
 
     public class Application : _Application
@@ -84,23 +75,6 @@ namespace Microsoft.Office.Interop.Word
         }
 
         internal Document Active { get; set; }
-
-        public int Count
-        {
-            get { return Items.Count; }
-        }
-
-        public Document this[object Index]
-        {
-            get
-            {
-                if (Index is string)
-                {
-                    return Items.First(p => string.Equals(p.Name, (string)Index, StringComparison.OrdinalIgnoreCase));
-                }
-                return Items[Convert.ToInt32(Index) - 1];
-            }
-        }
 
         /// <summary>
         /// A new document based on Template (a file saved in this stand-in's plain text form), or
@@ -147,15 +121,6 @@ namespace Microsoft.Office.Interop.Word
             Active = document;
         }
 
-        internal void Remove(Document document)
-        {
-            Items.Remove(document);
-            if (Active == document)
-            {
-                Active = Items.LastOrDefault();
-            }
-        }
-
         public IEnumerator GetEnumerator()
         {
             return new List<Document>(Items).GetEnumerator();
@@ -182,28 +147,16 @@ namespace Microsoft.Office.Interop.Word
             bookmarks = new Bookmarks(this);
         }
 
-        public _Application Application
+        internal _Application Application
         {
             get { return application; }
         }
 
-        public string Name { get; private set; }
-
-        public string FullName
-        {
-            get { return fullName ?? Name; }
-        }
-
-        public bool Saved { get; set; }
+        internal string Name { get; private set; }
 
         public Window ActiveWindow
         {
             get { return window; }
-        }
-
-        public Range Content
-        {
-            get { return Body.Whole(); }
         }
 
         public Fields Fields
@@ -224,11 +177,6 @@ namespace Microsoft.Office.Interop.Word
         public Bookmarks Bookmarks
         {
             get { return bookmarks; }
-        }
-
-        public void Activate()
-        {
-            application.Documents.Active = this;
         }
 
         /// <summary>
@@ -279,7 +227,6 @@ namespace Microsoft.Office.Interop.Word
             string target = fullName ?? Path.GetFullPath(Name + ".doc");
             DocumentText.Write(this, target);
             fullName = target;
-            Saved = true;
         }
 
         public void SaveAs(ref object FileName, ref object FileFormat, ref object LockComments, ref object Password,
@@ -291,16 +238,6 @@ namespace Microsoft.Office.Interop.Word
             DocumentText.Write(this, target);
             fullName = target;
             Name = Path.GetFileName(target);
-            Saved = true;
-        }
-
-        public void Close(ref object SaveChanges, ref object OriginalFormat, ref object RouteDocument)
-        {
-            if (SaveChanges is bool && (bool)SaveChanges)
-            {
-                Save();
-            }
-            application.Documents.Remove(this);
         }
     }
 
@@ -315,19 +252,9 @@ namespace Microsoft.Office.Interop.Word
             selection = new Selection(document);
         }
 
-        public Document Document
-        {
-            get { return document; }
-        }
-
         public Selection Selection
         {
             get { return selection; }
-        }
-
-        public void Activate()
-        {
-            document.Activate();
         }
     }
 
@@ -356,16 +283,6 @@ namespace Microsoft.Office.Interop.Word
             get { return document.Hyperlinks; }
         }
 
-        public Font Font
-        {
-            get { return Current.Font; }
-        }
-
-        public string Text
-        {
-            get { return Current.Text; }
-        }
-
         /// <summary>
         /// With wdStory, moves to the end of the document (or selects to it when Extend is
         /// wdExtend = 1); returns how many items the selection moved over.
@@ -383,12 +300,6 @@ namespace Microsoft.Office.Interop.Word
             return moved;
         }
 
-        public int HomeKey(ref object Unit, ref object Extend)
-        {
-            Current = new Range(document.Body, 0, 0);
-            return 0;
-        }
-
         /// <summary>
         /// Replaces the selection with the text and leaves the insertion point after it.
         /// </summary>
@@ -401,11 +312,6 @@ namespace Microsoft.Office.Interop.Word
         {
             TypeText("\r");
         }
-
-        public void InsertBreak(ref object Type)
-        {
-            Current = Current.ReplaceWith(new BreakNode(Type is WdBreakType ? (WdBreakType)Type : WdBreakType.wdPageBreak));
-        }
     }
 
     public class Bookmarks : IEnumerable
@@ -416,11 +322,6 @@ namespace Microsoft.Office.Interop.Word
         internal Bookmarks(Document document)
         {
             this.document = document;
-        }
-
-        public int Count
-        {
-            get { return Items.Count; }
         }
 
         /// <summary>
@@ -438,11 +339,6 @@ namespace Microsoft.Office.Interop.Word
             Bookmark bookmark = new Bookmark(Name, range);
             Items.Add(bookmark);
             return bookmark;
-        }
-
-        public bool Exists(string Name)
-        {
-            return Find(Name) != null;
         }
 
         internal Bookmark Find(string name)
@@ -464,9 +360,9 @@ namespace Microsoft.Office.Interop.Word
             Range = range;
         }
 
-        public string Name { get; private set; }
+        internal string Name { get; private set; }
 
-        public Range Range { get; private set; }
+        internal Range Range { get; private set; }
     }
 
     public class Hyperlinks : IEnumerable
@@ -477,11 +373,6 @@ namespace Microsoft.Office.Interop.Word
         internal Hyperlinks(Document document)
         {
             this.document = document;
-        }
-
-        public int Count
-        {
-            get { return Items.Count; }
         }
 
         /// <summary>
@@ -525,12 +416,12 @@ namespace Microsoft.Office.Interop.Word
             Range = range;
         }
 
-        public string Address { get; set; }
+        internal string Address { get; private set; }
 
-        public string SubAddress { get; set; }
+        internal string SubAddress { get; private set; }
 
-        public string TextToDisplay { get; set; }
+        internal string TextToDisplay { get; private set; }
 
-        public Range Range { get; private set; }
+        internal Range Range { get; private set; }
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for Microsoft.Office.Interop.Word: Range, Font, Fields and Field, over the content
 // model of this stand-in. A story (the document body or one table cell) is a list of nodes:
 // text (with "\r" as the paragraph mark, optionally a link), fields, tables and breaks. A
-// range is a span of nodes of one story, one table row, or a field's code or result.
+// range is a span of nodes of one story, one table row, or a field's code.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -135,7 +135,7 @@ namespace Microsoft.Office.Interop.Word
         private int start, end;
         internal bool IsWhole;
         internal Row Row;
-        private Field codeOf, resultOf;
+        private Field codeOf;
 
         internal Range(Story story, int start, int end)
         {
@@ -149,16 +149,9 @@ namespace Microsoft.Office.Interop.Word
             Row = row;
         }
 
-        internal Range(Field field, bool code)
+        internal Range(Field field)
         {
-            if (code)
-            {
-                codeOf = field;
-            }
-            else
-            {
-                resultOf = field;
-            }
+            codeOf = field;
         }
 
         internal int Start
@@ -203,13 +196,14 @@ namespace Microsoft.Office.Interop.Word
             return new Range(Story, from + 1, from + 1);
         }
 
-        public Document Document
+        internal Document Document
         {
-            get { return Story != null ? Story.Document : Row != null ? Row.Table.Document : (codeOf ?? resultOf).Document; }
+            get { return Story != null ? Story.Document : Row != null ? Row.Table.Document : codeOf.Document; }
         }
 
         /// <summary>
-        /// The text shown (a field gives its result); setting it replaces the range's content.
+        /// The text shown (a field gives its result, a field's Code its code); setting it replaces
+        /// the range's content.
         /// </summary>
         public string Text
         {
@@ -218,10 +212,6 @@ namespace Microsoft.Office.Interop.Word
                 if (codeOf != null)
                 {
                     return codeOf.CodeText;
-                }
-                if (resultOf != null)
-                {
-                    return resultOf.ResultText;
                 }
                 if (Row != null)
                 {
@@ -234,10 +224,6 @@ namespace Microsoft.Office.Interop.Word
                 if (codeOf != null)
                 {
                     codeOf.CodeText = value ?? "";
-                }
-                else if (resultOf != null)
-                {
-                    resultOf.ResultText = value ?? "";
                 }
                 else
                 {
@@ -260,11 +246,6 @@ namespace Microsoft.Office.Interop.Word
         public Fields Fields
         {
             get { return new Fields(FieldList()); }
-        }
-
-        public Tables Tables
-        {
-            get { return new Tables(Document, this); }
         }
 
         internal List<Field> FieldList()
@@ -329,17 +310,6 @@ namespace Microsoft.Office.Interop.Word
             }
         }
 
-        public void InsertBefore(string Text)
-        {
-            RequireStory();
-            int at = Start;
-            Story.Replace(at, at, new List<Node> { new TextNode(Text ?? "") });
-            if (!IsWhole)
-            {
-                end++;
-            }
-        }
-
         /// <summary>
         /// Replaces the range with a break (a page break unless Type says otherwise).
         /// </summary>
@@ -355,21 +325,11 @@ namespace Microsoft.Office.Interop.Word
             IsWhole = false;
         }
 
-        public void Select()
-        {
-            Document.ActiveWindow.Selection.Current = Copy();
-        }
     }
 
     public class Font
     {
         public int Bold { get; set; }
-
-        public int Italic { get; set; }
-
-        public float Size { get; set; }
-
-        public string Name { get; set; }
     }
 
     public class Fields : IEnumerable
@@ -379,16 +339,6 @@ namespace Microsoft.Office.Interop.Word
         internal Fields(List<Field> items)
         {
             this.items = items;
-        }
-
-        public int Count
-        {
-            get { return items.Count; }
-        }
-
-        public Field this[int Index]
-        {
-            get { return items[Index - 1]; }
         }
 
         /// <summary>
@@ -457,12 +407,7 @@ namespace Microsoft.Office.Interop.Word
 
         public Range Code
         {
-            get { return new Range(this, true); }
-        }
-
-        public Range Result
-        {
-            get { return new Range(this, false); }
+            get { return new Range(this); }
         }
 
         public void Select()
@@ -473,27 +418,6 @@ namespace Microsoft.Office.Interop.Word
                 throw new InvalidOperationException("The field has been deleted.");
             }
             Document.ActiveWindow.Selection.Current = new Range(node.Story, index, index + 1);
-        }
-
-        public void Delete()
-        {
-            int index = node.Story.Nodes.IndexOf(node);
-            if (index >= 0)
-            {
-                node.Story.Replace(index, index + 1, new List<Node>());
-            }
-        }
-
-        /// <summary>
-        /// Replaces the field with its result as plain text.
-        /// </summary>
-        public void Unlink()
-        {
-            int index = node.Story.Nodes.IndexOf(node);
-            if (index >= 0)
-            {
-                node.Story.Replace(index, index + 1, new List<Node> { new TextNode(ResultText) });
-            }
         }
     }
 }

@@ -23,16 +23,6 @@ namespace Microsoft.Office.Interop.Word
             get { return (scope ?? document.Body.Whole()).TableList(); }
         }
 
-        public int Count
-        {
-            get { return Items.Count; }
-        }
-
-        public Table this[int Index]
-        {
-            get { return Items[Index - 1]; }
-        }
-
         /// <summary>
         /// Puts a new empty table of NumRows by NumColumns in place of the range's content.
         /// </summary>
@@ -102,11 +92,6 @@ namespace Microsoft.Office.Interop.Word
             }
         }
 
-        public Cell Cell(int Row, int Column)
-        {
-            return RowList[Row - 1].CellList[Column - 1];
-        }
-
         public void AutoFormat(ref object Format, ref object ApplyBorders, ref object ApplyShading, ref object ApplyFont,
             ref object ApplyColor, ref object ApplyHeadingRows, ref object ApplyLastRow, ref object ApplyFirstColumn,
             ref object ApplyLastColumn, ref object AutoFit)
@@ -123,7 +108,7 @@ namespace Microsoft.Office.Interop.Word
             AutoFit = Behavior;
         }
 
-        public void Delete()
+        internal void Delete()
         {
             int index = node.Story.Nodes.IndexOf(node);
             if (index >= 0)
@@ -150,16 +135,6 @@ namespace Microsoft.Office.Interop.Word
         public Row this[int Index]
         {
             get { return table.RowList[Index - 1]; }
-        }
-
-        public Row First
-        {
-            get { return table.RowList.First(); }
-        }
-
-        public Row Last
-        {
-            get { return table.RowList.Last(); }
         }
 
         /// <summary>
@@ -213,7 +188,7 @@ namespace Microsoft.Office.Interop.Word
             get { return table; }
         }
 
-        public int Index
+        internal int Index
         {
             get { return table.RowList.IndexOf(this) + 1; }
         }
@@ -285,16 +260,6 @@ namespace Microsoft.Office.Interop.Word
         public Range Range
         {
             get { return Story.Whole(); }
-        }
-
-        public int RowIndex
-        {
-            get { return row.Index; }
-        }
-
-        public int ColumnIndex
-        {
-            get { return row.CellList.IndexOf(this) + 1; }
         }
 
         /// <summary>
