@@ -233,6 +233,11 @@ namespace Microsoft.Office.Interop.Excel
             this.sheet = sheet;
         }
 
+        public int Count
+        {
+            get { return Items.Count; }
+        }
+
         /// <summary>
         /// Turns a range into a table (with xlYes its first row holds the headers); tables may
         /// not overlap.
