@@ -6,13 +6,11 @@ using Xunit;
 
 namespace Tests
 {
-    [Collection("SPAInternal globals")]
     public class InternalLicenceTests
     {
         [Fact]
         public void AllowRunShowsTheKeyDialogRefusesATypedKeyAndStoresNothing()
         {
-            InternalTestFolders.UseTemporaryAppData();
             string firstPrompt = new EnterLicenseKeyForm().Prompt;
             string refusalPrompt = null;
             int ticks = 0;

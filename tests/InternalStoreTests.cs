@@ -7,13 +7,13 @@ using Xunit;
 
 namespace Tests
 {
-    [Collection("SPAInternal globals")]
     public class InternalStoreTests
     {
         [Fact]
         public void CriteriaCategoriesGainThe14PointCategoryAndReadBack()
         {
-            InternalTestFolders.UseTemporaryAppData();
+            Globals.AppDataFolder = Path.Combine(Path.GetTempPath(), "spa-internal-" + System.Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Globals.AppDataFolder + "\\" + Globals.ApplicationTitle);
             string saved = Path.Combine(Globals.AppDataFolder + "\\" + Globals.ApplicationTitle, "CriteriaCategories.xml");
 
             Assert.True(CriteriaCategoryManager.Ensure14PtCategoryExists(Path.Combine(Globals.AppDataFolder, "none.xml")));
