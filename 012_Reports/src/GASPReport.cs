@@ -14,8 +14,8 @@ using DataTable = System.Data.DataTable;
 namespace Reports
 {
     /// <summary>
-    /// Declares no interface, unlike ExcelAnalyzerReport, and uses a property in place of the
-    /// GetCustomReportSettingsControl method.
+    /// The GASP report: it scores itself and hands its output to the GASP renderer, with its
+    /// settings panel for the mapped fields and the EV method.
     /// </summary>
     public class GASPReport : ISPAReport
     {
@@ -46,8 +46,8 @@ namespace Reports
         public bool HasCustomReportSettingsControl => true;
 
         /// <summary>
-        /// Builds the settings panel lazily and then returns that same instance on every read, so
-        /// edits made in it last between reads.
+        /// Builds the settings panel lazily and then returns that same instance on every call, so
+        /// edits made in it last between calls.
         /// </summary>
         public UserControl GetCustomReportSettingsControl( string id )
         {
