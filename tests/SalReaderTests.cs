@@ -15,11 +15,8 @@ namespace Tests
 
         static SalReaderTests()
         {
-            mpxj.MPXJConnectorType connector = new mpxj.MPXJConnectorType();
-            if (sal.ConnectorRegistry.GetTypeMap(connector) == null)
-            {
-                sal.ConnectorRegistry.Register(connector, new mpxj.MPXJTypeMap());
-            }
+            // The provider's factory registers the connector once, before its first read.
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SPASALCommon.SALFactory).TypeHandle);
         }
 
         private static sal.Project Read(string fileName)
