@@ -18,7 +18,10 @@ namespace SPA.Tools
 	{
 		NoPlanningPeriod = 0,
 		SixMonthsFromStatus = 1,
-		CustomDateRange = 2
+		CustomDateRange = 2,
+		None = NoPlanningPeriod,
+		SixMonths = SixMonthsFromStatus,
+		Custom = CustomDateRange
 	}
 
     #endregion
