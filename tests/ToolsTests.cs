@@ -22,9 +22,8 @@ namespace Tests
         {
             return new BelrovelTaskBase
             {
-                Active = true, Project = "P", ID = uid, UniqueID = uid, Name = "Task " + uid, Subproject = "",
-                Successors = successors, Predecessors = "", UniqueIDSuccessors = "", UniqueIDPredecessors = "",
-                ResourceNames = "", Text1 = "", Text5 = "", Start = start, Finish = start.AddDays(days),
+                Project = "P", ID = uid, UniqueID = uid, Name = "Task " + uid, Successors = successors,
+                Start = start, Finish = start.AddDays(days),
                 Duration = days * Day, BaselineDuration = days * Day
             };
         }
@@ -225,7 +224,7 @@ namespace Tests
             DCMAToolNew loe = Assess(FailingSchedule(), new DCMASettings
             {
                 LOEMappingRelationship = MappingRelationship.StandardDuration,
-                LOEFieldDefinition = new CriteriaFieldDefinition { FieldType = CriteriaFieldType.TEXT5 },
+                LOEFieldDefinition = new CriteriaFieldDefinition { Name = "Text5" },
                 LOEFieldValue = "LOE"
             });
             Assert.Equal(2, loe.TotalTaskCount);

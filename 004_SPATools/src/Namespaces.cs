@@ -6,3 +6,4 @@ namespace SPA.pculib { }
 namespace SPA.Import { }
 namespace Ascertain { }
 namespace CommonDisplay.MVVMInfrastructure.Commands { }
+namespace SPASALCommon { }

@@ -547,7 +547,8 @@ namespace SPA.Tools.dcma
 
         /// <summary>
         /// The tasks marked as level of effort in the way the settings choose: a flag field that
-        /// is set, a field whose value equals the given text, or the tasks of a filter.
+        /// is set, a field whose value equals (or contains) the given text, or the tasks of a
+        /// filter.
         /// </summary>
         private HashSet<string> findLOETasks(List<IBelrovelTask> tasks)
         {
@@ -573,11 +574,12 @@ namespace SPA.Tools.dcma
             }
             else if ((mapping == MappingRelationship.StandardDuration || mapping == MappingRelationship.CustomFieldContainsString) && field != null)
             {
-                string wanted = (settings.LOEFieldValue ?? "").Trim();
+                string wanted = (settings.LOEFieldValue ?? "").Trim().ToLower();
                 foreach (IBelrovelTask task in tasks)
                 {
                     object value = fieldValue(field, task);
-                    if (value != null && string.Equals(value.ToString().Trim(), wanted, StringComparison.OrdinalIgnoreCase))
+                    string text = value == null ? null : value.ToString().Trim().ToLower();
+                    if (text != null && (mapping == MappingRelationship.StandardDuration ? text == wanted : text.Contains(wanted)))
                     {
                         loe.Add(task.UniqueID);
                     }
@@ -605,8 +607,8 @@ namespace SPA.Tools.dcma
         }
 
         /// <summary>
-        /// A custom field's value as the task provider gives it, or read from the task property
-        /// of the field's name when there is no provider.
+        /// A custom field's value as the task provider gives it, or, when there is no provider,
+        /// read from the task property that the field names (its ItemData, else its Name).
         /// </summary>
         private object fieldValue(CriteriaFieldDefinition field, IBelrovelTask task)
         {
@@ -614,11 +616,15 @@ namespace SPA.Tools.dcma
             {
                 return ProjectInfo.TaskProvider.GetFieldValue(field, task);
             }
-            return readField(task, field.FieldType.ToString());
+            return readField(task, string.IsNullOrEmpty(field.ItemData) ? field.Name : field.ItemData);
         }
 
         private static object readField(IBelrovelTask task, string name)
         {
+            if (string.IsNullOrEmpty(name))
+            {
+                return null;
+            }
             PropertyInfo property = typeof(IBelrovelTask).GetProperty(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
             return property == null ? null : property.GetValue(task, null);
         }
