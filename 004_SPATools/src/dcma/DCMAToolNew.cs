@@ -146,8 +146,8 @@ namespace SPA.Tools.dcma
         /// Working minutes from the status date to the latest finish.
         /// </summary>
         public double CPLILength { get; private set; }
-        public double CPLILengthInDays { get; private set; }
-        public double CPLIFloatInDays { get; private set; }
+        public float CPLILengthInDays { get; private set; }
+        public float CPLIFloatInDays { get; private set; }
         /// <summary>
         /// (length + total float of the latest finishing task) / length, or -1 with CPLIErrorText.
         /// </summary>
@@ -462,7 +462,7 @@ namespace SPA.Tools.dcma
             }
             CPLILength = workDays * dayMinutes;
             CPLILengthInDays = workDays;
-            CPLIFloatInDays = LatestFinishTask.TotalSlack / dayMinutes;
+            CPLIFloatInDays = (float)(LatestFinishTask.TotalSlack / dayMinutes);
             if (CPLILength <= 0)
             {
                 CPLIScore = -1;
