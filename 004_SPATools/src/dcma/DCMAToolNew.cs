@@ -496,8 +496,8 @@ namespace SPA.Tools.dcma
                     justified[number][task.UniqueID] = task;
                 }
             }
-            int counted = flagged[number].Count + (affects(number) ? 0 : justified[number].Count);
-            return percent(counted, denominator);
+            int numerator = flagged[number].Count + (affects(number) ? 0 : justified[number].Count);
+            return percent(numerator, denominator);
         }
 
         /// <summary>
