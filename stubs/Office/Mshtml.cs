@@ -1,7 +1,7 @@
 // Stand-in for mshtml (the HTML document object model of the Internet Explorer engine): a small
-// working DOM. HTMLDocument.write parses HTML (adding the tbody a table's rows sit in, as the
-// engine does), createElement accepts a tag name or a start tag such as <a name="x">, and
-// innerHTML / innerText read and write the tree.
+// working DOM. createElement accepts a tag name or a start tag such as <a name="x">, and
+// innerHTML / innerText read and write the tree (markup is read as the engine reads it, adding
+// the tbody a table's rows sit in).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -406,7 +406,7 @@ namespace mshtml
 
     public class HTMLDocument
     {
-        private HTMLGenericElement root;
+        private readonly HTMLGenericElement root;
 
         public HTMLDocument()
         {
@@ -448,36 +448,6 @@ namespace mshtml
                 throw new ArgumentException("'" + eTag + "' is not a tag name.");
             }
             return HTMLGenericElement.Create(eTag);
-        }
-
-        /// <summary>
-        /// Replaces the document with the HTML given (joined), as writing to a freshly opened
-        /// document does; html, head and body are added where the markup leaves them out.
-        /// </summary>
-        public void write(params object[] psarray)
-        {
-            string html = string.Concat(psarray.Select(p => Convert.ToString(p)).ToArray());
-            HTMLGenericElement holder = new HTMLGenericElement("#document");
-            HtmlParser.Parse(html, holder);
-            HTMLGenericElement parsedRoot = holder.Children.OfType<HTMLHtmlElement>().FirstOrDefault();
-            if (parsedRoot == null)
-            {
-                parsedRoot = new HTMLHtmlElement();
-                foreach (IHTMLDOMNode node in holder.Children.ToList())
-                {
-                    parsedRoot.appendChild(node);
-                }
-            }
-            if (!parsedRoot.Children.OfType<HTMLBody>().Any())
-            {
-                HTMLGenericElement newBody = HTMLGenericElement.Create("body");
-                foreach (IHTMLDOMNode node in parsedRoot.Children.Where(p => !(p is HTMLGenericElement && ((HTMLGenericElement)p).tagName == "HEAD")).ToList())
-                {
-                    newBody.appendChild(node);
-                }
-                parsedRoot.appendChild(newBody);
-            }
-            root = parsedRoot;
         }
     }
 
