@@ -246,6 +246,11 @@ namespace Tests
             Assert.Equal("Contract date", justified.GetHardConstraintJustified()["10"].JustificationText);
 
             Assert.Equal(0, Assess(FailingSchedule(), new DCMASettings { IgnoreConstraints = true }).HardConstraintCount);
+
+            // without tasks and without a project to read them from there is nothing to assess
+            var noProject = new DCMAToolNew();
+            Assert.False(noProject.Calculate(new DCMASettings(), null));
+            Assert.NotEqual("", noProject.LastError);
         }
 
         [Fact]
