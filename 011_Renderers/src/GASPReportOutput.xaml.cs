@@ -10,14 +10,13 @@ using System.Windows.Media;
 using System.ComponentModel;
 using System.Security.Permissions;
 using SPAInternal.Objects;
-using Criteria;
 using SPAInternal;
 using Renderers.ViewModel;
 using SPAInternal.Controls;
 
 namespace Renderers
 {
-    public partial class GASPReportOutput : UserControl
+    public partial class GASPReportOutput : UserControl, SPACommon.IOutputRenderer
     {
         #region Data Members
         string lastError = "";
@@ -183,6 +182,12 @@ namespace Renderers
         }
 
 
+        public bool HasDefaultSettings
+        {
+            get { return false; }
+        }
+
+
         public Dictionary<string, string> GetDefaultSettings(string reportTypeId)
         {
             return null;
@@ -229,6 +234,12 @@ namespace Renderers
         public System.Windows.Controls.UserControl DoOutputDisplay(SPACommon.Objects.OutputDefinition outputDefinition)
         {
             return this;
+        }
+
+
+        public bool DoOutputFile(SPACommon.Objects.OutputDefinition outputDefinition)
+        {
+            return false;
         }
 
         #endregion     

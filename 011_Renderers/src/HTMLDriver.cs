@@ -426,6 +426,7 @@ namespace Renderers
         private string additionalFilesString = "";
         private List<string> additionalFiles = new List<string>();
         private bool createTaskSheet = true;
+        private List<OutputDefinition> finalOutputs;
 
     }
 }
