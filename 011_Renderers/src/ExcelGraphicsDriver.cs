@@ -563,7 +563,7 @@ namespace Renderers
                         {
                             if (createTaskSheet)
                             {
-                                Worksheet taskWorksheet = reportUtils.CreateExcelTaskWorksheet(app, uniqueTasks, null, rowOutputItem.Criteria.Name + "-" + columnOutputItem.Criteria.Name);
+                                Worksheet taskWorksheet = reportUtils.CreateExcelTaskWorksheet(app, uniqueTasks, null, rowOutputItem.Criteria.Name + "-" + columnOutputItem.Criteria.Name, null);
                                 reportUtils.CreateExcelJustificationMatrixTable (taskWorksheet, jPair, keyPair, rowOutputItem.Criteria.Name + "-" + columnOutputItem.Criteria.Name);
                                 cell.Hyperlinks.Add(cell, "", "'" + taskWorksheet.Name + "'!A1", uniqueTasks.Count.ToString() + " tasks", Value2);
                             }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Controls;
-using Criteria.Enums;
 using SPACommon;
 using SPACommon.Enums;
 using SPACommon.Extensions;

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Collections.Generic;
 using System.Linq;
 using Renderers.ViewModel;
-using Renderers.View;
 using SPACommon;
 using SPACommon.Objects;
 using System.Windows.Input;

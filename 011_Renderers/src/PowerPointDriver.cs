@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.IO;
+using SPACommon;
 using SPACommon.Objects;
 using MOCore = Microsoft.Office.Core;
 

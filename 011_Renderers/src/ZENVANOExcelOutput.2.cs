@@ -7,7 +7,6 @@ using Microsoft.Office.Interop.Excel;
 using SPACommon;
 using SPACommon.Objects;
 using SPAInternal;
-using SPAInternal.Controls.Models;
 using SPAInternal.OfficeHelpers;
 
 namespace Renderers

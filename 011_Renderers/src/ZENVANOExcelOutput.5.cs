@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ProjectTaskDriver;
 using Microsoft.Office.Interop.Excel;
 using SPAInternal.OfficeHelpers;
 using SPACommon.Objects;

@@ -325,7 +325,7 @@ namespace Renderers
         /// Draws the bordered header box to the right of the sidebar, with the title on the first
         /// line in bold at 14 points and the description below it.
         /// </summary>
-        private void DrawBestPracticesHeader(string headerText, string bpDescription, Worksheet worksheet, float width, float height)
+        private void DrawBestPracticesHeader(string headerText, string bpDescription, Worksheet worksheet, float width = 500, float height = 110)
         {
             // The left edge at 159 keeps the header clear of the 4-to-154-point sidebar.
             var shape = worksheet.Shapes.AddTextbox(Microsoft.Office.Core.MsoTextOrientation.msoTextOrientationHorizontal, 159, 4, width, height);

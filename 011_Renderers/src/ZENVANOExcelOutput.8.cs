@@ -4,7 +4,6 @@ using Microsoft.Office.Interop.Excel;
 using SPACommon;
 using SPACommon.Interfaces;
 using SPACommon.Objects;
-using Criterion = SPACommon.Objects.Criterion;
 using Window = System.Windows.Window;
 using SPACommon.Exceptions;
 

@@ -290,9 +290,9 @@ namespace Renderers
                     // Removes the default sheets that Excel may create in a new workbook, so only
                     // the best-practice sheets remain. The names are fixed, so renamed or
                     // localised defaults are left in place.
-                    OfficeHelpers.ExcelHelpers.DeleteWorksheet(workBook, "Sheet1");
-                    OfficeHelpers.ExcelHelpers.DeleteWorksheet(workBook, "Sheet2");
-                    OfficeHelpers.ExcelHelpers.DeleteWorksheet(workBook, "Sheet3");
+                    SPAInternal.OfficeHelpers.ExcelHelpers.DeleteWorksheet(workBook, "Sheet1");
+                    SPAInternal.OfficeHelpers.ExcelHelpers.DeleteWorksheet(workBook, "Sheet2");
+                    SPAInternal.OfficeHelpers.ExcelHelpers.DeleteWorksheet(workBook, "Sheet3");
 
                     ((Worksheet)workBook.Sheets[1]).Select(missing);
                 }

@@ -1,6 +1,5 @@
 namespace Renderers.ViewModel
 {
-    using Renderers.Base;
 
     using SPACommon;
     using SPACommon.Factories;

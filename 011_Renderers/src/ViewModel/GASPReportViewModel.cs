@@ -1,10 +1,8 @@
 using Microsoft.Win32;
-using Renderers.TrainingTooltips;
 using Renderers.ViewModel;
 using SPACommon;
 using SPACommon.Objects;
 using SPAInternal;
-using SPAInternal.ExportFormats;
 using SPAInternal.Objects;
 using System;
 using System.Collections.Generic;
@@ -13,7 +11,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Data;
 using System.Windows.Input;
-using ExcelTools;
 
 namespace Renderers.ViewModel
 {

@@ -2,17 +2,12 @@ using System;
 using System.Windows;
 using System.Windows.Threading;
 using Microsoft.Win32;
-using PCSUtil;
-using PCSVDataReader;
-using Renderers.Util;
-using Renderers.Util.Word;
 using SPACommon;
 using SPACommon.Exceptions;
 using SPACommon.Extensions;
 using SPACommon.Interfaces;
 using SPACommon.Objects;
 using SPACommon.Util;
-using Criterion = SPACommon.Objects.Criterion;
 using Object = System.Object;
 using Task = System.Threading.Tasks.Task;
 

@@ -1,4 +1,3 @@
-using Renderers.Utility;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
