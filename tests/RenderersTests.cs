@@ -1,0 +1,177 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Microsoft.Win32;
+using Renderers;
+using SPACommon;
+using SPACommon.Objects;
+using SPAInternal;
+using Xunit;
+
+namespace Tests
+{
+    public class RenderersTests : IDisposable
+    {
+        private readonly string outputDirectory;
+
+        public RenderersTests()
+        {
+            // The renderers look Office up as an installer registers it; the stand-in is the
+            // Office installed here. PowerPoint 2007 is the earliest the PowerPoint driver takes.
+            foreach (string program in new[] { "Word", "Excel", "PowerPoint" })
+            {
+                Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Classes\" + program + ".Application").Close();
+            }
+            using (RegistryKey curVer = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Classes\PowerPoint.Application\CurVer"))
+            {
+                curVer.SetValue(null, "PowerPoint.Application.12");
+            }
+            // Display names come from the task providers, which the plugin loader looks for in the
+            // Plugins folder where its path logic points.
+            var codeBase = typeof(PluginManager.PluginLoader).Assembly.CodeBase.Substring(8);
+            Directory.CreateDirectory(codeBase.Substring(0, codeBase.LastIndexOf('/')).Replace('/', '\\') + @"\Plugins");
+            outputDirectory = Path.Combine(Path.GetTempPath(), "renderers-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(outputDirectory);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(outputDirectory, true);
+        }
+
+        private static string Template(string reportFolder, string kind, string file)
+        {
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Templates", reportFolder, kind, file);
+        }
+
+        private static ExtractedTaskInformation Key(string name)
+        {
+            return new ExtractedTaskInformation()
+            {
+                ProjectSet = name,
+                ProjectItem = new ProjectFileSet() { FileName = name + ".xml" },
+                ProjectItemData = new ProjectItemData() { Name = name }
+            };
+        }
+
+        private static Score NewScore(string criteriaId, int matched, int total, params string[] ids)
+        {
+            var score = new Score() { CriteriaId = criteriaId, Matched = matched, Total = total, Raw = matched, MatchedIds = ids.ToList(),
+                MatchedTasks = ids.Select(p => new TaskInformation() { UniqueIdentifier = p, TaskId = p, TaskName = "Task " + p }).ToList() };
+            score.computePercent();
+            return score;
+        }
+
+        /// <summary>
+        /// Two criteria: "Missing Logic" matches tasks 1, 2, 3 of 10 and "High Float" tasks 2, 3 of
+        /// 10 in the first project; a comparison adds a second project with 4 and 1 matches.
+        /// </summary>
+        private static ReportOutput MakeReportOutput(string reportTypeId, bool twoProjects)
+        {
+            var keys = new List<ExtractedTaskInformation>() { Key("Alpha") };
+            if (twoProjects)
+            {
+                keys.Add(Key("Beta"));
+            }
+            var output = new ReportOutput()
+            {
+                ReportTypeId = reportTypeId,
+                ReportName = "Test",
+                RunDate = DateTime.Now,
+                ProjectKeys = keys,
+                ExtractedTasksByProject = keys.ToDictionary(p => p, p => new List<IBelrovelTask>())
+            };
+            var logic = new ReportOutputItem()
+            {
+                SortOrder = 1, RowNumber = 1, ColumnNumber = 1,
+                Criteria = new Criteria() { Name = "Missing Logic", FilterId = "logic", ScoreType = ScoreType.MatchedCount },
+                Score = new SerializableDictionary<ExtractedTaskInformation, Score>()
+            };
+            var slack = new ReportOutputItem()
+            {
+                SortOrder = 2, RowNumber = 2, ColumnNumber = 2,
+                Criteria = new Criteria() { Name = "High Float", FilterId = "float", ScoreType = ScoreType.MatchedCount },
+                Score = new SerializableDictionary<ExtractedTaskInformation, Score>()
+            };
+            logic.Score[keys[0]] = NewScore("logic", 3, 10, "1", "2", "3");
+            slack.Score[keys[0]] = NewScore("float", 2, 10, "2", "3");
+            if (twoProjects)
+            {
+                logic.Score[keys[1]] = NewScore("logic", 4, 8, "5", "6", "7", "8");
+                slack.Score[keys[1]] = NewScore("float", 1, 8, "6");
+            }
+            foreach (var item in new[] { logic, slack })
+            {
+                foreach (var key in keys)
+                {
+                    item.FullScoresByProject[key] = new List<Score>() { item.Score[key] };
+                }
+                output.OutputItems.Add(item);
+            }
+            return output;
+        }
+
+        private string Render(IOutputRenderer renderer, string template, ReportOutput output)
+        {
+            Assert.True(renderer.Initialize(new Dictionary<string, string>() { { "TemplateFile", template }, { "OutputDirectory", outputDirectory }, { "CreateTaskSheets", "False" } }));
+            bool rendered = renderer.RenderOutput(output, new FinalReportOutputInformation());
+            Assert.True(rendered, renderer.LastError);
+            string file = renderer.FinalOutputs.Last().OutputFileName;
+            Assert.True(File.Exists(file), file);
+            // A saved workbook writes each cell as "A1<TAB>value"; the addresses are dropped so
+            // that every output reads as its values in order.
+            return System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(file), @"(?m)^[A-Z]+[0-9]+\t", "");
+        }
+
+        public static IEnumerable<object[]> FileRenderers()
+        {
+            yield return new object[] { "Word", "Simple List", "Simple-List-Report-Template-Style-1.dot", "Matrix-Report-Template-Style-1.dot", "Comparison-Report-Template-Style-1.dot" };
+            yield return new object[] { "Excel", "Simple List", "Excel-Simple-Report-Template.xls", "Excel-Matrix-Report-Template.xls", "Excel-Comparison-Report-Template.xls" };
+            yield return new object[] { "PowerPoint", "Simple List", "Simple-List-Report-Template-Style-1.ppt", "Matrix-Report-Template-Style-1.ppt", "Comparison-Report-Template-Style-1.ppt" };
+        }
+
+        private static IOutputRenderer NewRenderer(string kind)
+        {
+            switch (kind)
+            {
+                case "Word": return new WordDriver();
+                case "Excel": return new ExcelGraphicsDriver();
+                default: return new PowerPointDriver();
+            }
+        }
+
+        [Theory]
+        [MemberData(nameof(FileRenderers))]
+        public void FileRenderersWriteEachReportTypeFromItsTemplate(string kind, string simpleFolder, string simple, string matrix, string comparison)
+        {
+            // Simple list: one row per criterion with its count and its score.
+            string text = Render(NewRenderer(kind), Template(simpleFolder, kind, simple), MakeReportOutput(ReportTypeIds.SimpleListId, false));
+            Assert.Matches(@"Missing Logic\W+3\W+Off\W+3", text);
+            Assert.Matches(@"High Float\W+2\W+Off\W+2", text);
+            Assert.DoesNotContain("{", text.Replace("{ MERGEFIELD", "").Split('\n').FirstOrDefault(p => p.Contains("Missing Logic")) ?? "{");
+
+            // Matrix: each cell counts the tasks both criteria match (1,2,3 and 2,3 share 2 and 3).
+            text = Render(NewRenderer(kind), Template("Matrix", kind, matrix), MakeReportOutput(ReportTypeIds.MatrixId, false));
+            Assert.Matches(@"Missing Logic\W+3\W+2", text);
+            Assert.Matches(@"High Float\W+2\W+2", text);
+
+            // Comparison: one column per project with the raw score of each criterion.
+            text = Render(NewRenderer(kind), Template("Comparison", kind, comparison), MakeReportOutput(ReportTypeIds.ComparisonId, true));
+            Assert.Matches(@"Missing Logic\W+3\.0\W+4\.0", text);
+            Assert.Matches(@"High Float\W+2\.0\W+1\.0", text);
+        }
+
+        [Fact]
+        public void RenderersGivenAMissingTemplateFailWithLastError()
+        {
+            string missing = Path.Combine(outputDirectory, "none", "missing.tpl");
+            foreach (IOutputRenderer renderer in new IOutputRenderer[] { new WordDriver(), new ExcelGraphicsDriver(), new PowerPointDriver() })
+            {
+                renderer.Initialize(new Dictionary<string, string>() { { "TemplateFile", missing }, { "OutputDirectory", outputDirectory } });
+                Assert.False(renderer.RenderOutput(MakeReportOutput(ReportTypeIds.SimpleListId, false), new FinalReportOutputInformation()));
+                Assert.Contains("Unable to locate template file", renderer.LastError);
+            }
+        }
+    }
+}
