@@ -173,5 +173,33 @@ namespace Tests
                 Assert.Contains("Unable to locate template file", renderer.LastError);
             }
         }
+
+        [Fact]
+        public void ZenvanoBestPracticeSheetsCountTheTasks()
+        {
+            // A summary, an open milestone, a finished detail task and an open one.
+            var tasks = new List<IBelrovelTask>()
+            {
+                new BelrovelTaskBase() { UniqueID = "1", ID = "1", Name = "Summary", Summary = true, Active = true },
+                new BelrovelTaskBase() { UniqueID = "2", ID = "2", Name = "Milestone", Milestone = true, Active = true },
+                new BelrovelTaskBase() { UniqueID = "3", ID = "3", Name = "Done", PercentComplete = 100, Duration = 4800, Active = true },
+                new BelrovelTaskBase() { UniqueID = "4", ID = "4", Name = "Open", Duration = 2400, Active = true }
+            };
+            ReportOutput output = MakeReportOutput(ReportTypeIds.SimpleListId, false);
+            output.ExtractedTasksByProject[output.ProjectKeys[0]] = tasks;
+            var renderer = new ZENVANOExcelOutput();
+            renderer.Initialize(new Dictionary<string, string>() { { "OutputDirectory", outputDirectory }, { "CreateTaskSheets", "False" } });
+
+            Assert.True(renderer.RenderOutput(output, new FinalReportOutputInformation()), renderer.LastError);
+
+            // The workbook is left open in Excel for the user.
+            var app = (Microsoft.Office.Interop.Excel._Application)typeof(ZENVANOExcelOutput)
+                .GetField("app", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(renderer);
+            var sheet = (Microsoft.Office.Interop.Excel.Worksheet)app.ActiveWorkbook.Sheets["Activity Counts"];
+            Func<int, int, string> cell = (r, c) => Convert.ToString(((Microsoft.Office.Interop.Excel.Range)sheet.Cells[r, c]).Value2);
+            // Row 7 holds the headers; Detail, Milestone, Summary, Summary & Milestone, All.
+            Assert.Equal(new[] { "Total Count", "2", "1", "1", "0", "4" }, Enumerable.Range(2, 6).Select(c => cell(8, c)));
+            Assert.Equal(new[] { "Remaining", "1", "1", "1", "0", "3" }, Enumerable.Range(2, 6).Select(c => cell(9, c)));
+        }
     }
 }

@@ -24,9 +24,23 @@ namespace SPAInternal
             return FindWindowNative(className, windowName).ToInt32();
         }
 
+        /// <summary>
+        /// False where the system has no user32 (no Windows desktop): there is no window to raise.
+        /// </summary>
         public static bool SetForegroundWindow(IntPtr hWnd)
         {
-            return SetForegroundWindowNative(hWnd);
+            try
+            {
+                return SetForegroundWindowNative(hWnd);
+            }
+            catch (EntryPointNotFoundException)
+            {
+                return false;
+            }
+            catch (DllNotFoundException)
+            {
+                return false;
+            }
         }
 
         /// <summary>

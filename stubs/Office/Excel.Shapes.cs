@@ -169,16 +169,12 @@ namespace Microsoft.Office.Interop.Excel
 
         /// <summary>
         /// The characters from the 1-based Start for Length characters; either left out means
-        /// from the first / to the end.
+        /// from the first / to the end. A Start below 1 counts from the first character.
         /// </summary>
         public Characters Characters(object Start = null, object Length = null)
         {
-            int start = Start is int ? (int)Start : 1;
+            int start = Start is int ? Math.Max((int)Start, 1) : 1;
             int length = Length is int ? (int)Length : -1;
-            if (start < 1)
-            {
-                throw new ArgumentOutOfRangeException("Start");
-            }
             Characters span = new Characters(this, start, length);
             FormattedSpans.Add(span);
             return span;
