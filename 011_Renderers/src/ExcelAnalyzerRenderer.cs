@@ -16,6 +16,7 @@ using DataObject = System.Windows.DataObject;
 using DragDropEffects = System.Windows.DragDropEffects;
 using DragEventArgs = System.Windows.DragEventArgs;
 using MessageBox = System.Windows.MessageBox;
+using ExcelAnalyzerTable = Reports.ExcelAnalyzerTable;
 
 namespace Renderers
 {

@@ -27,3 +27,46 @@ namespace System.Windows.Controls
     {
     }
 }
+
+namespace System.Windows
+{
+    public enum MessageBoxButton
+    {
+        OK = 0,
+        OKCancel = 1,
+        YesNoCancel = 3,
+        YesNo = 4
+    }
+
+    public enum MessageBoxImage
+    {
+        None = 0,
+        Question = 32
+    }
+
+    public enum MessageBoxResult
+    {
+        None = 0,
+        OK = 1,
+        Cancel = 2,
+        Yes = 6,
+        No = 7
+    }
+
+    public enum MessageBoxOptions
+    {
+        None = 0,
+        DefaultDesktopOnly = 0x20000
+    }
+
+    /// <summary>
+    /// There is no one to ask here: the message box answers its default button.
+    /// </summary>
+    public sealed class MessageBox
+    {
+        public static MessageBoxResult Show(string messageBoxText, string caption, MessageBoxButton button, MessageBoxImage icon, MessageBoxResult defaultResult, MessageBoxOptions options)
+        {
+            return defaultResult;
+        }
+    }
+}
