@@ -79,6 +79,7 @@ namespace Tests
                 ReportTypeId = reportTypeId,
                 ReportName = "Test",
                 RunDate = DateTime.Now,
+                IsJustificationEnabled = () => false,
                 ProjectKeys = keys,
                 ExtractedTasksByProject = keys.ToDictionary(p => p, p => new List<IBelrovelTask>())
             };
@@ -192,14 +193,55 @@ namespace Tests
 
             Assert.True(renderer.RenderOutput(output, new FinalReportOutputInformation()), renderer.LastError);
 
-            // The workbook is left open in Excel for the user.
-            var app = (Microsoft.Office.Interop.Excel._Application)typeof(ZENVANOExcelOutput)
-                .GetField("app", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(renderer);
-            var sheet = (Microsoft.Office.Interop.Excel.Worksheet)app.ActiveWorkbook.Sheets["Activity Counts"];
-            Func<int, int, string> cell = (r, c) => Convert.ToString(((Microsoft.Office.Interop.Excel.Range)sheet.Cells[r, c]).Value2);
+            var sheet = OpenSheet(renderer, "Activity Counts");
+            Func<int, int, string> cell = (r, c) => Cell(sheet, r, c);
             // Row 7 holds the headers; Detail, Milestone, Summary, Summary & Milestone, All.
             Assert.Equal(new[] { "Total Count", "2", "1", "1", "0", "4" }, Enumerable.Range(2, 6).Select(c => cell(8, c)));
             Assert.Equal(new[] { "Remaining", "1", "1", "1", "0", "3" }, Enumerable.Range(2, 6).Select(c => cell(9, c)));
+        }
+
+        private static Microsoft.Office.Interop.Excel.Worksheet OpenSheet(IOutputRenderer renderer, string sheetName)
+        {
+            // These renderers leave their workbook open in Excel for the user.
+            var app = (Microsoft.Office.Interop.Excel._Application)renderer.GetType()
+                .GetField("app", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(renderer);
+            return (Microsoft.Office.Interop.Excel.Worksheet)app.ActiveWorkbook.Sheets[sheetName];
+        }
+
+        private static string Cell(Microsoft.Office.Interop.Excel.Worksheet sheet, int row, int column)
+        {
+            return Convert.ToString(((Microsoft.Office.Interop.Excel.Range)sheet.Cells[row, column]).Value2);
+        }
+
+        [Fact]
+        public void ExcelAnalyzerListsEachCriterionWithItsTaskCount()
+        {
+            var renderer = new ExcelAnalyzerRenderer();
+            renderer.Initialize(renderer.GetDefaultSettings(ReportTypeIds.SimpleListId));
+            Assert.True(renderer.RenderOutput(MakeReportOutput(ReportTypeIds.SimpleListId, false), new FinalReportOutputInformation()), renderer.LastError);
+
+            var sheet = OpenSheet(renderer, "Main");
+            var headers = Enumerable.Range(1, 8).Select(c => Cell(sheet, 1, c)).ToList();
+            int count = headers.IndexOf("# of Tasks") + 1;
+            Assert.Equal(new[] { "Missing Logic", "3" }, new[] { Cell(sheet, 2, 2), Cell(sheet, 2, count) });
+            Assert.Equal(new[] { "High Float", "2" }, new[] { Cell(sheet, 3, 2), Cell(sheet, 3, count) });
+        }
+
+        [Fact]
+        public void PlainTextValidationListsTheSchemaErrorsOfTheProjectFile()
+        {
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "renderers", "schedule-invalid.xml");
+            var viewModel = new Renderers.ViewModel.UNCEFACTValidationViewModel(file);
+            var done = new System.Threading.ManualResetEvent(false);
+            viewModel.PropertyChanged += (s, e) => { if (e.PropertyName == "Issues") done.Set(); };
+
+            viewModel.BeginValidation();
+
+            Assert.True(done.WaitOne(10000));
+            // Only the second activity's duration breaks the schema.
+            Assert.Single(viewModel.Issues);
+            Assert.StartsWith("Error line 9", viewModel.Issues[0]);
+            Assert.Contains("ten", viewModel.Text);
         }
     }
 }
