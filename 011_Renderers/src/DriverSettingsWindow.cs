@@ -21,10 +21,7 @@ namespace Renderers
             SizeToContent = SizeToContent.WidthAndHeight;
             ResizeMode = ResizeMode.NoResize;
             WindowStartupLocation = WindowStartupLocation.CenterOwner;
-            if (Application.Current != null && Application.Current.MainWindow != this)
-            {
-                Owner = Application.Current.MainWindow;
-            }
+            Owner = Application.Current == null ? null : Application.Current.MainWindow;
 
             textBoxTemplate = AddTextRow("Template document:", out templateRow);
             AddBrowseButton(templateRow, delegate
