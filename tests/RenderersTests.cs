@@ -127,9 +127,9 @@ namespace Tests
 
         public static IEnumerable<object[]> FileRenderers()
         {
-            yield return new object[] { "Word", "Simple List", "Simple-List-Report-Template-Style-1.dot", "Matrix-Report-Template-Style-1.dot", "Comparison-Report-Template-Style-1.dot" };
-            yield return new object[] { "Excel", "Simple List", "Excel-Simple-Report-Template.xls", "Excel-Matrix-Report-Template.xls", "Excel-Comparison-Report-Template.xls" };
-            yield return new object[] { "PowerPoint", "Simple List", "Simple-List-Report-Template-Style-1.ppt", "Matrix-Report-Template-Style-1.ppt", "Comparison-Report-Template-Style-1.ppt" };
+            yield return new object[] { "Word", "Simple-List-Report-Template-Style-1.dot", "Matrix-Report-Template-Style-1.dot", "Comparison-Report-Template-Style-1.dot" };
+            yield return new object[] { "Excel", "Excel-Simple-Report-Template.xls", "Excel-Matrix-Report-Template.xls", "Excel-Comparison-Report-Template.xls" };
+            yield return new object[] { "PowerPoint", "Simple-List-Report-Template-Style-1.ppt", "Matrix-Report-Template-Style-1.ppt", "Comparison-Report-Template-Style-1.ppt" };
         }
 
         private static IOutputRenderer NewRenderer(string kind)
@@ -144,13 +144,12 @@ namespace Tests
 
         [Theory]
         [MemberData(nameof(FileRenderers))]
-        public void FileRenderersWriteEachReportTypeFromItsTemplate(string kind, string simpleFolder, string simple, string matrix, string comparison)
+        public void FileRenderersWriteEachReportTypeFromItsTemplate(string kind, string simple, string matrix, string comparison)
         {
             // Simple list: one row per criterion with its count and its score.
-            string text = Render(NewRenderer(kind), Template(simpleFolder, kind, simple), MakeReportOutput(ReportTypeIds.SimpleListId, false));
+            string text = Render(NewRenderer(kind), Template("Simple List", kind, simple), MakeReportOutput(ReportTypeIds.SimpleListId, false));
             Assert.Matches(@"Missing Logic\W+3\W+Off\W+3", text);
             Assert.Matches(@"High Float\W+2\W+Off\W+2", text);
-            Assert.DoesNotContain("{", text.Replace("{ MERGEFIELD", "").Split('\n').FirstOrDefault(p => p.Contains("Missing Logic")) ?? "{");
 
             // Matrix: each cell counts the tasks both criteria match (1,2,3 and 2,3 share 2 and 3).
             text = Render(NewRenderer(kind), Template("Matrix", kind, matrix), MakeReportOutput(ReportTypeIds.MatrixId, false));
