@@ -1,6 +1,6 @@
-// Stand-in for Microsoft.Office.Interop.MSProject: the application object that the MS Project
-// helpers start and bring to the front (Caption, Path, WindowState), and the Task type the
-// renderers name in an alias.
+// Stand-in for Microsoft.Office.Interop.MSProject: the application object that the code starts
+// and brings to the front (Caption, Path, WindowState), and the Task type the renderers name in
+// an alias.
 using System;
 
 namespace Microsoft.Office.Interop.MSProject
