@@ -21,7 +21,19 @@ namespace SPAInternal
         /// </summary>
         public static int FindWindow(string className, string windowName)
         {
-            return FindWindowNative(className, windowName).ToInt32();
+            try
+            {
+                return FindWindowNative(className, windowName).ToInt32();
+            }
+            catch (EntryPointNotFoundException)
+            {
+                // No user32 on this system (no Windows desktop): no window is found.
+                return 0;
+            }
+            catch (DllNotFoundException)
+            {
+                return 0;
+            }
         }
 
         /// <summary>
