@@ -4,18 +4,12 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using PluginManager;
+using SPACommon;
+using SPACriteria;
 using Xunit;
 
 namespace Tests
 {
-    public interface ISamplePlugin
-    {
-    }
-
-    public class SamplePlugin : ISamplePlugin
-    {
-    }
-
     public class PluginLoaderTests
     {
         [Fact]
@@ -26,12 +20,12 @@ namespace Tests
             var codeBase = typeof(PluginLoader).Assembly.CodeBase.Substring(8);
             var pluginPath = codeBase.Substring(0, codeBase.LastIndexOf('/')).Replace('/', '\\') + @"\" + "Plugins";
             Directory.CreateDirectory(pluginPath);
-            var testAssembly = typeof(SamplePlugin).Assembly.Location;
-            File.Copy(testAssembly, Path.Combine(pluginPath, Path.GetFileName(testAssembly)), true);
+            var criteriaAssembly = typeof(MissingPredecessors).Assembly.Location;
+            File.Copy(criteriaAssembly, Path.Combine(pluginPath, Path.GetFileName(criteriaAssembly)), true);
 
-            var plugins = new PluginLoader().GetPluginLists(new List<Type> { typeof(ISamplePlugin) });
+            var plugins = new PluginLoader().GetPluginLists(new List<Type> { typeof(ISPACriteria) });
 
-            Assert.Single(plugins.OfType<SamplePlugin>());
+            Assert.Single(plugins.OfType<MissingPredecessors>());
         }
     }
 }

@@ -110,7 +110,8 @@ namespace SPAInternal
             plugin.SetInputs(criteria.CriteriaInputs);
             if (!plugin.PerformCalculation(tasks, projectInformation))
             {
-                score.ErrorText = criteria.Name + ": " + plugin.LastError();
+                string lastError = plugin.LastError();
+                score.ErrorText = criteria.Name + ": " + (string.IsNullOrEmpty(lastError) ? "the calculation failed." : lastError);
                 return null;
             }
             score.Matched = plugin.GetMatched();

@@ -1,0 +1,40 @@
+using System;
+using System.IO;
+using PluginManager;
+
+namespace System.Runtime.CompilerServices
+{
+    [AttributeUsage(AttributeTargets.Method, Inherited = false)]
+    sealed class ModuleInitializerAttribute : Attribute
+    {
+    }
+}
+
+namespace Tests
+{
+    /// <summary>
+    /// Lays out the Plugins folder where PluginLoader looks (its own Windows path logic) with the
+    /// program's plugin assemblies, when the test assembly loads: SPAPluginLoader loads the folder
+    /// once per process, on whichever test reaches it first.
+    /// </summary>
+    static class PluginsFolder
+    {
+        static readonly string[] Plugins = { "SPACriteria.dll", "MIVEVAN.dll", "Reports.dll", "SPASALCommon.dll" };
+
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void LayOut()
+        {
+            var codeBase = typeof(PluginLoader).Assembly.CodeBase.Substring(8);
+            var pluginPath = codeBase.Substring(0, codeBase.LastIndexOf('/')).Replace('/', '\\') + @"\" + "Plugins";
+            Directory.CreateDirectory(pluginPath);
+            foreach (string file in Directory.GetFiles(pluginPath, "*.dll"))
+            {
+                File.Delete(file);
+            }
+            foreach (string plugin in Plugins)
+            {
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, plugin), Path.Combine(pluginPath, plugin), true);
+            }
+        }
+    }
+}
