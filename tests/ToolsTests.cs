@@ -22,9 +22,8 @@ namespace Tests
         {
             return new BelrovelTaskBase
             {
-                Active = true, Project = "P", ID = uid, UniqueID = uid, Name = "Task " + uid, Subproject = "",
-                Successors = successors, Predecessors = "", UniqueIDSuccessors = "", UniqueIDPredecessors = "",
-                ResourceNames = "", Text1 = "", Text5 = "", Start = start, Finish = start.AddDays(days),
+                Project = "P", ID = uid, UniqueID = uid, Name = "Task " + uid, Successors = successors,
+                Start = start, Finish = start.AddDays(days),
                 Duration = days * Day, BaselineDuration = days * Day
             };
         }
@@ -225,7 +224,7 @@ namespace Tests
             DCMAToolNew loe = Assess(FailingSchedule(), new DCMASettings
             {
                 LOEMappingRelationship = MappingRelationship.StandardDuration,
-                LOEFieldDefinition = new CriteriaFieldDefinition { FieldType = CriteriaFieldType.TEXT5 },
+                LOEFieldDefinition = new CriteriaFieldDefinition { Name = "Text5" },
                 LOEFieldValue = "LOE"
             });
             Assert.Equal(2, loe.TotalTaskCount);
@@ -247,6 +246,11 @@ namespace Tests
             Assert.Equal("Contract date", justified.GetHardConstraintJustified()["10"].JustificationText);
 
             Assert.Equal(0, Assess(FailingSchedule(), new DCMASettings { IgnoreConstraints = true }).HardConstraintCount);
+
+            // without tasks and without a project to read them from there is nothing to assess
+            var noProject = new DCMAToolNew();
+            Assert.False(noProject.Calculate(new DCMASettings(), null));
+            Assert.NotEqual("", noProject.LastError);
         }
 
         [Fact]
