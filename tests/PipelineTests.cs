@@ -55,14 +55,58 @@ namespace Tests
                 { "OutputDirectory", outputDirectory }
             };
 
-            var outputs = analysis.Run(Globals.SALTaskProviderId, new List<ProjectItemData>() { new ProjectItemData() { Name = Schedule, ProjectData = Schedule } },
+            var outputs = analysis.Run(SPAInternal.Globals.SALTaskProviderId, new List<ProjectItemData>() { new ProjectItemData() { Name = Schedule, ProjectData = Schedule } },
                 report, SomeCriteria(), new ExcelGraphicsDriver(), settings);
 
+            // The licensed criterion fails with the refusing licence; the others still score.
             Assert.Equal("Open Float Tasks: the calculation failed.", analysis.ErrorList.Single());
             OutputDefinition output = outputs.Single().Second;
             Assert.True(output.HasOutputFile);
-            string text = File.ReadAllText(output.OutputFileName);
-            Assert.Contains("", text);
+            string text = System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(output.OutputFileName), @"(?m)^[A-Z]+[0-9]+\t", "");
+            // Name, count, justified, score: 1 milestone of 11 tasks, 2 of the 6 open detail tasks
+            // without a successor (Handover, Snag list).
+            Assert.Matches(@"Milestone Tasks\W+1\W+Off\W+9\.1", text);
+            Assert.Matches(@"Missing Successors\W+2\W+Off\W+33\.3", text);
+        }
+
+        [Fact]
+        public void ScorecardReportOfAProjectFileGivesEachCriterionsRenderedScoreAndTheFailedOnesError()
+        {
+            var projectSetItem = new ProjectSetItem() { Name = "Fit-out", TaskProviderId = SPAInternal.Globals.SALTaskProviderId };
+            projectSetItem.ProjectFiles.Add(new ProjectFileSet() { FileName = Schedule });
+            var inputItems = new ScoringInputItems()
+            {
+                ExtractedTasksByProject = new Dictionary<ExtractedTaskInformation, List<IBelrovelTask>>(),
+                ProjectInfo = new Dictionary<string, ProjectInformation>(),
+                CriteriaList = SomeCriteria()
+            };
+            Assert.True(new TaskAbstracter().ExtractTasks(inputItems.ExtractedTasksByProject, inputItems.ProjectInfo, new List<ProjectSetItem>() { projectSetItem }));
+            var reportItem = new ReportItem() { ReportInterface = ReportPluginManager.Instance.GetReportInstance("{CEC25E60-6D04-49c1-B167-18C2A7500731}") };
+
+            List<Criteria> criteriaList = ReportRunner.GetCriteria(reportItem, inputItems);
+            Dictionary<ExtractedTaskInformation, List<Score>> scores = new CriteriaEvaluator().ScoreProjects(inputItems, criteriaList);
+            Assert.True(reportItem.ReportInterface.RunReport(inputItems.ExtractedTasksByProject, scores, null));
+            ReportOutput reportOutput = ReportRunner.CreateReportOutput(reportItem, inputItems, criteriaList, scores);
+
+            ExtractedTaskInformation key = reportOutput.ProjectKeys.Single();
+            List<RenderedScore> rendered = reportOutput.OutputItems.OrderBy(p => p.SortOrder)
+                .Select(p => RenderedScore.FromScoreAndCriteria(p.Score[key], p.Criteria, p.SortOrder, null, key.CanFilter)).ToList();
+            Assert.Equal(new[] { "Milestone Tasks", "Missing Successors", "Open Float Tasks" }, rendered.Select(p => p.Criteria.Name));
+            Assert.Equal(new[] { "(1 task)", "(2 tasks)", "(0 tasks)" }, rendered.Select(p => p.MatchedText));
+            Assert.Equal(new[] { "Handover", "Snag list" }, rendered[1].Score.MatchedTasks.Select(p => p.TaskName));
+            Assert.Equal(new string[] { null, null, "Open Float Tasks: the calculation failed." }, rendered.Select(p => p.Score.ErrorText));
+        }
+
+        [Fact]
+        public void WithoutAProLicenceTheProReportsAreNotOffered()
+        {
+            List<ISPAReport> reports = ReportPluginManager.Instance.GetReportList();
+            List<string> offered = Analysis.GetOfferedReports(reports).Select(p => p.ReportName).ToList();
+
+            Assert.False(SPAInternal.Globals.IsProVersion);
+            Assert.Contains("Simple List", offered);
+            Assert.Equal(reports.Count(p => !p.IsProFeature), offered.Count);
+            Assert.True(reports.Count(p => p.IsProFeature) >= 2);
         }
     }
 }
