@@ -139,6 +139,11 @@ namespace ProjectAnalyzer
             List<Criteria> criteriaList = criteriaBox.SelectedItems.Cast<Criteria>().ToList();
 
             Cursor = Cursors.Wait;
+            // Renderers hand back the same control on every run, so the old tabs let go of theirs.
+            foreach (TabItem tab in outputTabs.Items)
+            {
+                tab.Content = null;
+            }
             outputTabs.Items.Clear();
             try
             {
