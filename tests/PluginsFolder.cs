@@ -14,8 +14,9 @@ namespace Tests
 {
     /// <summary>
     /// Lays out the Plugins folder where PluginLoader looks (its own Windows path logic) with the
-    /// program's plugin assemblies, when the test assembly loads: SPAPluginLoader loads the folder
-    /// once per process, on whichever test reaches it first.
+    /// program's plugin assemblies, and has SPAPluginLoader load them, when the test assembly
+    /// loads: it loads the folder once per process, and a loader running beside another one may
+    /// skip plugins (both append to the same log file).
     /// </summary>
     static class PluginsFolder
     {
@@ -35,6 +36,7 @@ namespace Tests
             {
                 File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, plugin), Path.Combine(pluginPath, plugin), true);
             }
+            SPAInternal.SPAPluginLoader pluginLoader = SPAInternal.SPAPluginLoader.Instance;
         }
     }
 }

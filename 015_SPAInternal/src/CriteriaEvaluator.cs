@@ -38,28 +38,30 @@ namespace SPAInternal
             // Scores carry the id of the criterion as it was set up (FilterId), which the renderers
             // match against the criterion of each output item; CriteriaId names only the plugin.
             var score = new Score() { CriteriaId = criteria.FilterId };
-            List<string> matchedIds;
             try
             {
-                if (criteria.ScoringSource == ScoringSource.CustomSPAFilters)
+                List<string> matchedIds = criteria.ScoringSource == ScoringSource.CustomSPAFilters
+                    ? ScoreFilter(criteria, tasks, projectInformation, spaFilters, score)
+                    : ScorePlugin(criteria, tasks, projectInformation, score);
+                if (matchedIds != null)
                 {
-                    matchedIds = ScoreFilter(criteria, tasks, projectInformation, spaFilters, score);
-                }
-                else
-                {
-                    matchedIds = ScorePlugin(criteria, tasks, projectInformation, score);
+                    AddMatchedTasks(criteria, tasks, projectInformation, justificationEnabled, matchedIds, score);
                 }
             }
             catch (Exception e)
             {
                 score.ErrorText = criteria.Name + ": " + e.Message;
-                return score;
             }
-            if (matchedIds == null)
-            {
-                return score;
-            }
+            return score;
+        }
 
+        /// <summary>
+        /// Adds the matched tasks to the score; when justification is on, a matched task with text
+        /// in the criterion's justification field is justified instead, and still counts as
+        /// matched unless the criterion lets justification change its score.
+        /// </summary>
+        private static void AddMatchedTasks(Criteria criteria, List<IBelrovelTask> tasks, ProjectInformation projectInformation, bool justificationEnabled, List<string> matchedIds, Score score)
+        {
             Dictionary<string, IBelrovelTask> tasksById = tasks.Where(p => p != null && p.UniqueID != null)
                 .GroupBy(p => p.UniqueID).ToDictionary(p => p.Key, p => p.First());
             bool justify = justificationEnabled && criteria.AllowsJustification && !string.IsNullOrEmpty(criteria.JustificationField);
@@ -81,8 +83,6 @@ namespace SPAInternal
                 taskInformation.JustificationText = justificationText;
                 score.JustifiedIds.Add(id);
                 score.JustifiedTasks.Add(taskInformation);
-                // Justified tasks stay matched unless the criterion lets justification change
-                // its score.
                 if (!criteria.JustificationAffectsScoring)
                 {
                     score.MatchedIds.Add(id);
@@ -96,7 +96,6 @@ namespace SPAInternal
                 score.AffectedByJustification = true;
             }
             score.computePercent();
-            return score;
         }
 
         private List<string> ScorePlugin(Criteria criteria, List<IBelrovelTask> tasks, ProjectInformation projectInformation, Score score)
