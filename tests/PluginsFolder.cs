@@ -2,6 +2,10 @@ using System;
 using System.IO;
 using PluginManager;
 
+// The tests share the plugin loaders' log file, the registry and the folders in Globals, so they
+// run one after another.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace System.Runtime.CompilerServices
 {
     [AttributeUsage(AttributeTargets.Method, Inherited = false)]
