@@ -98,6 +98,42 @@ namespace Tests
         }
 
         [Fact]
+        public void JustifiedTasksLeaveTheScoreOnlyWhereTheCriterionSaysAndSpaFiltersScoreTheirMatches()
+        {
+            var tasksByProject = new Dictionary<ExtractedTaskInformation, List<IBelrovelTask>>();
+            var projectInfo = new Dictionary<string, ProjectInformation>();
+            new SPASALCommon.SALTaskProvider().ConvertTasks(tasksByProject, projectInfo, new ProjectSetPackage() { ProjectItems = new List<ProjectFileSet>() { new ProjectFileSet() { FileName = Schedule } } },
+                new Dictionary<ExtractedTaskInformation, List<string>>());
+            List<IBelrovelTask> tasks = tasksByProject.Values.Single();
+            tasks.Single(p => p.Name == "Snag list").Text1 = "Agreed with the client";
+            Criteria missingSuccessors = SomeCriteria()[1];
+            missingSuccessors.AllowsJustification = true;
+            missingSuccessors.JustificationField = "Text1";
+            var evaluator = new CriteriaEvaluator();
+
+            // Snag list is justified: it leaves the count only when justification affects scoring.
+            Score score = evaluator.ScoreCriteria(missingSuccessors, tasks, projectInfo[Schedule], null, true);
+            Assert.Equal(new[] { 2f, 1f }, new[] { score.Matched, score.Justified });
+            Assert.Equal("Agreed with the client", score.JustifiedTasks.Single().JustificationText);
+            missingSuccessors.JustificationAffectsScoring = true;
+            score = evaluator.ScoreCriteria(missingSuccessors, tasks, projectInfo[Schedule], null, true);
+            Assert.Equal(new[] { 1f, 1f }, new[] { score.Matched, score.Justified });
+            Assert.True(score.AffectedByJustification);
+            Assert.Equal(new[] { "Handover" }, score.MatchedTasks.Select(p => p.TaskName));
+            Assert.Equal(1f / 6 * 100, score.Percent, 3);
+            score = evaluator.ScoreCriteria(missingSuccessors, tasks, projectInfo[Schedule], null, false);
+            Assert.Equal(new[] { 2f, 0f }, new[] { score.Matched, score.Justified });
+
+            // An SPA filter criterion: the active tasks whose name contains "works".
+            var filter = new FilterItem() { ID = Guid.NewGuid(), Items = new List<FilterItemDetails>() { new FilterItemDetails() { FieldName = "Name", AndOr = "and", Operator = ComparisonOperator.contains, Value = "works" } } };
+            var byFilter = new Criteria() { Name = "Works", FilterId = filter.ID.ToString(), ScoringSource = ScoringSource.CustomSPAFilters };
+            score = evaluator.ScoreCriteria(byFilter, tasks, projectInfo[Schedule], new List<FilterItem>() { filter }, false);
+            Assert.Equal(new[] { "Electrical works" }, score.MatchedTasks.Select(p => p.TaskName));
+            Assert.Equal(filter.ID.ToString(), score.CriteriaId);
+            Assert.Equal(tasks.Count(p => p.Active), score.Total);
+        }
+
+        [Fact]
         public void WithoutAProLicenceTheProReportsAreNotOffered()
         {
             List<ISPAReport> reports = ReportPluginManager.Instance.GetReportList();
