@@ -12,8 +12,8 @@ namespace Tests
 {
     /// <summary>
     /// The Mpp Viewer's project view on a small project file whose dates lie around today. The
-    /// main window's view model is not run: its load path shows WPF message boxes and moves WPF
-    /// collection views, which Mono lacks.
+    /// main window's view model loads a file only where nothing opens, since showing a project
+    /// moves WPF collection views, which Mono lacks.
     /// </summary>
     public class ViewerTests : IDisposable
     {
@@ -124,11 +124,21 @@ namespace Tests
         }
 
         [Fact]
-        public void AFileThatIsNotAProjectCannotBeLoaded()
+        public void AFileThatIsNotAProjectIsLoggedAndNothingOpens()
         {
             File.WriteAllText(_file, "not a project");
-            Assert.ThrowsAny<Exception>(() => new MppHelper().LoadProjectFile(_file));
-            Assert.ThrowsAny<Exception>(() => new MppHelper().LoadProjectFile(_file + ".missing"));
+            string log = _file + ".log";
+            ProjectLibrary.Mpp.Logging.LogManager.Instance.LogFilePath = log;
+            try
+            {
+                Assert.Empty(new MainViewModel(_file).Workspaces);
+                Assert.Contains("Error while loading", File.ReadAllText(log));
+                Assert.Empty(new MainViewModel(_file + ".missing").Workspaces);
+            }
+            finally
+            {
+                File.Delete(log);
+            }
         }
     }
 }

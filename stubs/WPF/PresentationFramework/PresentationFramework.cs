@@ -68,5 +68,10 @@ namespace System.Windows
         {
             return defaultResult;
         }
+
+        public static MessageBoxResult Show(string messageBoxText, string caption, MessageBoxButton button, MessageBoxImage icon)
+        {
+            return button == MessageBoxButton.OK ? MessageBoxResult.OK : MessageBoxResult.None;
+        }
     }
 }
