@@ -1,7 +1,5 @@
 using System;
-using System.Linq;
 using System.Windows.Input;
-using SPACommon.Objects;
 
 namespace Reports.ViewModel
 {
@@ -29,19 +27,7 @@ namespace Reports.ViewModel
 
         public void Execute(object parameter)
         {
-            if (vm.CheckedCriteria == null)
-            {
-                return;
-            }
-
-            foreach (Criteria criteria in vm.CheckedCriteria)
-            {
-                if (!vm.SelectedCriteriaItems.Any(p => p.CriteriaId == criteria.CriteriaId))
-                {
-                    vm.SelectedCriteriaItems.Add(criteria);
-                }
-            }
-            vm.SaveSettings();
+            vm.AddToSelection(vm.CheckedCriteria);
         }
 
         #endregion ICommand Members

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Collections.ObjectModel;
 using SPACommon.Objects;
 using System.Windows;
@@ -96,6 +97,27 @@ namespace Reports.ViewModel
             // This check keeps a save from running before the store exists.
             if (settingsStore != null)
                 settingsStore.SaveSettings(this);
+        }
+
+        /// <summary>
+        /// Adds the criteria to the end of the report's list and saves; one already on the list
+        /// is not added again. Nothing happens for a null list.
+        /// </summary>
+        public void AddToSelection(IEnumerable<Criteria> criteriaItems)
+        {
+            if (criteriaItems == null)
+            {
+                return;
+            }
+
+            foreach (Criteria criteria in criteriaItems)
+            {
+                if (!SelectedCriteriaItems.Any(p => p.CriteriaId == criteria.CriteriaId))
+                {
+                    SelectedCriteriaItems.Add(criteria);
+                }
+            }
+            SaveSettings();
         }
     }
 }
