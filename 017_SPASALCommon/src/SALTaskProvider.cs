@@ -320,14 +320,14 @@ namespace SPASALCommon
                 ProjectName = Path.GetFileNameWithoutExtension(fileName),
                 DayDuration = hoursPerDay,
                 TaskProvider = this,
-                StatusDate = header.StatusDate == null ? DateTime.MinValue : header.StatusDate.Value,
-                StartDate = header.StartDate == null ? DateTime.MinValue : header.StartDate.Value,
-                FinishDate = header.FinishDate == null ? DateTime.MinValue : header.FinishDate.Value,
-                BaselineStartDate = header.BaselineStartDate == null ? DateTime.MinValue : header.BaselineStartDate.Value,
-                BaselineFinishDate = header.BaselineFinishDate == null ? DateTime.MinValue : header.BaselineFinishDate.Value,
+                StatusDate = Date(header.StatusDate),
+                StartDate = Date(header.StartDate),
+                FinishDate = Date(header.FinishDate),
+                BaselineStartDate = Date(header.BaselineStartDate),
+                BaselineFinishDate = Date(header.BaselineFinishDate),
                 Duration = header.Duration == null ? 0 : Minutes(header.Duration.Value, minutesPerDay),
                 BaselineDuration = header.BaselineDuration == null ? 0 : Minutes(header.BaselineDuration.Value, minutesPerDay),
-                LastModificationDate = header.LastModificationDate == null ? DateTime.MinValue : header.LastModificationDate.Value
+                LastModificationDate = Date(header.LastModificationDate)
             };
             foreach (sal.Resource resource in project.Resources)
             {
@@ -342,11 +342,12 @@ namespace SPASALCommon
         private List<IBelrovelTask> ToTasks(sal.Project project, ProjectInformation information)
         {
             var converted = new Dictionary<sal.Task, BelrovelTaskBase>();
+            // The project information holds the project's resources in the project's order.
             var resources = new Dictionary<sal.Resource, IResource>();
             var tasks = new List<IBelrovelTask>();
-            foreach (sal.Resource resource in project.Resources)
+            for (int i = 0; i < project.Resources.Count; i++)
             {
-                resources[resource] = information.ResourceList.FirstOrDefault(r => r.Name == Text(resource.Name)) ?? ToResource(resource, information.DayDuration * 60);
+                resources[project.Resources[i]] = information.ResourceList[i];
             }
             sal.TaskIterator iterator = new sal.TaskIterator(project);
             while (iterator.HasNext)
@@ -400,10 +401,10 @@ namespace SPASALCommon
                     task.ConstraintDate = dated.ConstraintDate.Value;
                 }
             }
-            task.Predecessors = Links(salTask.Predecessors, minutesPerDay, false);
-            task.UniqueIDPredecessors = Links(salTask.Predecessors, minutesPerDay, true);
-            task.Successors = Links(salTask.Successors, minutesPerDay, false);
-            task.UniqueIDSuccessors = Links(salTask.Successors, minutesPerDay, true);
+            task.Predecessors = Links(salTask.Predecessors?.Value, minutesPerDay, false);
+            task.UniqueIDPredecessors = Links(salTask.Predecessors?.Value, minutesPerDay, true);
+            task.Successors = Links(salTask.Successors?.Value, minutesPerDay, false);
+            task.UniqueIDSuccessors = Links(salTask.Successors?.Value, minutesPerDay, true);
             if (salTask.Assignments != null)
             {
                 foreach (sal.Assignment assignment in salTask.Assignments.Value)
@@ -489,20 +490,10 @@ namespace SPASALCommon
         /// Links as MS Project writes them: "3", "4SS", "5FF+2 days", "6FS-4 hrs", "7FS+50%";
         /// by task ID, or by unique ID.
         /// </summary>
-        private static string Links(sal.TaskPredecessors predecessors, double minutesPerDay, bool byUniqueId)
-        {
-            return predecessors == null ? "" : Links(predecessors.Value, minutesPerDay, byUniqueId);
-        }
-
-        private static string Links(sal.TaskSuccessors successors, double minutesPerDay, bool byUniqueId)
-        {
-            return successors == null ? "" : Links(successors.Value, minutesPerDay, byUniqueId);
-        }
-
         private static string Links(sal.Set<sal.Relation> relations, double minutesPerDay, bool byUniqueId)
         {
             var links = new List<string>();
-            foreach (sal.Relation relation in relations)
+            foreach (sal.Relation relation in relations ?? new sal.Set<sal.Relation>())
             {
                 if (relation.Task == null || relation.Task.Value == null)
                 {
@@ -549,6 +540,12 @@ namespace SPASALCommon
                 converted.StandardRate = rate.Units == null ? rate.Amount : rate.Amount * 60 / MinutesPerUnit(rate.Units, minutesPerDay);
             }
             return converted;
+        }
+
+        private static DateTime Date(object wrapper)
+        {
+            object value = Convert(wrapper, typeof(DateTime), 0);
+            return value == null ? DateTime.MinValue : (DateTime)value;
         }
 
         private static string Text(object wrapper)
