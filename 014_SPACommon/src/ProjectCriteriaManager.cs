@@ -29,8 +29,10 @@ namespace SPACommon
     /// </summary>
     public List<CriteriaFieldDefinition> GetUserFieldsOfFieldType(string fieldType)
     {
+      // Compared as values: Number and BelrovelNumber are one value, and its name may print as either.
+      TaskFieldType type = (TaskFieldType)Enum.Parse(typeof(TaskFieldType), fieldType);
       return IBelrovelTaskFieldTypes.FieldNames
-        .Where(p => userField.IsMatch(p) && IBelrovelTaskFieldTypes.GetFieldType(p).ToString() == fieldType)
+        .Where(p => userField.IsMatch(p) && IBelrovelTaskFieldTypes.GetFieldType(p) == type)
         .Select(p => ToDefinition(p)).ToList();
     }
 
