@@ -226,16 +226,12 @@ namespace SPASALCommon
         }
 
         /// <summary>
-        /// The custom task fields of a project file, by the task field that holds each.
+        /// The custom task fields of a project file: its text, number, flag and duration fields.
         /// </summary>
         public List<CriteriaFieldDefinition> GetCustomFields()
         {
-            var fields = new List<CriteriaFieldDefinition>();
-            AddCustomFields(fields, "Text", 30, CriteriaInputType.Text);
-            AddCustomFields(fields, "Number", 20, CriteriaInputType.Integer);
-            AddCustomFields(fields, "Flag", 20, CriteriaInputType.Boolean);
-            AddCustomFields(fields, "Duration", 10, CriteriaInputType.DurationField);
-            return fields;
+            var criteriaManager = new ProjectCriteriaManager();
+            return new[] { "Text", "Number", "Flag", "Duration" }.SelectMany(p => criteriaManager.GetUserFieldsOfFieldType(p)).ToList();
         }
 
         /// <summary>
@@ -276,16 +272,6 @@ namespace SPASALCommon
         private static string FileOf(ProjectItemData projectItem)
         {
             return string.IsNullOrEmpty(projectItem.ProjectData) ? projectItem.Name : projectItem.ProjectData;
-        }
-
-        private static void AddCustomFields(List<CriteriaFieldDefinition> fields, string family, int count, CriteriaInputType inputType)
-        {
-            for (int i = 1; i <= count; i++)
-            {
-                CriteriaFieldType fieldType;
-                Enum.TryParse(family.ToUpperInvariant() + i, out fieldType);
-                fields.Add(new CriteriaFieldDefinition(fieldType, inputType, default(CriteriaFieldDesignation), family + i) { ItemData = family + i });
-            }
         }
 
         private List<IBelrovelTask> RunFilter(string fileName, string filterName)
