@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using PluginManager;
 using SPACommon;
 using SPACriteria;
@@ -15,13 +14,9 @@ namespace Tests
         [Fact]
         public void GetPluginListsCreatesEachTypeImplementingTheInterfaceInThePluginsFolder()
         {
-            // The loader's own path logic: the code base less "file:///", cut at the last slash,
-            // backslashes, then \Plugins. The folder is laid out where that logic points.
-            var codeBase = typeof(PluginLoader).Assembly.CodeBase.Substring(8);
-            var pluginPath = codeBase.Substring(0, codeBase.LastIndexOf('/')).Replace('/', '\\') + @"\" + "Plugins";
-            Directory.CreateDirectory(pluginPath);
-            var criteriaAssembly = typeof(MissingPredecessors).Assembly.Location;
-            File.Copy(criteriaAssembly, Path.Combine(pluginPath, Path.GetFileName(criteriaAssembly)), true);
+            // The Plugins folder holds the criteria plugins, laid out where the loader's own
+            // path logic points (PluginsFolder).
+            Assert.Contains(Path.GetFileName(typeof(MissingPredecessors).Assembly.Location), Directory.GetFiles(PluginsFolder.PluginPath).Select(Path.GetFileName));
 
             var plugins = new PluginLoader().GetPluginLists(new List<Type> { typeof(ISPACriteria) });
 

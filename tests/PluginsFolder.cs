@@ -26,11 +26,23 @@ namespace Tests
     {
         static readonly string[] Plugins = { "SPACriteria.dll", "MIVEVAN.dll", "Reports.dll", "SPASALCommon.dll" };
 
+        /// <summary>
+        /// The loader's own path logic: the code base less "file:///", cut at the last slash,
+        /// backslashes, then \Plugins.
+        /// </summary>
+        internal static string PluginPath
+        {
+            get
+            {
+                var codeBase = typeof(PluginLoader).Assembly.CodeBase.Substring(8);
+                return codeBase.Substring(0, codeBase.LastIndexOf('/')).Replace('/', '\\') + @"\" + "Plugins";
+            }
+        }
+
         [System.Runtime.CompilerServices.ModuleInitializer]
         internal static void LayOut()
         {
-            var codeBase = typeof(PluginLoader).Assembly.CodeBase.Substring(8);
-            var pluginPath = codeBase.Substring(0, codeBase.LastIndexOf('/')).Replace('/', '\\') + @"\" + "Plugins";
+            var pluginPath = PluginPath;
             Directory.CreateDirectory(pluginPath);
             foreach (string file in Directory.GetFiles(pluginPath, "*.dll"))
             {

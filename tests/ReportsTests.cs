@@ -38,18 +38,6 @@ namespace Tests
             Directory.Delete(appData, true);
         }
 
-        /// <summary>
-        /// The Plugins folder where PluginLoader looks (its own Windows path logic), holding Reports.dll.
-        /// </summary>
-        private static void LayOutPluginsFolder()
-        {
-            var codeBase = typeof(PluginLoader).Assembly.CodeBase.Substring(8);
-            var pluginPath = codeBase.Substring(0, codeBase.LastIndexOf('/')).Replace('/', '\\') + @"\" + "Plugins";
-            Directory.CreateDirectory(pluginPath);
-            var reports = typeof(SimpleListReport).Assembly.Location;
-            File.Copy(reports, Path.Combine(pluginPath, Path.GetFileName(reports)), true);
-        }
-
         private static ExtractedTaskInformation Project(string name)
         {
             return ExtractedTaskInformation.FromProject(new ProjectFileSet() { FileName = name }, Globals.SALTaskProviderId);
@@ -89,7 +77,6 @@ namespace Tests
                 { "GASPReport", "D8B90455" },
                 { "HardContraintsReport", "6C818566" },
             };
-            LayOutPluginsFolder();
 
             List<ISPAReport> reports = new PluginLoader().GetPluginLists(new List<Type> { typeof(ISPAReport) }).OfType<ISPAReport>().ToList();
 
@@ -117,7 +104,6 @@ namespace Tests
             var report = new HardContraintsReport();
             Assert.False(report.RunReport(new Dictionary<ExtractedTaskInformation, List<IBelrovelTask>>(), null, null));
 
-            LayOutPluginsFolder();
             // Word counts as installed when its class is registered, as the installer leaves it.
             bool registered = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Classes\Word.Application") != null;
             Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Classes\Word.Application").Close();
