@@ -155,35 +155,7 @@ namespace SPAInternal
         /// <returns></returns>
         public static PP.Application GetPowerPointInstance()
         {
-            PP.Application pptInstance = null;
-            try
-            {
-                // Reuses a running PowerPoint registered in the running object table so an already
-                // open instance is shared.
-                pptInstance = Marshal.GetActiveObject("PowerPoint.Application") as PP.Application;
-            }
-            catch (Exception)
-            {
-                //do nothing here.  It just means that there is no active powerpoint instance to connect to;
-            }
-
-            if (null == pptInstance)
-            {
-                
-                try
-                {
-                    // Falls back to starting a new instance only when none could be attached.
-                    pptInstance = new PP.ApplicationClass();
-                }
-                catch(Exception )
-                {
-                    //do nothing here, it means that there is no powerpoint instance running AND we cannot create one either.
-                }
-            }
-
-            // Null means PowerPoint could neither be attached nor started, so callers must check
-            // for null.
-            return pptInstance;
+            return GetInstance<PP.Application>("PowerPoint.Application", () => new PP.ApplicationClass());
         }
 
         /// <summary>
@@ -192,29 +164,7 @@ namespace SPAInternal
         /// </summary>
         public static MSExcel.Application GetExcelInstance()
         {
-            MSExcel.Application excelInstance = null;
-            try
-            {
-                excelInstance = Marshal.GetActiveObject("Excel.Application") as MSExcel.Application;
-            }
-            catch (Exception)
-            {
-                // no running Excel to attach to
-            }
-
-            if (null == excelInstance)
-            {
-                try
-                {
-                    excelInstance = new MSExcel.ApplicationClass();
-                }
-                catch (Exception)
-                {
-                    // Excel can neither be attached nor started
-                }
-            }
-
-            return excelInstance;
+            return GetInstance<MSExcel.Application>("Excel.Application", () => new MSExcel.ApplicationClass());
         }
 
         /// <summary>
@@ -223,29 +173,40 @@ namespace SPAInternal
         /// </summary>
         public static WORD.Application GetWordInstance()
         {
-            WORD.Application wordInstance = null;
+            return GetInstance<WORD.Application>("Word.Application", () => new WORD.ApplicationClass());
+        }
+
+        private static T GetInstance<T>(string progId, Func<T> create) where T : class
+        {
+            T instance = null;
             try
             {
-                wordInstance = Marshal.GetActiveObject("Word.Application") as WORD.Application;
+                // Reuses a running instance registered in the running object table so an already
+                // open instance is shared.
+                instance = Marshal.GetActiveObject(progId) as T;
             }
             catch (Exception)
             {
-                // no running Word to attach to
+                //do nothing here.  It just means that there is no active instance to connect to;
             }
 
-            if (null == wordInstance)
+            if (null == instance)
             {
+                
                 try
                 {
-                    wordInstance = new WORD.ApplicationClass();
+                    // Falls back to starting a new instance only when none could be attached.
+                    instance = create();
                 }
-                catch (Exception)
+                catch(Exception )
                 {
-                    // Word can neither be attached nor started
+                    //do nothing here, it means that there is no instance running AND we cannot create one either.
                 }
             }
 
-            return wordInstance;
+            // Null means the application could neither be attached nor started, so callers must
+            // check for null.
+            return instance;
         }
 
         public static void ForceExcelToForeground(MSExcel._Application app)
