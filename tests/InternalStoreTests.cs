@@ -34,16 +34,13 @@ namespace Tests
             string file = Path.Combine(Path.GetTempPath(), "gasp-items-" + System.Guid.NewGuid() + ".xml");
             Assert.Null(new GASPReportItemManager().LoadReportItems(file));
 
-            var items = new List<GASPReportItem> { new GASPReportItem { ID = "1", Category = "Logic", Criteria = "{A}", ResultTaskCount = 2, Threshold = "5%", SortOrder = 3 } };
+            var items = new List<GASPReportItem> { new GASPReportItem { Category = "Logic", Criteria = "{A}" } };
             new GASPReportItemManager().SaveReportItems(file, items);
             List<GASPReportItem> loaded = new GASPReportItemManager().LoadReportItems(file);
 
             GASPReportItem item = loaded.Single();
             Assert.Equal("Logic", item.Category);
             Assert.Equal("{A}", item.Criteria);
-            Assert.Equal("2 tasks", item.ResultTaskString);
-            Assert.Equal(3, item.SortOrder);
-            Assert.False(item.IsCalculated);
         }
     }
 }

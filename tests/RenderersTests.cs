@@ -232,15 +232,16 @@ namespace Tests
             string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "renderers", "schedule-invalid.xml");
             var viewModel = new Renderers.ViewModel.UNCEFACTValidationViewModel(file);
             var done = new System.Threading.ManualResetEvent(false);
-            viewModel.PropertyChanged += (s, e) => { if (e.PropertyName == "Issues") done.Set(); };
+            viewModel.PropertyChanged += (s, e) => { if (e.PropertyName == "Text" && !viewModel.IsValidating) done.Set(); };
 
             viewModel.BeginValidation();
 
             Assert.True(done.WaitOne(10000));
             // Only the second activity's duration breaks the schema.
-            Assert.Single(viewModel.Issues);
-            Assert.StartsWith("Error line 9", viewModel.Issues[0]);
-            Assert.Contains("ten", viewModel.Text);
+            string[] lines = viewModel.Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+            Assert.Equal(2, lines.Length);
+            Assert.StartsWith("Error line 9", lines[1]);
+            Assert.Contains("ten", lines[1]);
         }
     }
 }

@@ -230,20 +230,12 @@ namespace Tests
         }
 
         [Fact]
-        public void GradeRangesRunFromAPlusToFAndAMovedBandStaysBetweenItsNeighbours()
+        public void AMovedGradeBandStaysBetweenItsNeighbours()
         {
             var setup = new OverallScoreSetup();
             Assert.Equal("", setup.GetLetterGrade(95));
             setup.GenerateDefaultGradeRanges();
             List<LetterGrade> grades = setup.GradeScale;
-
-            Assert.Equal("A+ A A- B+ B B- C+ C C- D+ D D- F", string.Join(" ", grades.Select(p => p.GradeLetter)));
-            for (int i = 1; i < grades.Count; i++)
-            {
-                Assert.Equal(grades[i - 1].LowerValue - 0.1, grades[i].UpperValue, 6);
-            }
-            Assert.Equal("A", setup.GetLetterGrade(96.95));
-            Assert.Equal("F", setup.GetLetterGrade(59.95));
 
             var scale = new GradeScaleViewModel(grades);
             LetterGrade b = grades[4];

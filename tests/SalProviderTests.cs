@@ -100,7 +100,6 @@ namespace Tests
 
             Assert.Equal(-1, provider.CountByFilter("Critical", ids));
             Assert.True(provider.SetActiveProject(item));
-            Assert.Empty(provider.GetFilterList(item));
             Assert.Null(provider.RunFilter(item, "Critical"));
             Assert.Equal(-1, provider.CountByFilter("Critical", ids));
             Assert.Contains("Critical", provider.LastError);

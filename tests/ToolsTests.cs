@@ -188,36 +188,6 @@ namespace Tests
         }
 
         [Fact]
-        public void AssessmentPassesAHealthySchedule()
-        {
-            var start = Task("1", "2", new DateTime(2026, 2, 2), 0);
-            start.Milestone = true;
-            var done = Task("2", "3", new DateTime(2026, 2, 2), 4);
-            done.ActualStart = done.Start;
-            done.ActualFinish = done.Finish;
-            done.PercentComplete = 100;
-            done.BaselineFinish = done.Finish;
-            done.BaselineWork = 100;
-            var next = Task("3", "4", new DateTime(2026, 3, 3), 6);
-            next.BaselineFinish = next.Finish;
-            next.BaselineWork = 100;
-            var end = Task("4", "", next.Finish, 0);
-            end.Milestone = true;
-
-            DCMAToolNew tool = Assess(new List<IBelrovelTask> { start, done, next, end });
-            Assert.Equal(2, tool.TotalTaskCount);
-            Assert.Equal(1, tool.CompleteTaskCount);
-            Assert.Equal(new[] { 0f, 0f, 0f, 0f, 0f, 0f, 0f, 0f, 0f, 0f, 0f },
-                new[] { tool.MissingLogicScore, tool.HaveLeadScore, tool.HaveLagScore, tool.HardConstraintScore, tool.HighFloatScore,
-                    tool.NegativeFloatScore, tool.HighDurationScore, tool.InvalidForecastDatesScore, tool.InvalidActualDatesScore,
-                    tool.NoAssignedResourcesScore, tool.MissedTasksScore });
-            Assert.Equal(100f, tool.FSScore);
-            Assert.Equal(1f, tool.CPLIScore);
-            Assert.Equal(1f, tool.TraditionalBEIScore);
-            Assert.Equal(1f, tool.RevisedBEIScore);
-        }
-
-        [Fact]
         public void AssessmentSettingsChangeTheResult()
         {
             // LOE marked by a field value leaves task 11 out

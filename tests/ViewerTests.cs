@@ -80,7 +80,7 @@ namespace Tests
             Assert.Equal(1, review.ParentTaskId);
             Assert.Equal(50, review.PercentageComplete);
             Assert.Equal("2", review.PredecessorTaskIdsString);
-            Assert.Equal("Bob", review.ResourceNames);
+            Assert.Equal("Bob, Alice", review.ResourceNames);
             Assert.Equal(TimeSpan.FromDays(1), review.Duration);
             Assert.Equal("Agreed with the client", project.Tasks.Tasks[0].ChildTasks[0].Notes);
 
@@ -88,7 +88,7 @@ namespace Tests
             ResourceViewModel alice = project.Resources.Resources[0];
             Assert.Equal("alice@example.com", alice.Email);
             Assert.Equal("50/h", alice.StandardRate);
-            Assert.Equal(new[] { "Draft plan", "Build" }, alice.Tasks.Select(t => t.Name));
+            Assert.Equal(new[] { "Draft plan", "Review plan", "Build" }, alice.Tasks.Select(t => t.Name));
 
             // 20 pixels a day from the project start; a bar spans the days it touches.
             List<TaskViewModel> gantt = project.GanttChart.Tasks;
@@ -99,6 +99,8 @@ namespace Tests
 
             Assert.Equal("Viewer Sample", project.ProjectDetailsViewModel.Name);
             Assert.Equal("Ann Manager", project.ProjectDetailsViewModel.Manager);
+            Assert.Equal("7D3C1A52-0F4B-4E8A-9B61-2C5D8E0F1A33", project.ProjectDetailsViewModel.UniqueId);
+            Assert.Equal(14, project.ProjectDetailsViewModel.MppFileType);
         }
 
         [Fact]

@@ -155,7 +155,35 @@ namespace SPAInternal
         /// <returns></returns>
         public static PP.Application GetPowerPointInstance()
         {
-            return GetInstance<PP.Application>("PowerPoint.Application", () => new PP.ApplicationClass());
+            PP.Application pptInstance = null;
+            try
+            {
+                // Reuses a running PowerPoint registered in the running object table so an already
+                // open instance is shared.
+                pptInstance = Marshal.GetActiveObject("PowerPoint.Application") as PP.Application;
+            }
+            catch (Exception)
+            {
+                //do nothing here.  It just means that there is no active powerpoint instance to connect to;
+            }
+
+            if (null == pptInstance)
+            {
+                
+                try
+                {
+                    // Falls back to starting a new instance only when none could be attached.
+                    pptInstance = new PP.ApplicationClass();
+                }
+                catch(Exception )
+                {
+                    //do nothing here, it means that there is no powerpoint instance running AND we cannot create one either.
+                }
+            }
+
+            // Null means PowerPoint could neither be attached nor started, so callers must check
+            // for null.
+            return pptInstance;
         }
 
         /// <summary>
@@ -181,31 +209,24 @@ namespace SPAInternal
             T instance = null;
             try
             {
-                // Reuses a running instance registered in the running object table so an already
-                // open instance is shared.
                 instance = Marshal.GetActiveObject(progId) as T;
             }
             catch (Exception)
             {
-                //do nothing here.  It just means that there is no active instance to connect to;
+                // No running instance to attach to.
             }
 
             if (null == instance)
             {
-                
                 try
                 {
-                    // Falls back to starting a new instance only when none could be attached.
                     instance = create();
                 }
-                catch(Exception )
+                catch (Exception)
                 {
-                    //do nothing here, it means that there is no instance running AND we cannot create one either.
+                    // None running and none can be started: callers check for null.
                 }
             }
-
-            // Null means the application could neither be attached nor started, so callers must
-            // check for null.
             return instance;
         }
 

@@ -219,7 +219,7 @@ namespace ProjectViewer.ViewModel
                 string resourceNames = string.Empty;
                 foreach (var resource in _resources)
                 {
-                    resourceNames += resource.Name;
+                    resourceNames += (resourceNames.Length > 0 ? ", " : "") + resource.Name;
                 }
                 return resourceNames;
             }

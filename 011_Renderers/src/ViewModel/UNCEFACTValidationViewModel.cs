@@ -40,11 +40,6 @@ namespace Renderers.ViewModel
             }
         }
 
-        public List<string> Issues
-        {
-            get { return issues; }
-        }
-
         public string Text
         {
             get
@@ -85,7 +80,6 @@ namespace Renderers.ViewModel
                     issues = (List<string>)e.Result;
                 }
                 IsValidating = false;
-                OnPropertyChanged("Issues");
                 OnPropertyChanged("Text");
             };
             IsValidating = true;

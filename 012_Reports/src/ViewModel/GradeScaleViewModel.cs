@@ -20,8 +20,8 @@ namespace Reports.ViewModel
 		/// <summary>
 		/// This moves a grade's lower bound, keeps it at least 1 point from its neighbours' lower
 		/// bounds, and sets the next band's upper bound to the new value minus 0.1. For example,
-		/// moving B from 83 to 90 is clamped to 86 by B+ at 87, and B- then gets an upper bound of
-		/// 85.9.
+		/// moving B from 83 to 90 is clamped to 89 by A- at 90, and B- then gets an upper bound of
+		/// 88.9.
 		/// </summary>
 		public void RecalulateRanges(LetterGrade grade, double newValue)
 		{

@@ -23,6 +23,8 @@ namespace ProjectLibrary.Mpp
             project.ProjectFilePath = fileName;
             project.StartDate = ToDateTime(header.getStartDate());
             project.FinishDate = ToDateTime(header.getFinishDate());
+            project.MppFileType = header.getMppFileType() == null ? 0 : header.getMppFileType().intValue();
+            project.Header.UniqueId = header.getGUID() == null ? null : header.getGUID().ToString();
             project.Header.Name = header.getName();
             project.Header.Manager = header.getManager();
             project.Header.Company = header.getCompany();

@@ -18,11 +18,6 @@ namespace java.util
             m_time = date.Value;
         }
 
-        public Date getTime()
-        {
-            return new Date(m_time);
-        }
-
         public int get(int field)
         {
             switch (field)

@@ -4,7 +4,7 @@ namespace javax.xml.bind
     public class JAXBElement : java.lang.Object
     {
         private readonly string m_name;
-        private object m_value;
+        private readonly object m_value;
 
         public JAXBElement(string name, object value)
         {
@@ -20,11 +20,6 @@ namespace javax.xml.bind
         public object getValue()
         {
             return m_value;
-        }
-
-        public void setValue(object value)
-        {
-            m_value = value;
         }
     }
 }

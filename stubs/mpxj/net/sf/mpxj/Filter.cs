@@ -1,31 +1,13 @@
-// Stand-in for MPXJ's Filter: a named filter. The project's XML form holds no filter definitions, so
-// a filter here has no criteria and, as in MPXJ, a filter without criteria matches every item.
+// Stand-in for MPXJ's Filter, as a type only: MS Project's XML form holds no filter definitions, so no
+// filter is read and none is built here.
 namespace net.sf.mpxj
 {
-    public sealed class Filter : java.lang.Object
+    public abstract class Filter : java.lang.Object
     {
-        private readonly java.lang.Integer m_id;
-        private readonly string m_name;
+        public abstract java.lang.Integer getID();
 
-        public Filter(int id, string name)
-        {
-            m_id = new java.lang.Integer(id);
-            m_name = name;
-        }
+        public abstract string getName();
 
-        public java.lang.Integer getID()
-        {
-            return m_id;
-        }
-
-        public string getName()
-        {
-            return m_name;
-        }
-
-        public bool evaluate(FieldContainer container, object promptValues)
-        {
-            return true;
-        }
+        public abstract bool evaluate(FieldContainer container, object promptValues);
     }
 }

@@ -10,7 +10,6 @@ namespace net.sf.mpxj
         private readonly java.util.ArrayList m_allResourceAssignments = new java.util.ArrayList();
         private readonly java.util.ArrayList m_baseCalendars = new java.util.ArrayList();
         private readonly java.util.ArrayList m_allTaskFilters = new java.util.ArrayList();
-        private SubProject m_resourceSubProject;
 
         public ProjectHeader getProjectHeader() { return m_projectHeader; }
         public java.util.List getAllTasks() { return m_allTasks; }
@@ -18,8 +17,8 @@ namespace net.sf.mpxj
         public java.util.List getAllResourceAssignments() { return m_allResourceAssignments; }
         public java.util.List getBaseCalendars() { return m_baseCalendars; }
         public java.util.List getAllTaskFilters() { return m_allTaskFilters; }
-        public SubProject getResourceSubProject() { return m_resourceSubProject; }
-        internal void setResourceSubProject(SubProject subProject) { m_resourceSubProject = subProject; }
+        // MS Project's XML form names no resource pool.
+        public SubProject getResourceSubProject() { return null; }
 
         public Task getTaskByUniqueID(java.lang.Integer id)
         {

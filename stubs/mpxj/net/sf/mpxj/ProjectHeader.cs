@@ -10,9 +10,9 @@ namespace net.sf.mpxj
         public Duration getDuration() { return duration("Duration"); }
         public Duration getBaselineDuration() { return duration("BaselineDuration"); }
         public java.lang.Number getMinutesPerDay() { return number("MinutesPerDay"); }
-        public java.lang.Number getMinutesPerWeek() { return number("MinutesPerWeek"); }
-        public java.lang.Number getDaysPerMonth() { return number("DaysPerMonth"); }
         public string getName() { return text("Name"); }
+        public java.util.UUID getGUID() { return getCurrentValue("GUID") as java.util.UUID; }
+        public java.lang.Integer getMppFileType() { return integer("MppFileType"); }
         public string getManager() { return text("Manager"); }
         public string getCompany() { return text("Company"); }
         public string getAuthor() { return text("Author"); }

@@ -3,22 +3,15 @@ namespace net.sf.mpxj
 {
     public sealed class Relation : java.lang.Object
     {
-        private readonly Task m_sourceTask;
         private readonly Task m_targetTask;
         private readonly RelationType m_type;
         private readonly Duration m_lag;
 
-        public Relation(Task sourceTask, Task targetTask, RelationType type, Duration lag)
+        public Relation(Task targetTask, RelationType type, Duration lag)
         {
-            m_sourceTask = sourceTask;
             m_targetTask = targetTask;
             m_type = type;
             m_lag = lag;
-        }
-
-        public Task getSourceTask()
-        {
-            return m_sourceTask;
         }
 
         public Task getTargetTask()

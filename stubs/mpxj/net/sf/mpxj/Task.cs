@@ -6,21 +6,15 @@ namespace net.sf.mpxj
     {
         private readonly java.util.ArrayList m_childTasks = new java.util.ArrayList();
         private readonly java.util.ArrayList m_predecessors = new java.util.ArrayList();
-        private Task m_parentTask;
         private ProjectCalendar m_calendar;
         private SubProject m_subProject;
 
         public java.util.List getChildTasks() { return m_childTasks; }
-        public Task getParentTask() { return m_parentTask; }
         public java.util.List getPredecessors() { return m_predecessors; }
         public ProjectCalendar getCalendar() { return m_calendar; }
         public SubProject getSubProject() { return m_subProject; }
 
-        internal void addChildTask(Task child)
-        {
-            child.m_parentTask = this;
-            m_childTasks.add(child);
-        }
+        internal void addChildTask(Task child) { m_childTasks.add(child); }
 
         internal void addPredecessor(Relation relation) { m_predecessors.add(relation); }
         internal void setCalendar(ProjectCalendar calendar) { m_calendar = calendar; }

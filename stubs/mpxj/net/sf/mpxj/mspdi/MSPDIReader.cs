@@ -70,6 +70,10 @@ namespace net.sf.mpxj.mspdi
             m_minutesPerWeek = number(value(root, "MinutesPerWeek"), 2400);
             m_daysPerMonth = number(value(root, "DaysPerMonth"), 20);
             header.set("Name", value(root, "Title") ?? value(root, "Name"));
+            string guid = value(root, "GUID");
+            header.set("GUID", guid == null ? null : new java.util.UUID(guid));
+            // The version of MS Project that saved the file names its file type (9, 12, 14...).
+            header.set("MppFileType", integerValue(value(root, "SaveVersion")));
             foreach (string name in new[] { "Manager", "Company", "Author", "Category" })
             {
                 header.set(name, value(root, name));
@@ -79,8 +83,6 @@ namespace net.sf.mpxj.mspdi
                 header.set(name, date(value(root, name)));
             }
             header.set("MinutesPerDay", new java.lang.JDouble(m_minutesPerDay));
-            header.set("MinutesPerWeek", new java.lang.JDouble(m_minutesPerWeek));
-            header.set("DaysPerMonth", new java.lang.JDouble(m_daysPerMonth));
         }
 
         /// <summary>The custom field definitions name each FieldID (FieldName Text1, Number2...).</summary>
@@ -187,7 +189,7 @@ namespace net.sf.mpxj.mspdi
                     {
                         RelationType type = RelationType.getInstance(integer(value(link, "Type") ?? "1")) ?? RelationType.FINISH_START;
                         Duration lag = convert(number(value(link, "LinkLag"), 0) / 600, integer(value(link, "LagFormat") ?? "7"));
-                        task.addPredecessor(new Relation(task, predecessor, type, lag));
+                        task.addPredecessor(new Relation(predecessor, type, lag));
                     }
                 }
             }
