@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using SPACommon;
+using SPACommon.Objects;
 using SPACriteria;
 using SPACriteria.ZENVANO;
 using Xunit;
@@ -20,6 +23,22 @@ namespace Tests
         internal static ProjectInformation Info(ITaskProvider provider = null)
         {
             return new ProjectInformation { DayDuration = 8, StatusDate = StatusDate, TaskProvider = provider };
+        }
+
+        /// <summary>
+        /// The tasks and project information of a project file in data/sal, as the SAL task
+        /// provider gives them.
+        /// </summary>
+        internal static List<IBelrovelTask> Read(string fileName, out ProjectInformation information)
+        {
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "sal", fileName);
+            var tasksByProject = new Dictionary<ExtractedTaskInformation, List<IBelrovelTask>>();
+            var projectInfo = new Dictionary<string, ProjectInformation>();
+            var provider = new SPASALCommon.SALTaskProvider();
+            Assert.True(provider.ConvertTasks(tasksByProject, projectInfo, new ProjectSetPackage() { ProjectItems = new List<ProjectFileSet>() { new ProjectFileSet() { FileName = path } } },
+                new Dictionary<ExtractedTaskInformation, List<string>>()), provider.LastError);
+            information = projectInfo[path];
+            return tasksByProject.Values.Single();
         }
 
         internal static void AssertRun(ISPACriteria criteria, List<IBelrovelTask> tasks, int matched, int total, params string[] marked)
@@ -158,6 +177,30 @@ namespace Tests
             var spi = new SchedulePerformanceIndex();
             AssertRun(spi, tasks, 1, 2, "2");
             Assert.Equal(0.75f, spi.GetScore(), 4);
+        }
+
+        [Fact]
+        public void InactiveManualAndEarnedValueTasksOfAProjectFileMoveTheirCriteria()
+        {
+            ProjectInformation info;
+            List<IBelrovelTask> tasks = Read("SalEarnedValue.xml", out info);
+            var inactive = new InactiveTaskCount();
+            var manual = new ManualTaskCount();
+            var spi = new SchedulePerformanceIndex();
+            var cpi = new CostPerformanceIndex();
+            var manualProject = new ProjectIsManuallyScheduled();
+            foreach (ISPACriteria criteria in new ISPACriteria[] { inactive, manual, spi, cpi, manualProject })
+            {
+                Assert.True(criteria.PerformCalculation(tasks, info), criteria.LastError());
+            }
+
+            Assert.Equal(new[] { "3" }, inactive.GetMarkedTasks());
+            Assert.Equal(new[] { "2" }, manual.GetMarkedTasks());
+            Assert.Equal(new[] { "1" }, spi.GetMarkedTasks());
+            Assert.Equal(1800f / 2000f, spi.GetScore(), 4);
+            Assert.Equal(new[] { "1" }, cpi.GetMarkedTasks());
+            Assert.Equal(1800f / 1900f, cpi.GetScore(), 4);
+            Assert.Equal(-1, manualProject.GetScore());
         }
 
         [Fact]

@@ -46,6 +46,24 @@ namespace Tests
             Assert.Contains("Task name: ", wbs.LastError());
         }
 
+        [Fact]
+        public void MpmCheckReadsTheFieldsItsInputsNameFromAProjectFile()
+        {
+            ProjectInformation info;
+            List<IBelrovelTask> tasks = CriteriaTests.Read("SalEarnedValue.xml", out info);
+
+            var elementType = new ElementType();
+            Assert.True(elementType.PerformCalculation(tasks, info), elementType.LastError());
+            Assert.Equal(new[] { "1" }, elementType.GetMarkedTasks());
+            Assert.Equal(2, elementType.GetTotal());
+
+            // MPM Milestone Flag is Flag18, its default in AdditionalVerification; no default ties
+            // the milestone weight to a field, so the check stops there.
+            var weight = new MilestoneWeight();
+            Assert.False(weight.PerformCalculation(tasks, info));
+            Assert.StartsWith("Error obtaining value from Milestone weight field", weight.LastError());
+        }
+
         /// <summary>
         /// A task provider that reads the task property mapped to each field type; other fields
         /// give null, as a provider does for a field it cannot read.

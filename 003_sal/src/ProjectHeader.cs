@@ -20,6 +20,7 @@ namespace sal
         private ProjectHeaderFileName _FileName;
         private ProjectHeaderFinishDate _FinishDate;
         private ProjectHeaderHoursPerDay _HoursPerDay;
+        private ProjectHeaderNewTasksAreManual _NewTasksAreManual;
         private ProjectHeaderStartDate _StartDate;
         private ProjectHeaderStatusDate _StatusDate;
         private ProjectHeaderLastModificationDate _LastModificationDate;
@@ -74,6 +75,12 @@ namespace sal
         {
             get { return _LastModificationDate; }
             set { _LastModificationDate = value; }
+        }
+
+        public ProjectHeaderNewTasksAreManual NewTasksAreManual
+        {
+            get { return _NewTasksAreManual; }
+            set { _NewTasksAreManual = value; }
         }
 
         public ProjectHeaderStartDate StartDate

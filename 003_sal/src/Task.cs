@@ -70,6 +70,8 @@ namespace sal
         private TaskBaselineFixedCost _BaselineFixedCost;
         private TaskBaselineStartDate _BaselineStartDate;
         private TaskBaselineWork _BaselineWork;
+        private TaskBCWP _BCWP;
+        private TaskBCWS _BCWS;
         private TaskBudgetCost _BudgetCost;
         private TaskBudgetWork _BudgetWork;
         private TaskCalendar _Calendar;
@@ -156,11 +158,13 @@ namespace sal
         private TaskHyperlinkSubaddress _HyperlinkSubaddress;
         private TaskID _ID;
         private TaskIgnoreResourceCalendar _IgnoreResourceCalendar;
+        private TaskIsActive _IsActive;
         private TaskIsCritical _IsCritical;
         private TaskIsEffortDriven _IsEffortDriven;
         private TaskIsEstimated _IsEstimated;
         private TaskIsExternal _IsExternal;
         private TaskIsHideBar _IsHideBar;
+        private TaskIsManual _IsManual;
         private TaskIsMarked _IsMarked;
         private TaskIsMilestone _IsMilestone;
         private TaskIsRecurring _IsRecurring;
@@ -670,6 +674,18 @@ namespace sal
         {
             get { return _BaselineWork; }
             set { _BaselineWork = value; }
+        }
+
+        public TaskBCWP BCWP
+        {
+            get { return _BCWP; }
+            set { _BCWP = value; }
+        }
+
+        public TaskBCWS BCWS
+        {
+            get { return _BCWS; }
+            set { _BCWS = value; }
         }
 
         public TaskBudgetCost BudgetCost
@@ -1188,6 +1204,12 @@ namespace sal
             set { _IgnoreResourceCalendar = value; }
         }
 
+        public TaskIsActive IsActive
+        {
+            get { return _IsActive; }
+            set { _IsActive = value; }
+        }
+
         public TaskIsCritical IsCritical
         {
             get { return _IsCritical; }
@@ -1216,6 +1238,12 @@ namespace sal
         {
             get { return _IsHideBar; }
             set { _IsHideBar = value; }
+        }
+
+        public TaskIsManual IsManual
+        {
+            get { return _IsManual; }
+            set { _IsManual = value; }
         }
 
         public TaskIsMarked IsMarked

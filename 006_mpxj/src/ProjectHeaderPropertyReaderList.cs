@@ -13,6 +13,7 @@ namespace mpxj {
                    Add(new FinishDateProjectHeaderPropertyReader());
                    Add(new HoursPerDayProjectHeaderPropertyReader());
                    Add(new LastModificationDateProjectHeaderPropertyReader());
+                   Add(new NewTasksAreManualProjectHeaderPropertyReader());
                    Add(new StartDateProjectHeaderPropertyReader());
                    Add(new StatusDateProjectHeaderPropertyReader());
                    Add(new SummaryResourceProjectHeaderPropertyReader());

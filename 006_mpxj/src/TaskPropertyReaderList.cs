@@ -24,6 +24,8 @@ namespace mpxj {
             Add( new ActualStartDateReader()) ;
             Add( new ActualWorkReader()) ;
             Add( new ACWPReader()) ;
+            Add( new BCWPReader()) ;
+            Add( new BCWSReader()) ;
             // The plain baseline and baselines 1 to 10 each get cost, duration, finish, start and
             // work readers. A new baseline field must be added to all eleven groups to keep them
             // alike.
@@ -177,11 +179,13 @@ namespace mpxj {
             Add( new HyperlinkSubaddressReader()) ;
             Add( new IDReader()) ;
             Add( new IgnoreResourceCalendarReader()) ;
+            Add( new IsActiveReader()) ;
             Add( new IsCriticalReader()) ;
             Add( new IsEffortDrivenReader()) ;
             Add( new IsEstimatedReader()) ;
             Add( new IsExternalReader()) ;
             Add( new IsHideBarReader()) ;
+            Add( new IsManualReader()) ;
             Add( new IsMarkedReader()) ;
             Add( new IsMilestoneReader()) ;
             Add( new IsRecurringReader()) ;

@@ -4,7 +4,8 @@ namespace SPACommon
   /// Task fields a criteria input or a comparison key can name. The upper-case, Uniqueness_ and
   /// mixed-case spellings of one field (TEXT3, Uniqueness_Text_3, Text3) share one value. The MPM
   /// names are the roles a field plays for the earned value checks, each under the spellings its
-  /// checks use; the task provider maps a role to a field.
+  /// checks use. A role is the field that the same input defaults to in a sibling check (EV Method
+  /// Field is Outline3 in EVMethod5); a role no check's default ties to a field names no task field.
   /// </summary>
   public enum CriteriaFieldType
   {
@@ -74,23 +75,25 @@ namespace SPACommon
     Cost = 56,
     FixedCost = 57,
     Number = 58,
-    TASK_TYPE = 59,
+    TASK_TYPE = TEXT3, // the Element Type Field of EVPctComplete2, Text3 in its siblings
 
     // the roles of the earned value checks
     CostAccountManager = 60,
-    EVMethod = 61,
-    EVPercentComplete = 62,
-    elementType = 63,
-    FieldA20_MPM = 64,
-    FieldA21_MPM = 65,
+    EVMethod = Outline3,
+    EVPercentComplete = FixedCost,
+    elementType = TEXT3,
+    FieldA20_MPM = Flag17,
+    FieldA21_MPM = Flag18,
     MilestoneID = 66,
-    milestoneFlag = 67,
+    milestoneFlag = Flag18,
     milestoneWeight = 68,
     WBSElement = 69,
     WtPct = 70,
-    includeInMPM = 71,
+    includeInMPM = Flag17,
 
     Text3 = TEXT3,
+    OutlineCode3 = Outline3,
+    OutlineCode8 = Outline8,
     Uniqueness_Text_1 = TEXT1,
     Uniqueness_Text_2 = TEXT2,
     Uniqueness_Text_3 = TEXT3,

@@ -21,6 +21,7 @@ namespace SPASALCommon
         private bool hadError;
         private string activeProjectFile;
         private List<ErrorTask> errorTasks = new List<ErrorTask>();
+        private readonly List<CriteriaFieldDefinition> taskFields = new ProjectCriteriaManager().CriteriaFields;
 
         public string Id
         {
@@ -236,11 +237,12 @@ namespace SPASALCommon
 
         /// <summary>
         /// The value of the task field that the definition names (its ItemData, else its Name,
-        /// such as "NUMBER1" or "Cost"); null when the task has no such field.
+        /// such as "NUMBER1" or "Cost", else the task field of its FieldType); null when the task
+        /// has no such field.
         /// </summary>
         public Object GetFieldValue(CriteriaFieldDefinition fieldDefinition, IBelrovelTask task)
         {
-            string fieldName = string.IsNullOrEmpty(fieldDefinition.ItemData) ? fieldDefinition.Name : fieldDefinition.ItemData;
+            string fieldName = string.IsNullOrEmpty(fieldDefinition.ItemData) ? fieldDefinition.Name ?? TaskField(fieldDefinition.FieldType) : fieldDefinition.ItemData;
             PropertyInfo property = typeof(IBelrovelTask).GetProperty(fieldName ?? "", BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
             return property == null || task == null ? null : property.GetValue(task, null);
         }
@@ -267,6 +269,18 @@ namespace SPASALCommon
             {
                 handler(this, args);
             }
+        }
+
+        /// <summary>
+        /// The task field spelled as one of the field type's names (Flag17, Text3, OutlineCode3);
+        /// null for a type that is no task field. ProjectCriteriaManager gives a name that is no
+        /// field type the value of TaskUniqueID, so those names are left out.
+        /// </summary>
+        private string TaskField(CriteriaFieldType fieldType)
+        {
+            CriteriaFieldType parsed;
+            CriteriaFieldDefinition field = taskFields.FirstOrDefault(f => f.FieldType == fieldType && Enum.TryParse(f.Name, true, out parsed));
+            return field == null ? null : field.Name;
         }
 
         private static string FileOf(ProjectItemData projectItem)
@@ -313,7 +327,8 @@ namespace SPASALCommon
                 BaselineFinishDate = Date(header.BaselineFinishDate),
                 Duration = header.Duration == null ? 0 : Minutes(header.Duration.Value, minutesPerDay),
                 BaselineDuration = header.BaselineDuration == null ? 0 : Minutes(header.BaselineDuration.Value, minutesPerDay),
-                LastModificationDate = Date(header.LastModificationDate)
+                LastModificationDate = Date(header.LastModificationDate),
+                NewTasksCreatedAsManual = header.NewTasksAreManual != null && header.NewTasksAreManual.Value
             };
             foreach (sal.Resource resource in project.Resources)
             {

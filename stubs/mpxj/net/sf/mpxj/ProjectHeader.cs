@@ -17,5 +17,6 @@ namespace net.sf.mpxj
         public string getCompany() { return text("Company"); }
         public string getAuthor() { return text("Author"); }
         public string getCategory() { return text("Category"); }
+        public bool getNewTasksAreManual() { return flag("NewTasksAreManual"); }
     }
 }

@@ -32,6 +32,7 @@ namespace net.sf.mpxj
         public ConstraintType getConstraintType() { return getCurrentValue("ConstraintType") as ConstraintType; }
         public AccrueType getFixedCostAccrual() { return getCurrentValue("FixedCostAccrual") as AccrueType; }
         public EarnedValueMethod getEarnedValueMethod() { return getCurrentValue("EarnedValueMethod") as EarnedValueMethod; }
+        public TaskMode getTaskMode() { return getCurrentValue("TaskMode") as TaskMode; }
 
         public java.lang.Integer getSubprojectTasksUniqueIDOffset() { return integer("SubprojectTasksUniqueIDOffset") ?? new java.lang.Integer(0); }
 
@@ -53,6 +54,8 @@ namespace net.sf.mpxj
         public java.lang.Number getActualCost() { return number("ActualCost"); }
         public java.lang.Number getActualOvertimeCost() { return number("ActualOvertimeCost"); }
         public java.lang.Number getBaselineCost() { return number("BaselineCost"); }
+        public java.lang.Number getBCWP() { return number("BCWP"); }
+        public java.lang.Number getBCWS() { return number("BCWS"); }
         public java.lang.Number getCost() { return number("Cost"); }
         public java.lang.Number getCostVariance() { return number("CostVariance"); }
         public java.lang.Number getFixedCost() { return number("FixedCost"); }
@@ -101,6 +104,7 @@ namespace net.sf.mpxj
         public java.util.Date getResume() { return date("Resume"); }
         public java.util.Date getStart() { return date("Start"); }
         public java.util.Date getStop() { return date("Stop"); }
+        public bool getActive() { return flag("Active"); }
         public bool getCritical() { return flag("Critical"); }
         public bool getEffortDriven() { return flag("EffortDriven"); }
         public bool getEstimated() { return flag("Estimated"); }

@@ -18,7 +18,7 @@ namespace net.sf.mpxj.mspdi
         private const int SubProjectOffsetStep = 4194304;
 
         private static readonly string[] TaskDates = { "Start", "Finish", "ActualStart", "ActualFinish", "EarlyStart", "EarlyFinish", "LateStart", "LateFinish", "ConstraintDate", "Deadline", "CreateDate", "Resume", "Stop" };
-        private static readonly string[] TaskCurrencies = { "Cost", "FixedCost", "ActualCost", "ActualOvertimeCost", "OvertimeCost", "RemainingCost", "CostVariance" };
+        private static readonly string[] TaskCurrencies = { "Cost", "FixedCost", "ActualCost", "ActualOvertimeCost", "OvertimeCost", "RemainingCost", "CostVariance", "BCWP", "BCWS" };
         private static readonly string[] TaskWork = { "Work", "ActualWork", "RemainingWork", "OvertimeWork", "ActualOvertimeWork", "RegularWork" };
         private static readonly string[] TaskFlags = { "Critical", "EffortDriven", "Estimated", "ExternalTask", "HideBar", "IgnoreResourceCalendar", "LevelAssignments", "LevelingCanSplit", "Marked", "Milestone", "OverAllocated", "Recurring", "Rollup", "Summary" };
         private static readonly string[] TaskTexts = { "Contact", "ExternalTaskProject", "Hyperlink", "HyperlinkSubAddress", "Name", "Notes", "OutlineNumber", "WBS" };
@@ -78,6 +78,7 @@ namespace net.sf.mpxj.mspdi
             {
                 header.set(name, date(value(root, name)));
             }
+            header.set("NewTasksAreManual", flag(value(root, "NewTasksAreManual")));
             header.set("MinutesPerDay", new java.lang.JDouble(m_minutesPerDay));
             header.set("MinutesPerWeek", new java.lang.JDouble(m_minutesPerWeek));
             header.set("DaysPerMonth", new java.lang.JDouble(m_daysPerMonth));
@@ -236,6 +237,9 @@ namespace net.sf.mpxj.mspdi
                 task.set(name, flag(value(element, name)));
             }
             task.set("SubprojectReadOnly", flag(value(element, "IsSubprojectReadOnly")));
+            // A task is active unless the file says otherwise.
+            task.set("Active", value(element, "Active") == null || flag(value(element, "Active")));
+            task.set("TaskMode", flag(value(element, "Manual")) ? TaskMode.MANUALLY_SCHEDULED : TaskMode.AUTO_SCHEDULED);
             foreach (string name in TaskTexts)
             {
                 task.set(name, value(element, name));
