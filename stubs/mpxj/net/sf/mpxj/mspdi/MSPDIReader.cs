@@ -134,8 +134,7 @@ namespace net.sf.mpxj.mspdi
             if (elements.Count == 0 || value(elements[0], "UID") != "0")
             {
                 Task outlineRoot = new Task();
-                outlineRoot.set("UniqueID", new java.lang.Integer(0));
-                outlineRoot.set("OutlineLevel", new java.lang.Integer(0));
+                readTaskFields(new XElement("Task", new XElement("UID", "0"), new XElement("OutlineLevel", "0")), outlineRoot);
                 project.addTask(outlineRoot);
             }
 
