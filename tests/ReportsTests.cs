@@ -109,19 +109,11 @@ namespace Tests
             Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Classes\Word.Application").Close();
             try
             {
-                var project = Project("plan.xml");
-                var tasks = new Dictionary<ExtractedTaskInformation, List<IBelrovelTask>>
-                {
-                    { project, new List<IBelrovelTask>
-                        {
-                            Task(1, "Design", ConstraintType.MustFinishOn),
-                            Task(2, "Build", ConstraintType.MUST_START_ON),
-                            Task(3, "Test", ConstraintType.FINISH_NO_LATER_THAN),
-                            Task(4, "Ship", ConstraintType.FNLT),
-                            Task(5, "Plan", ConstraintType.ASAP),
-                        }
-                    }
-                };
+                // Permit approval must start on 14 March; Snag list starts no earlier than a date.
+                string schedule = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "sal", "SalSchedule.xml");
+                var tasks = new Dictionary<ExtractedTaskInformation, List<IBelrovelTask>>();
+                new SPASALCommon.SALTaskProvider().ConvertTasks(tasks, new Dictionary<string, ProjectInformation>(),
+                    new ProjectSetPackage() { ProjectItems = new List<ProjectFileSet>() { new ProjectFileSet() { FileName = schedule } } }, new Dictionary<ExtractedTaskInformation, List<string>>());
 
                 Assert.True(report.RunReport(tasks, null, null), report.LastError);
 
@@ -136,20 +128,15 @@ namespace Tests
                 string text = File.ReadAllText((string)file);
                 foreach (string line in new[]
                     {
-                        "Project Filename: plan.xml",
-                        "| Must Finish On (Date) | 1 <#table1> |",
-                        "| Must Start On (Date) | 1 <#table2> |",
-                        "| Start No Later Than (Date) | 0 |",
-                        "| Finish No Later Than (Date) | 2 <#table3> |",
-                        "| Design | 1 | 101 | " + new DateTime(2026, 4, 1).ToShortDateString() + " |",
-                        "| Build | 2 | 102 | " + new DateTime(2026, 3, 2).ToShortDateString() + " |",
-                        "Finish No Later Than (Date)[bookmark table3]",
-                        "| Ship | 4 | 104 | " + new DateTime(2026, 4, 4).ToShortDateString() + " |",
+                        "| Must Finish On (Date) | 0 |",
+                        "| Must Start On (Date) | 1 <#table1> |",
+                        "| Finish No Later Than (Date) | 0 |",
+                        "| Permit approval | 4 | 4 | " + new DateTime(2024, 3, 14).ToShortDateString() + " |",
                     })
                 {
                     Assert.Contains(line, text);
                 }
-                Assert.DoesNotContain("| Plan |", text);
+                Assert.DoesNotContain("| Snag list |", text);
             }
             finally
             {

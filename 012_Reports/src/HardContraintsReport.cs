@@ -319,10 +319,8 @@ namespace Reports
 				foreach (string key in items.Keys)
 				{
 					IBelrovelTask t = items[key];
-					// UniqueID must contain '|' with the displayed ID after it. If there is no
-					// '|', ids[1] throws and the whole document fails.
-					string[] ids = t.UniqueID.Split('|');
-					string uid = ids[1];
+					// The unique ID without its qualifier, as the other reports show it.
+					string uid = t.StrippedUniqueID();
 
 					innerTable.Rows[i].Cells[1].Range.Text = t.Name;
 					innerTable.Rows[i].Cells[2].Range.Text = t.ID;
