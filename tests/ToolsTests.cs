@@ -106,6 +106,27 @@ namespace Tests
             Assert.Equal(-1, loop.calculatePath(s, s.AddDays(-1)));
         }
 
+        [Fact]
+        public void LongestPathTakesEachLinkByItsTypeAndLag()
+        {
+            // Order steel to Deliver steel has a 10-day lag; Pour starts 6 days after Excavate starts.
+            string file = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "tools", "steel.xml");
+            var tasksByProject = new Dictionary<ExtractedTaskInformation, List<IBelrovelTask>>();
+            var projectInfo = new Dictionary<string, ProjectInformation>();
+            new SPASALCommon.SALTaskProvider().ConvertTasks(tasksByProject, projectInfo, new ProjectSetPackage() { ProjectItems = new List<ProjectFileSet>() { new ProjectFileSet() { FileName = file } } },
+                new Dictionary<ExtractedTaskInformation, List<string>>());
+            List<IBelrovelTask> tasks = tasksByProject.Values.Single();
+            CriticalPath cp = new CriticalPath(new ProjectSetItem(), projectInfo[file], ".", null) { Tasks = tasks };
+
+            Assert.Equal(1, cp.calculatePath(new DateTime(2024, 6, 3), DateTime.MaxValue));
+            Assert.Equal(new[] { "Mobilise", "Order steel", "Deliver steel", "Erect" }, cp.taskListFromPath(cp.CriticalPaths.Single()).Select(t => t.Name));
+            Assert.Equal(22f, cp.LongestPathLengthInDays, 3);
+
+            Assert.Equal(1, cp.calculatePath(new DateTime(2024, 6, 3), tasks.Single(t => t.Name == "Pour")));
+            Assert.Equal(new[] { "Mobilise", "Excavate", "Pour" }, cp.taskListFromPath(cp.CriticalPaths.Single()).Select(t => t.Name));
+            Assert.Equal(13f, cp.LongestPathLengthInDays, 3);
+        }
+
         /// <summary>
         /// Three incomplete tasks, each failing several checks, a summary and an inactive task.
         /// </summary>

@@ -15,6 +15,7 @@ namespace SPA.Tools
         private readonly List<IBelrovelTask> tasks;
         private readonly bool logTables;
         private readonly string appDataFolder;
+        private readonly double dayDuration;
         private TaskDependencyHelper helper;
         private Dictionary<string, IBelrovelTask> tasksByUID;
         #endregion
@@ -22,12 +23,14 @@ namespace SPA.Tools
         #region Constructors
         /// <summary>
         /// With logTables set, the built tables are written to tools.log in the app data folder.
+        /// Lags in days and weeks are read with dayDuration hours to the day.
         /// </summary>
-        public ToolUtils(List<IBelrovelTask> tasks, bool logTables, string appDataFolder)
+        public ToolUtils(List<IBelrovelTask> tasks, bool logTables, string appDataFolder, double dayDuration = 8.0)
         {
             this.tasks = tasks ?? new List<IBelrovelTask>();
             this.logTables = logTables;
             this.appDataFolder = appDataFolder;
+            this.dayDuration = dayDuration;
         }
         #endregion
 
@@ -65,8 +68,7 @@ namespace SPA.Tools
                 }
             }
 
-            // Lags are not read by the tools, so the day length does not matter here.
-            this.helper = new TaskDependencyHelper(usable, 8.0);
+            this.helper = new TaskDependencyHelper(usable, this.dayDuration);
         }
 
         public Dictionary<string, List<string>> buildSuccessors()
@@ -116,6 +118,15 @@ namespace SPA.Tools
         public TaskRelationship getRelationship(string fromUID, string toUID)
         {
             return this.helper.getTaskRelationship(fromUID, toUID);
+        }
+
+        /// <summary>
+        /// The lag of the link between two tasks in minutes, or 0 when they are not linked.
+        /// </summary>
+        public double getLag(string fromUID, string toUID)
+        {
+            double lag;
+            return this.helper.LinkLagTable.TryGetValue(fromUID + "/" + toUID, out lag) ? lag : 0.0;
         }
         #endregion
 

@@ -9,9 +9,10 @@ using SPAInternal.Objects;
 namespace SPA.Tools.criticalpath
 {
     /// <summary>
-    /// Finds the longest chains of linked tasks, by summed duration, between a start date and an
-    /// end date or an end task. Paths are lists of task unique IDs; every path tied for the
-    /// longest length is kept, unless ShowOnePath asks for the first one only.
+    /// Finds the longest chains of linked tasks between a start date and an end date or an end
+    /// task: the chains of links, each taken by its type and lag, that drive the end task's
+    /// finish. Paths are lists of task unique IDs; every path tied for the longest length is kept,
+    /// unless ShowOnePath asks for the first one only.
     /// </summary>
     public class CriticalPath
     {
@@ -26,6 +27,7 @@ namespace SPA.Tools.criticalpath
         private readonly BackgroundWorkerEx worker;
 
         private Dictionary<string, IBelrovelTask> tasksByUID = new Dictionary<string, IBelrovelTask>();
+        private ToolUtils utils;
         private Dictionary<string, List<string>> successors;
         private Dictionary<string, List<string>> predecessors;
 
@@ -113,7 +115,8 @@ namespace SPA.Tools.criticalpath
                 return -1;
             }
 
-            ToolUtils utils = new ToolUtils(Tasks, false, appFolder);
+            double dayHours = projectInfo != null && projectInfo.DayDuration > 0 ? projectInfo.DayDuration : 8.0;
+            utils = new ToolUtils(Tasks, false, appFolder, dayHours);
             utils.buildData();
             successors = utils.buildSuccessors();
             predecessors = utils.buildPredecessors();
@@ -141,15 +144,15 @@ namespace SPA.Tools.criticalpath
                 return fail("The tasks hold a circular dependency, so there is no longest path. Run the Circular Dependency Checker first.");
             }
 
-            // best: the longest length of a path ending at the task; count: how many paths reach it.
+            // best: the task's finish, counted from the start of its paths, where its latest link
+            // puts it but not before its own duration; count: how many paths drive it.
             Dictionary<string, double> best = new Dictionary<string, double>();
             Dictionary<string, long> count = new Dictionary<string, long>();
             foreach (string uid in order)
             {
-                List<string> preds = predecessors[uid].Where(p => nodes.Contains(p)).ToList();
-                double before = preds.Count == 0 ? 0.0 : preds.Max(p => best[p]);
-                best[uid] = before + getDuration(uid);
-                count[uid] = preds.Count == 0 ? 1 : preds.Where(p => same(best[p], before)).Sum(p => Math.Min(count[p], MaxListedPaths));
+                best[uid] = predecessors[uid].Where(p => nodes.Contains(p)).Select(p => linkFinish(p, uid, best)).Concat(new[] { getDuration(uid) }).Max();
+                List<string> preds = drivers(uid, best, nodes);
+                count[uid] = preds.Count == 0 ? 1 : preds.Sum(p => Math.Min(count[p], MaxListedPaths));
             }
 
             List<string> ends = endUID != null
@@ -177,16 +180,15 @@ namespace SPA.Tools.criticalpath
                 }
             }
 
-            double dayMinutes = (projectInfo != null && projectInfo.DayDuration > 0 ? projectInfo.DayDuration : 8.0) * 60;
-            LongestPathLengthInDays = (float)(longest / dayMinutes);
+            LongestPathLengthInDays = (float)(longest / (dayHours * 60));
             report(0, "Longest path: " + LongestPathLengthInDays.ToString("f2") + " days");
 
             return (int)Math.Min(TotalPaths, int.MaxValue);
         }
 
         /// <summary>
-        /// Walks back from uid along the predecessors that give it its longest length, adding one
-        /// path for every start task reached.
+        /// Walks back from uid along the predecessors that drive its finish, adding one path for
+        /// every start task reached.
         /// </summary>
         private void listPaths(string uid, List<string> tail, Dictionary<string, double> best, HashSet<string> nodes)
         {
@@ -196,7 +198,7 @@ namespace SPA.Tools.criticalpath
             }
 
             tail.Insert(0, uid);
-            List<string> preds = predecessors[uid].Where(p => nodes.Contains(p) && same(best[p] + getDuration(uid), best[uid])).ToList();
+            List<string> preds = drivers(uid, best, nodes);
             if (preds.Count == 0)
             {
                 CriticalPaths.Add(new List<string>(tail));
@@ -206,6 +208,27 @@ namespace SPA.Tools.criticalpath
                 listPaths(pred, tail, best, nodes);
             }
             tail.RemoveAt(0);
+        }
+
+        /// <summary>
+        /// The predecessors whose links put uid's finish where best has it.
+        /// </summary>
+        private List<string> drivers(string uid, Dictionary<string, double> best, HashSet<string> nodes)
+        {
+            return predecessors[uid].Where(p => nodes.Contains(p) && same(linkFinish(p, uid, best), best[uid])).ToList();
+        }
+
+        /// <summary>
+        /// The finish the link from one task gives the next: a link from the start (SS, SF) counts
+        /// from the first task's start, one to the finish (FF, SF) sets the next task's finish, and
+        /// the lag is added between.
+        /// </summary>
+        private double linkFinish(string fromUID, string toUID, Dictionary<string, double> best)
+        {
+            TaskRelationship type = utils.getRelationship(fromUID, toUID);
+            bool fromStart = type == TaskRelationship.StartToStart || type == TaskRelationship.StartToFinish;
+            bool toFinish = type == TaskRelationship.FinishToFinish || type == TaskRelationship.StartToFinish;
+            return best[fromUID] - (fromStart ? getDuration(fromUID) : 0) + utils.getLag(fromUID, toUID) + (toFinish ? 0 : getDuration(toUID));
         }
 
         private HashSet<string> reachingTo(string endUID, HashSet<string> nodes)
