@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Microsoft.Win32;
 using Renderers;
 using SPACommon;
@@ -224,6 +225,22 @@ namespace Tests
             int count = headers.IndexOf("# of Tasks") + 1;
             Assert.Equal(new[] { "Missing Logic", "3" }, new[] { Cell(sheet, 2, 2), Cell(sheet, 2, count) });
             Assert.Equal(new[] { "High Float", "2" }, new[] { Cell(sheet, 3, 2), Cell(sheet, 3, count) });
+        }
+
+        [Fact]
+        public void ScheduleComparisonOfTwoProjectFilesRunsOnTheViewModelTheRendererBuilds()
+        {
+            var files = new[] { "sal/SalSchedule.xml", "tools/steel.xml" }.Select(p => new ProjectFileSet() { FileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", p) });
+            var tasks = new Dictionary<ExtractedTaskInformation, List<IBelrovelTask>>();
+            new SPASALCommon.SALTaskProvider().ConvertTasks(tasks, new Dictionary<string, ProjectInformation>(), new ProjectSetPackage() { ProjectItems = files.ToList() },
+                new Dictionary<ExtractedTaskInformation, List<string>>());
+            List<ExtractedTaskInformation> keys = tasks.Keys.ToList();
+            var viewModel = new Renderers.ViewModel.ScheduleCompareViewModel(keys[0], tasks[keys[0]], keys[1], tasks[keys[1]], "help");
+
+            typeof(Renderers.ViewModel.ScheduleCompareViewModel).GetMethod("workerDoWork", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(viewModel, new object[] { null, null });
+
+            var tool = (SPA.Tools.filecompare.ScheduleCompareTool)typeof(Renderers.ViewModel.ScheduleCompareViewModel).GetField("tool", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(viewModel);
+            Assert.Equal(new object[] { "7", "8", "9", "10", "11" }, tool.RemovedTasks.Keys);
         }
 
         [Fact]

@@ -49,7 +49,7 @@ namespace Renderers.ViewModel
         /// </summary>
         public ScheduleCompareViewModel(ExtractedTaskInformation infoOne, List<IBelrovelTask> tasksOne,
                                         ExtractedTaskInformation infoTwo, List<IBelrovelTask> tasksTwo, string helpPath)
-            : base(null, null, helpPath)
+            : base(infoOne, null, helpPath)
         {
             this.infoOne = infoOne;
             this.infoTwo = infoTwo;

@@ -64,6 +64,11 @@ namespace System.Windows
     /// </summary>
     public sealed class MessageBox
     {
+        public static MessageBoxResult Show(string messageBoxText)
+        {
+            return MessageBoxResult.OK;
+        }
+
         public static MessageBoxResult Show(string messageBoxText, string caption, MessageBoxButton button, MessageBoxImage icon, MessageBoxResult defaultResult, MessageBoxOptions options)
         {
             return defaultResult;
