@@ -41,7 +41,7 @@ namespace Tests
         private static List<Criteria> SomeCriteria()
         {
             var ids = new[] { new MilestoneTasks().id(), new MissingSuccessors().id(), new OpenFloat().id() };
-            return Analysis.GetCriteria(CriteriaPluginManager.Instance.GetCriteriaList()).Where(p => ids.Contains(p.CriteriaId)).OrderBy(p => Array.IndexOf(ids, p.CriteriaId)).ToList();
+            return CriteriaPluginManager.Instance.GetOfferedCriteria().Where(p => ids.Contains(p.CriteriaId)).OrderBy(p => Array.IndexOf(ids, p.CriteriaId)).ToList();
         }
 
         [Fact]
@@ -131,6 +131,25 @@ namespace Tests
             Assert.Equal(new[] { "Electrical works" }, score.MatchedTasks.Select(p => p.TaskName));
             Assert.Equal(filter.ID.ToString(), score.CriteriaId);
             Assert.Equal(tasks.Count(p => p.Active), score.Total);
+        }
+
+        [Fact]
+        public void AFileOutputThatCannotBeOpenedLeavesItsErrorWithTheRunsErrors()
+        {
+            var analysis = new Analysis();
+            string missing = Path.Combine(outputDirectory, "report.xls");
+
+            Assert.False(analysis.OpenFile(new Pair<IOutputRenderer, OutputDefinition>(new ExcelGraphicsDriver(), new OutputDefinition() { HasOutputFile = true, OutputFileName = missing })));
+            Assert.StartsWith("Excel: Could not find file: " + missing + ".  You may not have specified an output folder", analysis.ErrorList.Single());
+        }
+
+        [Fact]
+        public void TheCriteriaOfferedAreOnePerLoadedCriteriaPluginByName()
+        {
+            List<Criteria> offered = CriteriaPluginManager.Instance.GetOfferedCriteria();
+
+            Assert.Equal(CriteriaPluginManager.Instance.GetCriteriaList().OrderBy(p => p.CriteriaName()).Select(p => p.id()), offered.Select(p => p.CriteriaId));
+            Assert.Contains(offered, p => p.Name == "Milestone Tasks" && p.CriteriaId == new MilestoneTasks().id());
         }
 
         [Fact]

@@ -8,8 +8,8 @@ using SPAInternal.Objects;
 namespace ProjectAnalyzer
 {
     /// <summary>
-    /// What the main window offers and runs: the reports the licence allows, the criteria of the
-    /// loaded plugins, and one analysis of chosen project files through a report and a renderer.
+    /// What the main window offers and runs: the reports the licence allows, and one analysis of
+    /// chosen project files through a report and a renderer.
     /// </summary>
     public class Analysis
     {
@@ -30,41 +30,6 @@ namespace ProjectAnalyzer
         public static List<ISPAReport> GetOfferedReports(List<ISPAReport> reports)
         {
             return reports.Where(p => !p.IsProFeature || Globals.IsProVersion).OrderBy(p => p.ReportName).ToList();
-        }
-
-        /// <summary>
-        /// One criterion per criteria plugin, graded as the plugin's default scoring says; the
-        /// plugin id also names the criterion's scores.
-        /// </summary>
-        public static List<Criteria> GetCriteria(List<ISPACriteria> criteriaPlugins)
-        {
-            var criteriaList = new List<Criteria>();
-            foreach (ISPACriteria plugin in criteriaPlugins.OrderBy(p => p.CriteriaName()))
-            {
-                ScoringStructure scoring = plugin.GetDefaultScoring() ?? new ScoringStructure();
-                criteriaList.Add(new Criteria()
-                {
-                    Name = plugin.CriteriaName(),
-                    Description = plugin.Description(),
-                    CriteriaId = plugin.id(),
-                    FilterId = plugin.id(),
-                    ScoringSource = ScoringSource.CriteriaPlugin,
-                    ScoreType = plugin.CriteriaScoreType(),
-                    Grading = scoring.GradeType,
-                    LeftValue = scoring.Left,
-                    MiddleValue = scoring.Middle,
-                    EndValue = scoring.Right,
-                    ScaleLeft = scoring.ScaleLeft,
-                    ScaleRight = scoring.ScaleRight,
-                    ScoreColorCount = scoring.ColorCount,
-                    CriteriaInputs = plugin.GetInputs(),
-                    HelpFile = plugin.HelpFile,
-                    DescriptionVisible = true,
-                    ScoringVisible = true,
-                    GradingVisible = true
-                });
-            }
-            return criteriaList;
         }
 
         /// <summary>
@@ -102,6 +67,20 @@ namespace ProjectAnalyzer
                 }
             }
             return reportRunner.Run(reportItem, inputItems, renderers, rendererSettingsById);
+        }
+
+        /// <summary>
+        /// Opens a file output through its renderer; one that fails leaves the renderer's error in
+        /// ErrorList.
+        /// </summary>
+        public bool OpenFile(Pair<IOutputRenderer, OutputDefinition> output)
+        {
+            if (output.First.DoOutputFile(output.Second))
+            {
+                return true;
+            }
+            reportRunner.ErrorList.Add(output.First.RendererName + ": " + output.First.LastError);
+            return false;
         }
     }
 }

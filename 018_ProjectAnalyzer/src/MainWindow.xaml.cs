@@ -29,7 +29,7 @@ namespace ProjectAnalyzer
             renderers = SPAPluginLoader.Instance.GetPluginList<IOutputRenderer>(typeof(IOutputRenderer));
             providerBox.ItemsSource = TaskProviderPluginManager.Instance.GetTaskProviderList();
             providerBox.SelectedIndex = 0;
-            criteriaBox.ItemsSource = Analysis.GetCriteria(CriteriaPluginManager.Instance.GetCriteriaList());
+            criteriaBox.ItemsSource = CriteriaPluginManager.Instance.GetOfferedCriteria();
             criteriaBox.SelectAll();
             reportBox.ItemsSource = Analysis.GetOfferedReports(ReportPluginManager.Instance.GetReportList());
             reportBox.SelectedIndex = 0;
@@ -81,19 +81,24 @@ namespace ProjectAnalyzer
 
         /// <summary>
         /// Shows the report's settings control in a dialog; a report that needs setting up keeps
-        /// them once the dialog is closed.
+        /// them once the dialog is closed, and stays not set up when the dialog is cancelled.
         /// </summary>
         private void ShowReportSettings(ISPAReport report)
         {
             UserControl control = report.GetCustomReportSettingsControl(report.Id);
+            bool? result = null;
             if (control != null)
             {
                 var dialog = new Window() { Owner = this, Title = report.ReportName, Content = control, SizeToContent = SizeToContent.WidthAndHeight };
-                dialog.ShowDialog();
+                result = dialog.ShowDialog();
                 dialog.Content = null;
             }
             if (report.RequiresInitialSetup)
             {
+                if (result == false)
+                {
+                    return;
+                }
                 report.SaveInitialSettings(report.Id);
             }
             reportsSetUp.Add(report.Id);
@@ -159,7 +164,7 @@ namespace ProjectAnalyzer
                     }
                     else if (output.Second.HasOutputFile)
                     {
-                        output.First.DoOutputFile(output.Second);
+                        analysis.OpenFile(output);
                     }
                 }
                 outputTabs.SelectedIndex = 0;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.IO;
 using System.Linq;
 using System.Windows.Controls;
 using SPACommon.Objects;
@@ -9,7 +8,7 @@ using SPAInternal.Objects;
 namespace SPAInternal.Controls
 {
     /// <summary>
-    /// The criteria of the criteria library, grouped by category, each with a check box.
+    /// The criteria the analyser offers, grouped by category, each with a check box.
     /// CheckedCriteria follows the boxes that are checked.
     /// </summary>
     public class CriteriaCategoriesControl : UserControl
@@ -19,8 +18,7 @@ namespace SPAInternal.Controls
 
         public CriteriaCategoriesControl()
         {
-            CriteriaFileManager criteriaFileManager = new CriteriaFileManager();
-            criteriaFileManager.Open(ref criteriaList, Path.Combine(Globals.AppDataFolder, Globals.CriteriaLibraryPath), false);
+            criteriaList = CriteriaPluginManager.Instance.GetOfferedCriteria();
 
             TreeView tree = new TreeView();
             List<Criteria> remaining = new List<Criteria>(criteriaList);
@@ -39,7 +37,7 @@ namespace SPAInternal.Controls
         }
 
         /// <summary>
-        /// Every criterion of the library.
+        /// Every criterion offered.
         /// </summary>
         public List<Criteria> CriteriaList
         {

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.Linq;
 using SPACommon;
+using SPACommon.Objects;
 
 namespace SPAInternal.Objects
 {
@@ -65,6 +67,42 @@ namespace SPAInternal.Objects
                 return criteriaLookup[id];
             }
             return null;
+        }
+
+        /// <summary>
+        /// The criteria the analyser offers, as its window and the report settings list them: one
+        /// per loaded criteria plugin, by name, graded as the plugin's default scoring says; the
+        /// plugin id also names the criterion's scores.
+        /// </summary>
+        public List<Criteria> GetOfferedCriteria()
+        {
+            var offered = new List<Criteria>();
+            foreach (ISPACriteria plugin in GetCriteriaList().OrderBy(p => p.CriteriaName()))
+            {
+                ScoringStructure scoring = plugin.GetDefaultScoring() ?? new ScoringStructure();
+                offered.Add(new Criteria()
+                {
+                    Name = plugin.CriteriaName(),
+                    Description = plugin.Description(),
+                    CriteriaId = plugin.id(),
+                    FilterId = plugin.id(),
+                    ScoringSource = ScoringSource.CriteriaPlugin,
+                    ScoreType = plugin.CriteriaScoreType(),
+                    Grading = scoring.GradeType,
+                    LeftValue = scoring.Left,
+                    MiddleValue = scoring.Middle,
+                    EndValue = scoring.Right,
+                    ScaleLeft = scoring.ScaleLeft,
+                    ScaleRight = scoring.ScaleRight,
+                    ScoreColorCount = scoring.ColorCount,
+                    CriteriaInputs = plugin.GetInputs(),
+                    HelpFile = plugin.HelpFile,
+                    DescriptionVisible = true,
+                    ScoringVisible = true,
+                    GradingVisible = true
+                });
+            }
+            return offered;
         }
     }
 }
