@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Linq;
 using SPACommon;
-using SPACommon.Objects;
 using SPACriteria;
 using SPACriteria.ZENVANO;
 using Xunit;
@@ -23,22 +20,6 @@ namespace Tests
         internal static ProjectInformation Info(ITaskProvider provider = null)
         {
             return new ProjectInformation { DayDuration = 8, StatusDate = StatusDate, TaskProvider = provider };
-        }
-
-        /// <summary>
-        /// The tasks and project information of a project file in data/sal, as the SAL task
-        /// provider gives them.
-        /// </summary>
-        internal static List<IBelrovelTask> Read(string fileName, out ProjectInformation information)
-        {
-            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "sal", fileName);
-            var tasksByProject = new Dictionary<ExtractedTaskInformation, List<IBelrovelTask>>();
-            var projectInfo = new Dictionary<string, ProjectInformation>();
-            var provider = new SPASALCommon.SALTaskProvider();
-            Assert.True(provider.ConvertTasks(tasksByProject, projectInfo, new ProjectSetPackage() { ProjectItems = new List<ProjectFileSet>() { new ProjectFileSet() { FileName = path } } },
-                new Dictionary<ExtractedTaskInformation, List<string>>()), provider.LastError);
-            information = projectInfo[path];
-            return tasksByProject.Values.Single();
         }
 
         internal static void AssertRun(ISPACriteria criteria, List<IBelrovelTask> tasks, int matched, int total, params string[] marked)
@@ -183,7 +164,7 @@ namespace Tests
         public void InactiveManualAndEarnedValueTasksOfAProjectFileMoveTheirCriteria()
         {
             ProjectInformation info;
-            List<IBelrovelTask> tasks = Read("SalEarnedValue.xml", out info);
+            List<IBelrovelTask> tasks = ProjectFiles.Read("sal/SalEarnedValue.xml", out info);
             var inactive = new InactiveTaskCount();
             var manual = new ManualTaskCount();
             var spi = new SchedulePerformanceIndex();

@@ -50,7 +50,7 @@ namespace Tests
         public void MpmCheckReadsTheFieldsItsInputsNameFromAProjectFile()
         {
             ProjectInformation info;
-            List<IBelrovelTask> tasks = CriteriaTests.Read("SalEarnedValue.xml", out info);
+            List<IBelrovelTask> tasks = ProjectFiles.Read("sal/SalEarnedValue.xml", out info);
 
             var elementType = new ElementType();
             Assert.True(elementType.PerformCalculation(tasks, info), elementType.LastError());

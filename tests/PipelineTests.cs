@@ -100,11 +100,8 @@ namespace Tests
         [Fact]
         public void JustifiedTasksLeaveTheScoreOnlyWhereTheCriterionSaysAndSpaFiltersScoreTheirMatches()
         {
-            var tasksByProject = new Dictionary<ExtractedTaskInformation, List<IBelrovelTask>>();
             var projectInfo = new Dictionary<string, ProjectInformation>();
-            new SPASALCommon.SALTaskProvider().ConvertTasks(tasksByProject, projectInfo, new ProjectSetPackage() { ProjectItems = new List<ProjectFileSet>() { new ProjectFileSet() { FileName = Schedule } } },
-                new Dictionary<ExtractedTaskInformation, List<string>>());
-            List<IBelrovelTask> tasks = tasksByProject.Values.Single();
+            List<IBelrovelTask> tasks = ProjectFiles.Read(projectInfo, Schedule).Values.Single();
             tasks.Single(p => p.Name == "Snag list").Text1 = "Agreed with the client";
             Criteria missingSuccessors = SomeCriteria()[1];
             missingSuccessors.AllowsJustification = true;

@@ -230,10 +230,7 @@ namespace Tests
         [Fact]
         public void ScheduleComparisonOfTwoProjectFilesRunsOnTheViewModelTheRendererBuilds()
         {
-            var files = new[] { "sal/SalSchedule.xml", "tools/steel.xml" }.Select(p => new ProjectFileSet() { FileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", p) });
-            var tasks = new Dictionary<ExtractedTaskInformation, List<IBelrovelTask>>();
-            new SPASALCommon.SALTaskProvider().ConvertTasks(tasks, new Dictionary<string, ProjectInformation>(), new ProjectSetPackage() { ProjectItems = files.ToList() },
-                new Dictionary<ExtractedTaskInformation, List<string>>());
+            var tasks = ProjectFiles.Read(new Dictionary<string, ProjectInformation>(), "sal/SalSchedule.xml", "tools/steel.xml");
             List<ExtractedTaskInformation> keys = tasks.Keys.ToList();
             var viewModel = new Renderers.ViewModel.ScheduleCompareViewModel(keys[0], tasks[keys[0]], keys[1], tasks[keys[1]], "help");
 

@@ -110,10 +110,7 @@ namespace Tests
             try
             {
                 // Permit approval must start on 14 March; Snag list starts no earlier than a date.
-                string schedule = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "sal", "SalSchedule.xml");
-                var tasks = new Dictionary<ExtractedTaskInformation, List<IBelrovelTask>>();
-                new SPASALCommon.SALTaskProvider().ConvertTasks(tasks, new Dictionary<string, ProjectInformation>(),
-                    new ProjectSetPackage() { ProjectItems = new List<ProjectFileSet>() { new ProjectFileSet() { FileName = schedule } } }, new Dictionary<ExtractedTaskInformation, List<string>>());
+                var tasks = ProjectFiles.Read(new Dictionary<string, ProjectInformation>(), "sal/SalSchedule.xml");
 
                 Assert.True(report.RunReport(tasks, null, null), report.LastError);
 

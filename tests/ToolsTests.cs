@@ -110,13 +110,9 @@ namespace Tests
         public void LongestPathTakesEachLinkByItsTypeAndLag()
         {
             // Order steel to Deliver steel has a 10-day lag; Pour starts 6 days after Excavate starts.
-            string file = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "tools", "steel.xml");
-            var tasksByProject = new Dictionary<ExtractedTaskInformation, List<IBelrovelTask>>();
-            var projectInfo = new Dictionary<string, ProjectInformation>();
-            new SPASALCommon.SALTaskProvider().ConvertTasks(tasksByProject, projectInfo, new ProjectSetPackage() { ProjectItems = new List<ProjectFileSet>() { new ProjectFileSet() { FileName = file } } },
-                new Dictionary<ExtractedTaskInformation, List<string>>());
-            List<IBelrovelTask> tasks = tasksByProject.Values.Single();
-            CriticalPath cp = new CriticalPath(new ProjectSetItem(), projectInfo[file], ".", null) { Tasks = tasks };
+            ProjectInformation info;
+            List<IBelrovelTask> tasks = ProjectFiles.Read("tools/steel.xml", out info);
+            CriticalPath cp = new CriticalPath(new ProjectSetItem(), info, ".", null) { Tasks = tasks };
 
             Assert.Equal(1, cp.calculatePath(new DateTime(2024, 6, 3), DateTime.MaxValue));
             Assert.Equal(new[] { "Mobilise", "Order steel", "Deliver steel", "Erect" }, cp.taskListFromPath(cp.CriticalPaths.Single()).Select(t => t.Name));
