@@ -21,7 +21,10 @@ namespace SPASALCommon
         private bool hadError;
         private string activeProjectFile;
         private List<ErrorTask> errorTasks = new List<ErrorTask>();
-        private readonly List<CriteriaFieldDefinition> taskFields = new ProjectCriteriaManager().CriteriaFields;
+        // The task fields named by a field type's spelling; ProjectCriteriaManager gives any other
+        // name the value of TaskUniqueID, so those are left out.
+        private readonly List<CriteriaFieldDefinition> taskFields = new ProjectCriteriaManager().CriteriaFields
+            .Where(f => Enum.TryParse<CriteriaFieldType>(f.Name, true, out _)).ToList();
 
         public string Id
         {
@@ -273,13 +276,11 @@ namespace SPASALCommon
 
         /// <summary>
         /// The task field spelled as one of the field type's names (Flag17, Text3, OutlineCode3);
-        /// null for a type that is no task field. ProjectCriteriaManager gives a name that is no
-        /// field type the value of TaskUniqueID, so those names are left out.
+        /// null for a type that is no task field.
         /// </summary>
         private string TaskField(CriteriaFieldType fieldType)
         {
-            CriteriaFieldType parsed;
-            CriteriaFieldDefinition field = taskFields.FirstOrDefault(f => f.FieldType == fieldType && Enum.TryParse(f.Name, true, out parsed));
+            CriteriaFieldDefinition field = taskFields.FirstOrDefault(f => f.FieldType == fieldType);
             return field == null ? null : field.Name;
         }
 
