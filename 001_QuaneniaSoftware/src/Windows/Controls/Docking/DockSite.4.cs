@@ -269,9 +269,9 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				dockingWindowContainer.EndInit();
 			}
 
-			// Containers marked RemoveOnEmptyContainer are detached as well; this check does not
-			// look at how many items remain.
-			if (dockingWindowContainer.RemoveOnEmptyContainer)
+			// Containers marked RemoveOnEmptyContainer are detached as well, but only once no
+			// items remain.
+			if (dockingWindowContainer.RemoveOnEmptyContainer && dockingWindowContainer.Items.IsEmpty)
 				DetachAndCollapse(dockingWindowContainer);
 		}
 
