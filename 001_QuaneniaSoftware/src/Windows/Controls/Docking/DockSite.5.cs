@@ -171,7 +171,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				result = ResolveDockTarget(window);
 			}
 
-			if (container.RemoveOnEmptyContainer) {
+			if ((container.RemoveOnEmptyContainer) && (container.Items.Count == 0)) {
 				FindDockParent(container);
 			}
 			return result;
@@ -370,7 +370,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 					// A tool window's DefaultDock replaces a Content or None direction; if it is
 					// still Content or None after the loop, Right is used.
 					if ((direction == Direction.Content) || (direction == Direction.None)) {
-						ToolWindow toolWindow = content as ToolWindow;
+						ToolWindow toolWindow = window as ToolWindow;
 						if (toolWindow != null) {
 							direction = DockingHelper.ToDirection(toolWindow.DefaultDock);
 						}
