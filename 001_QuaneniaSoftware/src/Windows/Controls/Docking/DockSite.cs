@@ -417,11 +417,11 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 					break;
 			}
 
+			// The close reason is recorded before WindowClosed is raised, so handlers of that event
+			// see the reason for the current close.
+			window.LastCloseReason = closeReason;
 			// Fire WindowClosed event on the DockSite
 			this.RaiseEvent(new DockingWindowEventArgs(window, DockSite.WindowClosedEvent, this));
-			// The close reason is recorded after WindowClosed is raised, so handlers of that event
-			// still see the reason from the previous close.
-			window.LastCloseReason = closeReason;
 
 			// Destroy document window if appropriate
 			if (this.AreDocumentWindowsDestroyedOnClose) {
@@ -470,6 +470,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 
 			DockingWindowEventArgs e = new DockingWindowEventArgs(window, WindowOpeningEvent, this);
 			this.RaiseEvent(e);
+			if (e.Cancel)
+				return;
 			// The active window is captured before the new window is placed, so that focus can
 			// return to it when the new window is not to be activated.
 			DockingWindow previousActiveWindow = this.ActiveWindow;
