@@ -103,8 +103,10 @@ namespace SPACriteria
                 if (shouldBeFinishedCount > 0)
                     score = (float)finishedCount / (float)shouldBeFinishedCount;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                lastError = ex.Message;
+                retVal = false;
             }
 
             if(!string.IsNullOrEmpty(additionalTableData))
@@ -141,6 +143,8 @@ namespace SPACriteria
             finishedCount = 0;
             shouldBeFinishedCount = 0;
             notFinishedButShouldBeCount = 0;
+            additionalInformation = "";
+            additionalTableData = "";
         }
 
         public string LastError()
