@@ -59,9 +59,8 @@ namespace SPACriteria
             {
                 if (!task.IsNullOrInactive())
                 {
-                    // Every active constrained task matches, including finished and summary tasks,
-                    // while the total counts only open non-summary tasks.
-                    if (u.IsConstrainedTask(task))
+                    // Only open non-summary constrained tasks match, the same tasks the total counts.
+                    if (u.IsConstrainedTask(task) && (task.ActualFinish == DateTime.MinValue) && ((Boolean)(task.Summary) == false))
                     {
                         matchCount++;
                         markedTasks.Add(task.UniqueID);
