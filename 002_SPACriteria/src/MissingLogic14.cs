@@ -49,7 +49,7 @@ namespace SPACriteria
         }
 
         /// <summary>
-        /// Called once per task. Every task adds to the total, and only milestone tasks add to the
+        /// Called once per task. Every active task adds to the total, and only milestone tasks add to the
         /// matched count and the marked list. Always returns true.
         /// </summary>
         public bool PerformCalculation(IBelrovelTask task)
@@ -57,7 +57,10 @@ namespace SPACriteria
             var calcSuccessful = true;
 
             var utils = new CriteriaUtils();
-            task.IsNullOrInactive();
+            if (task.IsNullOrInactive())
+            {
+                return calcSuccessful;
+            }
             if (utils.IsMilestoneTask(task))
             {
                 matchCount++;
@@ -85,6 +88,7 @@ namespace SPACriteria
 
         public float GetScore()
         {
+            score = totalCount > 0 ? (float)matchCount * 100 / totalCount : 0;
             return score;
         }
 
