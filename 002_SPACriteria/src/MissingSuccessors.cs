@@ -62,9 +62,9 @@ namespace SPACriteria
                 //skip tasks considered uninitialized
                 if (task.IsNullOrInactive()) continue;
 
-                // The match test has no summary or completion filter, so a matched task may fall
-                // outside the denominator and the score can exceed 100.
-                if (criteriaUtils.IsMissingSuccessors(task))
+                // The match test uses the same summary and completion filter as the denominator,
+                // so every matched task is also counted in the total.
+                if (task.ActualFinish == DateTime.MinValue && !task.Summary && criteriaUtils.IsMissingSuccessors(task))
                 {
                     matchCount++;
                     markedTasks.Add(task.UniqueID);
