@@ -65,9 +65,10 @@ namespace SPACriteria
                 } 
                 else
                 {
-                    // A task matches only while its actual finish is unset. The match itself does
-                    // not depend on whether the task is an effort task.
-                    if (u.WithNonFinishToStartPredecessors(task) && task.ActualFinish == DateTime.MinValue)
+                    // A task matches only while its actual finish is unset. The match also
+                    // requires the task to be an effort task.
+                    if (u.WithNonFinishToStartPredecessors(task) && task.ActualFinish == DateTime.MinValue
+                        && u.IsEffortTask(task, projectInformation.DayDuration))
                     {
                         matchCount++;
                         markedTasks.Add(task.UniqueID);
