@@ -86,11 +86,10 @@ namespace SPACriteria
                 bool found = false;
                 if (!found)
                 {
-                    // The plannedStart test sits outside the parenthesised group, so any task
-                    // whose planned start falls before the cutoff is counted whether or not it has
-                    // started or finished. The first group catches started, unfinished tasks whose
-                    // resume date is past.
-                    if ((start != DateTime.MinValue && plannedResume < yesterday && finishDate == DateTime.MinValue && yesterday != DateTime.MinValue) || plannedStart < yesterday)
+                    // The second group counts tasks that have neither started nor finished and
+                    // whose planned start falls before the cutoff. The first group catches started,
+                    // unfinished tasks whose resume date is past.
+                    if ((start != DateTime.MinValue && plannedResume < yesterday && finishDate == DateTime.MinValue && yesterday != DateTime.MinValue) || (start == DateTime.MinValue && finishDate == DateTime.MinValue && plannedStart < yesterday))
                     {
                         matchCount++;
                         markedTasks.Add(t.UniqueID);
