@@ -76,7 +76,7 @@ namespace Tests
 
             AssertRun(new DurationTasks(), tasks, 1, 3, "1");
             AssertRun(new Duration20Days(), tasks, 1, 3, "1");
-            AssertRun(new SlackTasks(), tasks, 1, 3, "1");
+            AssertRun(new SlackTasks(), tasks, 1, 4, "1");
             var invalid = new InvalidDurationCount();
             Assert.True(invalid.PerformCalculation(tasks, Info()));
             Assert.Equal(new[] { "4" }, invalid.GetMarkedTasks());

@@ -124,9 +124,9 @@ namespace SPACriteria
                         }
                     }
 
-                    // The denominator is the set of incomplete active tasks, whatever the result
-                    // of the slack test. Summaries and milestones are not excluded here.
-                    if (helper.IsIncompleteTask(t))
+                    // The denominator is the set of active tasks that could match, whatever the
+                    // result of the slack test. Summaries and milestones are excluded here too.
+                    if (!summary && !milestone && (!actualFinishNA || actualFinish == DateTime.MinValue))
                     {
                         totalCount++;
                     }
