@@ -58,8 +58,8 @@ namespace SPACriteria
 
                 DateTime finishDate = t.ActualFinish;
 
-                // Matching uses the helper's own rule, with no filter on completion or summary.
-                if (utils.IsMissingBaselineTask(t))
+                // Matching uses the helper's own rule, limited to unfinished, non-summary tasks.
+                if (finishDate == DateTime.MinValue && !t.Summary && utils.IsMissingBaselineTask(t))
                 {
                     matchCount++;
                     markedTasks.Add(t.UniqueID);
@@ -73,8 +73,8 @@ namespace SPACriteria
                 }
             }
 
-            // Example: 6 matched out of 40 unfinished gives 15. Because the two counts use
-            // different filters, the score can go past 100.
+            // Example: 6 matched out of 40 unfinished gives 15. Both counts use the same
+            // filter, so the score stays within 100.
             if (totalCount > 0)
                 score = ((float)matchCount / totalCount) * 100;
 
