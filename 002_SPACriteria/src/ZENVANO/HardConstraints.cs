@@ -62,7 +62,7 @@ namespace SPACriteria.ZENVANO
                 // Only these four constraint types count as hard. Other constraints, such as Start
                 // No Earlier Than, are not flagged.
                 if (t.ConstraintType == ConstraintType.FinishNoLaterThan
-                    || t.ConstraintType == ConstraintType.FinishNoEarlierThan
+                    || t.ConstraintType == ConstraintType.StartNoLaterThan
                     || t.ConstraintType == ConstraintType.MustFinishOn
                     || t.ConstraintType == ConstraintType.MustStartOn)
                 {
