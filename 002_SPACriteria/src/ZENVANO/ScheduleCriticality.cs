@@ -59,9 +59,9 @@ namespace SPACriteria.ZENVANO
                 {
                     continue;
                 }
-                // Completed critical tasks still add to the match count but not to the total. The
-                // result can exceed 100.
-                if (ZENVANOUtils.IsZENVANOCritical(task))
+                // Only critical tasks without an actual finish add to the match count, so the
+                // result stays within 100.
+                if (ZENVANOUtils.IsZENVANOCritical(task) && task.ActualFinish == DateTime.MinValue)
                 {
                     matchCount++;
                     markedTasks.Add(task.UniqueID);
