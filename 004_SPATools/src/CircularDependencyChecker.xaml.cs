@@ -104,6 +104,7 @@ namespace SPA.Tools
         private void buttonBeginCheck_Click(object sender, RoutedEventArgs e)
         {
             this.cancelling = false;
+            this.depUtils = null;
             this.textBoxProgress.Text = "";
             this.animatedProgressBar1.Value = 0;
             // This is stored for filter() later, which picks the task provider and the first
@@ -189,12 +190,15 @@ namespace SPA.Tools
             {
                 if (!e.Cancelled)
                 {
-                    // buildReport returns an empty string when writing the file fails, and new
-                    // Uri("") then throws here.
+                    // buildReport returns an empty string when writing the file fails, so the
+                    // results view and buttons are only updated when a path comes back.
                     string reportPath = this.buildReport();
-                    this.WebBrowserResults.Source = new Uri(reportPath);
-                    this.buttonPrint.IsEnabled = true;
-                    this.buttonCopyToClipboard.IsEnabled = true;
+                    if (reportPath.Length > 0)
+                    {
+                        this.WebBrowserResults.Source = new Uri(reportPath);
+                        this.buttonPrint.IsEnabled = true;
+                        this.buttonCopyToClipboard.IsEnabled = true;
+                    }
                     
                     if(this.depUtils != null)
                         this.LabelNodesText.Content = this.depUtils.TotalNodes.ToString();
