@@ -488,7 +488,15 @@ namespace SPA.Tools
                 else
                 {
                     Globals.Log.WriteLogLine(LogType.Info, "Analysis Completed");
-                    if (!e.Cancelled)
+                    if (!e.Cancelled && e.Error != null)
+                    {
+                        labelStatusUpdate.Content = "ERROR: " + e.Error.Message;
+                        Globals.Log.WriteLogLine(LogType.Error, e.Error.Message);
+
+                        // Used for updating results visually.
+                        WebBrowserResults.Navigate((Uri)null);
+                    }
+                    else if (!e.Cancelled)
                     {
                         labelStatusUpdate.Content = "Analysis Completed.";
 
@@ -1210,7 +1218,7 @@ namespace SPA.Tools
                 sb.AppendLine("</tr>");
 
                 /* Baseline Execution Index */
-                scoreImg = dcmaTool.RevisedBEIScore < 0.95f ? "red.gif" : "green.gif";
+                scoreImg = dcmaTool.TraditionalBEIScore < 0.95f ? "red.gif" : "green.gif";
                 sb.AppendLine("<tr>");
                 sb.AppendLine("<td align=\"right\">14.</td>");
                 sb.AppendLine("<td><a href=\"#bei\">Baseline Execution Index</a></td>");
@@ -2832,23 +2840,33 @@ namespace SPA.Tools
             // Set before reading. It must be cleared again afterwards, otherwise later setting
             // changes would never be saved.
             preventSettingsHistoryUpdates = true;
-            var ser = new DataContractSerializer(ProjectSettingsHistory.GetType());
-            using (FileStream writer = File.Open(location, FileMode.Open))
+            try
             {
-                // A damaged or incompatible file makes ReadObject throw, and the guard flag is
-                // then left set.
-                var loadedData = (Dictionary<string, DCMASettings>)ser.ReadObject(writer);
-                if (loadedData != null)
+                var ser = new DataContractSerializer(ProjectSettingsHistory.GetType());
+                using (FileStream writer = File.Open(location, FileMode.Open, FileAccess.Read))
                 {
-                    foreach (var entry in loadedData)
+                    // A damaged or incompatible file makes ReadObject throw, and the history then
+                    // stays empty.
+                    var loadedData = (Dictionary<string, DCMASettings>)ser.ReadObject(writer);
+                    if (loadedData != null)
                     {
-                        // Entries are copied one by one because ProjectSettingsHistory is readonly
-                        // and cannot be replaced.
-                        ProjectSettingsHistory[entry.Key] = entry.Value;
+                        foreach (var entry in loadedData)
+                        {
+                            // Entries are copied one by one because ProjectSettingsHistory is readonly
+                            // and cannot be replaced.
+                            ProjectSettingsHistory[entry.Key] = entry.Value;
+                        }
                     }
                 }
             }
-            preventSettingsHistoryUpdates = false;
+            catch (SerializationException)
+            {
+                // The history stays empty, as when no settings file exists.
+            }
+            finally
+            {
+                preventSettingsHistoryUpdates = false;
+            }
         }
 
         /// <summary>
