@@ -188,6 +188,8 @@ namespace SPA.Tools
 
 			buttonSelectedTaskHelp.IsEnabled = true;
 
+			bool wasPreventing = preventSettingsHistoryUpdates;
+			preventSettingsHistoryUpdates = true;
 			try
 			{
 				// The list only returns to the selected-task option when a task exists and it was
@@ -204,6 +206,10 @@ namespace SPA.Tools
 			catch (Exception)
 			{
 				radioButtonListStep2.SelectedIndex = 0;
+			}
+			finally
+			{
+				preventSettingsHistoryUpdates = wasPreventing;
 			}
 		}
 
@@ -335,7 +341,15 @@ namespace SPA.Tools
 		{
 			try
 			{
-				if (!e.Cancelled && !backgroundWorkerCriticalPathCalculation.CancellationPending)
+				if (e.Error != null)
+				{
+					textBoxProgress.AppendText("Error encountered\r\n");
+					textBoxProgress.AppendText(e.Error.Message + "\r\n");
+					textBoxProgress.ScrollToEnd();
+					animatedProgressBar1.Value = 0;
+					WebBrowserResults.Navigate(null as Uri);
+				}
+				else if (!e.Cancelled && !backgroundWorkerCriticalPathCalculation.CancellationPending)
 				{
 					int result = Convert.ToInt32(e.Result);
 					animatedProgressBar1.Value = 100;
@@ -379,10 +393,13 @@ namespace SPA.Tools
 					{
 						paths = cp.CriticalPaths;
 						string path = buildReport(settings.LongestPathShowOnePath);
-						WebBrowserResults.Source = new Uri(path);
+						if (!string.IsNullOrEmpty(path))
+						{
+							WebBrowserResults.Source = new Uri(path);
 
-						buttonPrint.IsEnabled = true;
-						buttonCopyToClipboard.IsEnabled = true;
+							buttonPrint.IsEnabled = true;
+							buttonCopyToClipboard.IsEnabled = true;
+						}
 
 						textBoxProgress.AppendText(DateTime.Now + "\r\n");
 						textBoxProgress.ScrollToEnd();
@@ -417,6 +434,7 @@ namespace SPA.Tools
 				textBoxProgress.ScrollToEnd();
 				animatedProgressBar1.Value = 0;
 				WebBrowserResults.Navigate(null as Uri);
+				ResetCalculateButton();
 				// The report state is cleared before the exception is rethrown, so the window does
 				// not show a half-finished result.
 				throw ex;
@@ -622,8 +640,8 @@ namespace SPA.Tools
 			catch (Exception)
 			{
 				MessageBox.Show("Could not create or open the trace results file.", appTitle);
-				// An empty return means the file could not be written; the caller passes it
-				// straight to new Uri, which throws on an empty string.
+				// An empty return means the file could not be written; the caller then skips
+				// loading the report.
 				return "";
 			}
 
@@ -833,14 +851,24 @@ namespace SPA.Tools
 				this.settings.LongestPathUseSelectedTask = radioButtonListStep2.SelectedIndex == 2;
 				settings.ProjectItem = projectItem;
 				settings.ApplicationFolder = this.settings.ApplicationFolder;
-				// Every entry references the one shared settings object, so all saved entries hold
-				// the same option values at the moment of saving.
-				settings.Settings = this.settings;
+				// Each entry keeps its own copy of the option values at the moment of saving.
+				settings.Settings = CloneSettings(this.settings);
 				settings.UseSettingsEndDate = (radioButtonListStep2.SelectedIndex == 1);
 
 				ProjectSettingsHistory[projectFriendlyName] = settings;
 				
 				SaveProjectSettingsHistory();
+			}
+		}
+
+		private static LongestPathSettings CloneSettings(LongestPathSettings source)
+		{
+			DataContractSerializer serializer = new DataContractSerializer(typeof(LongestPathSettings));
+			using (MemoryStream ms = new MemoryStream())
+			{
+				serializer.WriteObject(ms, source);
+				ms.Position = 0;
+				return (LongestPathSettings)serializer.ReadObject(ms);
 			}
 		}
 
@@ -905,8 +933,7 @@ namespace SPA.Tools
 
 			preventSettingsHistoryUpdates = true;
 
-			// The controls are set from the stored entry. Because they share the settings object,
-			// they reflect the most recently saved options rather than this project's own values.
+			// The controls are set from the stored entry, which holds this project's own options.
 			string projectFriendlyName = projectHistoryControl.SelectedProject.FriendlyName;
 
 			if (ProjectSettingsHistory.ContainsKey(projectFriendlyName))
