@@ -464,6 +464,11 @@ namespace SPA.Tools.filecompare
                         }
                     }
                 }
+                else
+                {
+                    taskAbstracter.ErrorList.ForEach(p => { LastError += p + " "; });
+                    return false;
+                }
             }
             else
             {
