@@ -481,7 +481,7 @@ namespace SPA.Tools.filecompare
                     }
 
 					// Resource Changed
-					if ((p1Assignments == null || p2Assignments == null) || 
+					if ((p1Assignments == null || p2Assignments == null) ? ((p1Assignments == null) != (p2Assignments == null)) : 
 						(p1Assignments.Except(p2Assignments).Count() > 0))
 					{
 						ResourceChanges.Add(pair.Key);
