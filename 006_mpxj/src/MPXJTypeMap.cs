@@ -72,7 +72,7 @@ using TimeUnit = net.sf.mpxj.TimeUnit;
         override public void Read(Task aMPXJTask, sal.Task aTask, ProjectFile aMPXJProjectFile, sal.Project aProject, FinderBag aFinderBag)
         {
             sal.TaskACWP Result = null;
-            java.lang.Number Temp = aMPXJTask.getActualCost();
+            java.lang.Number Temp = aMPXJTask.getACWP();
             
             if (Temp != null)
             {

@@ -45,6 +45,7 @@ namespace net.sf.mpxj
         public java.util.Date getBaselineFinish(int index) { return date("Baseline" + index + "Finish"); }
         public Duration getBaselineWork(int index) { return duration("Baseline" + index + "Work"); }
 
+        public java.lang.Number getACWP() { return number("ACWP"); }
         public java.lang.Number getActualCost() { return number("ActualCost"); }
         public java.lang.Number getActualOvertimeCost() { return number("ActualOvertimeCost"); }
         public java.lang.Number getBaselineCost() { return number("BaselineCost"); }

@@ -18,7 +18,7 @@ namespace net.sf.mpxj.mspdi
         private const int SubProjectOffsetStep = 4194304;
 
         private static readonly string[] TaskDates = { "Start", "Finish", "ActualStart", "ActualFinish", "EarlyStart", "EarlyFinish", "LateStart", "LateFinish", "ConstraintDate", "Deadline", "CreateDate", "Resume", "Stop" };
-        private static readonly string[] TaskCurrencies = { "Cost", "FixedCost", "ActualCost", "ActualOvertimeCost", "OvertimeCost", "RemainingCost", "CostVariance", "BCWP", "BCWS" };
+        private static readonly string[] TaskCurrencies = { "Cost", "FixedCost", "ActualCost", "ActualOvertimeCost", "OvertimeCost", "RemainingCost", "CostVariance", "ACWP", "BCWP", "BCWS" };
         private static readonly string[] TaskWork = { "Work", "ActualWork", "RemainingWork", "OvertimeWork", "ActualOvertimeWork", "RegularWork" };
         private static readonly string[] TaskFlags = { "Critical", "EffortDriven", "Estimated", "ExternalTask", "HideBar", "IgnoreResourceCalendar", "LevelAssignments", "LevelingCanSplit", "Marked", "Milestone", "OverAllocated", "Recurring", "Rollup", "Summary" };
         private static readonly string[] TaskTexts = { "Contact", "ExternalTaskProject", "Hyperlink", "HyperlinkSubAddress", "Name", "Notes", "OutlineNumber", "WBS" };
