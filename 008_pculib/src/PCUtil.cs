@@ -176,13 +176,16 @@ namespace pculib {
 
         /// <summary>
         /// Any result other than 0, including RET_ERROR from a registry failure, counts as not
-        /// found, so an error in both checks yields RET_MISMATCH.
+        /// found, so an error in all checks yields RET_MISMATCH.
         /// </summary>
         public Int32 checkForAtLeastProj2003() {
             if (checkForProj2003() == 0) {
                 return RET_MATCH;
             }
             if (checkForProj2007() == 0) {
+                return RET_MATCH;
+            }
+            if (checkForProj2010() == 0) {
                 return RET_MATCH;
             }
             return RET_MISMATCH;
@@ -351,7 +354,7 @@ namespace pculib {
 
                 // Print the friendly name.
                 RegistryKey rkFriendly = Registry.CurrentUser.OpenSubKey(fullname);
-                String friendly = rkFriendly.GetValue("FriendlyName").ToString();
+                String friendly = Convert.ToString(rkFriendly.GetValue("FriendlyName"));
                 result += "Found Addin: " + friendly + "\r\n";
 
                 // Is there a CommandLineSafe entry?
