@@ -126,11 +126,12 @@ namespace Renderers
             gradingValues.GradingType = GradingType.HigherIsBetter;
 
             // manage panels
-            SetNonIdealPanels(true);
             bool twoColors = true;
             // With no remembered choice, the first visit always shows two colors.
             if (rememberedColorSelection.ContainsKey(GradingType.HigherIsBetter) == true)
                 twoColors = rememberedColorSelection[GradingType.HigherIsBetter];
+            gradingValues.ScoreColorCount = twoColors ? 2 : 3;
+            SetNonIdealPanels(true);
             RadioButtonTwoColors.IsChecked = twoColors;
             RadioButtonThreeColors.IsChecked = !twoColors;
             // Runs after the radio buttons are set. ColorsChanged then stores RadioButtonTwoColors
@@ -147,10 +148,11 @@ namespace Renderers
             gradingValues.GradingType = GradingType.LowerIsBetter;
 
             // manage panels
-            SetNonIdealPanels(false);
             bool twoColors = true;
             if (rememberedColorSelection.ContainsKey(GradingType.LowerIsBetter) == true)
                 twoColors = rememberedColorSelection[GradingType.LowerIsBetter];
+            gradingValues.ScoreColorCount = twoColors ? 2 : 3;
+            SetNonIdealPanels(false);
             RadioButtonTwoColors.IsChecked = twoColors;
             RadioButtonThreeColors.IsChecked = !twoColors;
             ColorsChanged(twoColors);
@@ -251,6 +253,7 @@ namespace Renderers
             // Compliance always uses two colors. Only the radio button is set here;
             // ScoreColorCount is left as it was.
             RadioButtonTwoColors.IsChecked = true;
+            UpdateColorBlocks();
 
             TextBlockThresholdHelpText1.Text = "A Compliant score (0) will display \"Compliant\" / green.";
             TextBlockThresholdHelpText2.Text = "A Non Compliant score (> 0) will display \"Non Compliant\" / red.";
@@ -751,6 +754,9 @@ namespace Renderers
 
                     LeftRectangle.Fill = System.Windows.Media.Brushes.Green;
                     RightRectangle.Fill = System.Windows.Media.Brushes.Red;
+                    ThreeColorLeftRectangle.Fill = System.Windows.Media.Brushes.Green;
+                    ThreeColorMiddleRectangle.Fill = System.Windows.Media.Brushes.Yellow;
+                    ThreeColorRightRectangle.Fill = System.Windows.Media.Brushes.Red;
                     break;
                 // Compliant uses only the two-color circles: green for compliant, red for
                 // non-compliant.
