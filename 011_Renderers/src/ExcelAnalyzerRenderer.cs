@@ -210,6 +210,7 @@ namespace Renderers
 
                 // Reuses a running Excel when there is one; GetActiveObject throws when none is
                 // registered, and the empty catch falls through to starting a new instance.
+                app = null;
                 try
                 {
                     app = Marshal.GetActiveObject("Excel.Application") as Application;
@@ -638,8 +639,8 @@ namespace Renderers
                     }
                     break;
                 }
-                // Green is a band centred on LeftValue with half-width MiddleValue. Yellow reuses
-                // EndValue and MiddleValue as written. For example left 50, middle 10, end 5 gives
+                // Green is a band centred on LeftValue with half-width MiddleValue. Yellow extends
+                // EndValue beyond each side of green. For example left 50, middle 10, end 5 gives
                 // green 40%-60% and a yellow upper part of 60%-65%.
                 case GradingType.PercentRange:
                 {
@@ -661,11 +662,11 @@ namespace Renderers
                     {
                         if(color == yellowBackground)
                         {
-                            text = GetPercentString(middle) + "-" + GetPercentString(end) + "," + GetPercentString(end1) + "-" + GetPercentString(end2);
+                            text = GetPercentString(begin1 - end) + "-" + GetPercentString(begin1) + "," + GetPercentString(end1) + "-" + GetPercentString(end2);
                         }
                         if(color == redBackground)
                         {
-                            text = "0%-" +  GetPercentString(end) + "," + GetPercentString(end1) + "-100%";
+                            text = "0%-" +  GetPercentString(begin1 - end) + "," + GetPercentString(end2) + "-100%";
                         }
                     }
                     else
@@ -676,7 +677,7 @@ namespace Renderers
                         }
                         if (color == redBackground)
                         {
-                            text = "0%-" + GetPercentString(end) + "," + GetPercentString(end1) + "-100%";
+                            text = "0%-" + GetPercentString(begin1) + "," + GetPercentString(end1) + "-100%";
                         }
                     }
 
