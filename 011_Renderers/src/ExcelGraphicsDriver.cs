@@ -165,9 +165,11 @@ namespace Renderers
             settings.TryGetValue ("OutputDirectory", out outputDirectory);
             settings.TryGetValue("SheetName", out sheetName);
             settings.TryGetValue("CreateTaskSheets", out createTaskSheets);
-            // The stored SheetName setting read just above is overridden here, so every report
-            // fills "Sheet1" of the template regardless of what the settings dialog saved.
-            sheetName = "Sheet1";
+            // When no SheetName setting is stored, reports fill "Sheet1" of the template.
+            if (string.IsNullOrEmpty(sheetName))
+            {
+                sheetName = "Sheet1";
+            }
 
             if (!string.IsNullOrEmpty (createTaskSheets))
             {
