@@ -455,8 +455,8 @@ namespace Renderers
         }
 
         /// <summary>
-        /// The vertical line spans rowCount rows from row 0. With no items the span is 0, and the
-        /// grid treats a span below 1 as invalid.
+        /// The vertical line spans rowCount rows from row 0. With no items the span is kept at 1,
+        /// since the grid treats a span below 1 as invalid.
         /// </summary>
         private void BuildGridColumnLine(Grid grid, int rowCount, int count, bool rightAlign)
         {
@@ -466,7 +466,7 @@ namespace Renderers
             splitter.HorizontalAlignment = rightAlign? System.Windows.HorizontalAlignment.Right : System.Windows.HorizontalAlignment.Left;
             splitter.VerticalAlignment = System.Windows.VerticalAlignment.Stretch;
             Grid.SetColumn(splitter, count);
-            Grid.SetRowSpan(splitter, rowCount);
+            Grid.SetRowSpan(splitter, Math.Max(1, rowCount));
             grid.Children.Add(splitter);
         }
 
