@@ -109,6 +109,7 @@ namespace Renderers
         {
             var outputDefinitions = new List<OutputDefinition>();
             this.key = key;
+            outputFile = "";
             // The events are recreated for every report, so a signal left over from the previous
             // project cannot release this one.
             htmlLoadDone = new ManualResetEvent(false);
@@ -675,14 +676,18 @@ namespace Renderers
 
                                                     var matchedTasks = mrow.Score[key].MatchedTasks.Join(columnOutputItem.Score[key].MatchedTasks, t => t.UniqueIdentifier, o => o.UniqueIdentifier, (t, o) => t).ToList();
 
-                                                    // A sheet is registered for every cell, even when no
-                                                    // link is created for it, so task sheets are emitted
-                                                    // for cells whose score is not linked.
+                                                    // When task sheets are requested, a sheet is registered
+                                                    // for every cell, even when no link is created for it,
+                                                    // so task sheets are emitted for cells whose score is
+                                                    // not linked.
                                                     var sheetKey = Guid.NewGuid().ToString();
-                                                    justifiedPairInformation.Add(sheetKey, pair);
-                                                    justificationFieldPairMap.Add(sheetKey, justPair);
-                                                    sheetInformation.Add(sheetKey, matchedTasks);
-                                                    sheetNames.Add(sheetKey, mrow.Criteria.Name + "/" + columnOutputItem.Criteria.Name); 
+                                                    if (createTaskSheet)
+                                                    {
+                                                        justifiedPairInformation.Add(sheetKey, pair);
+                                                        justificationFieldPairMap.Add(sheetKey, justPair);
+                                                        sheetInformation.Add(sheetKey, matchedTasks);
+                                                        sheetNames.Add(sheetKey, mrow.Criteria.Name + "/" + columnOutputItem.Criteria.Name); 
+                                                    }
 
                                                     if (createTaskSheet)
                                                     {
