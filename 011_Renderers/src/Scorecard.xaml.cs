@@ -416,8 +416,7 @@ namespace Renderers
 
             // ContainerFromIndex returns null for rows that have no container yet, as with
             // virtualized rows that are out of view.
-            var container = scorecardListView.ItemContainerGenerator.ContainerFromIndex(index) as
-                ListViewItem;
+            var container = GetItemContainer(index);
             BitmapSource source = container.ToRenderTargetBitmap();
             //Does the source have to be cropped to fit the grid?
 
@@ -428,6 +427,18 @@ namespace Renderers
             return source;
         }
 
+        private ListViewItem GetItemContainer(int index)
+        {
+            var container = scorecardListView.ItemContainerGenerator.ContainerFromIndex(index) as ListViewItem;
+            if (container == null && index < scorecardListView.Items.Count)
+            {
+                scorecardListView.ScrollIntoView(scorecardListView.Items[index]);
+                scorecardListView.UpdateLayout();
+                container = scorecardListView.ItemContainerGenerator.ContainerFromIndex(index) as ListViewItem;
+            }
+            return container;
+        }
+
         /// <summary>
         /// Builds one bitmap with the heading and every row stacked. Width comes from row 0's
         /// cropped width, and height is row 0's height times the item count plus the heading.
@@ -435,6 +446,10 @@ namespace Renderers
         private Bitmap ProduceFinalBitmap()
         {
             Bitmap bitmap = null;
+            if (scorecardListView.Items.Count == 0)
+            {
+                return null;
+            }
             int width = 700;
             int height = 0;
             int x = 0;
@@ -485,8 +500,7 @@ namespace Renderers
                 totalWidth += column.ActualWidth;
             }
 
-            var container = scorecardListView.ItemContainerGenerator.ContainerFromIndex(index) as
-                ListViewItem;
+            var container = GetItemContainer(index);
             BitmapSource renderedSource = container.ToRenderTargetBitmap();
             BitmapSource source = renderedSource;
 
