@@ -13,11 +13,11 @@ namespace Renderers.ViewModel
             bool actual = (bool)value;
             bool visible = bool.Parse((string)parameter);
 
-            // Returns the enum name as a string, not a Visibility value.
+            // Returns a Visibility value.
             if (actual == visible)
-                return Visibility.Visible.ToString();
+                return Visibility.Visible;
             else
-                return Visibility.Collapsed.ToString();
+                return Visibility.Collapsed;
 
         }
 
