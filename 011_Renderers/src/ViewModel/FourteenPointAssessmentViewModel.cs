@@ -135,6 +135,7 @@ namespace Renderers.ViewModel
             // settings and which justification columns and images the report renders, so changing
             // it mid-run has no effect until the next run.
             isJustificationEnabled = isJustificationEnabledDelegate();
+            dcmaTool = null;
 
             // && binds tighter than ||, so each clause pairs one LOE mode with its selection. If
             // the chosen mode has no selected field or filter, the run falls back to NotIdentified
@@ -241,7 +242,12 @@ namespace Renderers.ViewModel
         {
             // An error text from the tool takes precedence. It is shown and logged, and no report
             // is produced. A cancelled run is logged as completed but renders nothing.
-            if (!String.IsNullOrEmpty(dcmaTool.LastError))
+            if (e.Error != null)
+            {
+                MessageBox.Show("ERROR: " + e.Error.Message);
+                Globals.Log.WriteLogLine(LogType.Error, e.Error.Message);
+            }
+            else if (dcmaTool != null && !String.IsNullOrEmpty(dcmaTool.LastError))
             {
                 MessageBox.Show("ERROR: " + dcmaTool.LastError);
                 Globals.Log.WriteLogLine(LogType.Error, dcmaTool.LastError);
