@@ -509,12 +509,14 @@ namespace Renderers.ViewModel
             // copy.
             GASPReportItem item = AllItems.Where(p => p.ID == id).FirstOrDefault();
 
-            // This adds the item without checking whether it is already present, and
-            // AvailableCriteria is not recalculated here, unlike in RemoveItem.
+            // This adds the item without checking whether it is already present. AvailableCriteria
+            // is recalculated afterwards, as in RemoveItem, so the added check is no longer offered.
             GASPResults.Add(item);
 
             // refreshes the view
             GASPResultsCollectionView.View.Refresh();
+
+            UpdateAvailableReportItems();
         }
 
         /// <summary>
