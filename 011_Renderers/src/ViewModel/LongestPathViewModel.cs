@@ -92,7 +92,7 @@ namespace Renderers.ViewModel {
             try {
                 // A cancel request that arrives after the work finished still suppresses the
                 // report.
-                if ( !e.Cancelled && !worker.CancellationPending ) {
+                if ( !e.Cancelled && e.Error == null && !worker.CancellationPending ) {
                     int returnValue = Convert.ToInt32( e.Result );
                     long totalPaths = cpTool.TotalPaths;
 
