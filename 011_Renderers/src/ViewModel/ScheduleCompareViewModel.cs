@@ -1301,8 +1301,9 @@ namespace Renderers.ViewModel
 
 
         /// <summary>
-        /// Filters the first schedule's project in its provider so that only the tasks in one
-        /// report category are shown. The type must be one of the names placed after the comma in
+        /// Filters a schedule's project in its provider so that only the tasks in one report
+        /// category are shown. Added tasks are filtered in the second schedule, all others in the
+        /// first. The type must be one of the names placed after the comma in
         /// the report's data links, such as "AddedTasks" or "DurationChanged". An unknown type
         /// leaves keys empty, so nothing matches and the filter is applied with an empty ID list.
         /// </summary>
@@ -1311,10 +1312,10 @@ namespace Renderers.ViewModel
             List<ErrorTasks> error = new List<ErrorTasks>();
 
             List<object> keys = new List<object>();
-            // Keys for most categories come from the second schedule's identifier field. Removed
-            // tasks exist only in the first schedule, so their keys are read with the first
-            // schedule's field instead.
-            CriteriaFieldType keyField = SelectedUniqueIDFieldTwo;
+            // Keys for most categories are read from the first schedule's tasks with its
+            // identifier field. Added tasks exist only in the second schedule, so their keys are
+            // read from its tasks with the second schedule's field instead.
+            CriteriaFieldType keyField = SelectedUniqueIDFieldOne;
 
             if (type == "AddedTasks")
             {
@@ -1322,6 +1323,7 @@ namespace Renderers.ViewModel
                 // into a list. The other categories are already lists of keys and are used as they
                 // are.
                 keys = tool.AddedTasks.Keys.ToList<object>();
+                keyField = SelectedUniqueIDFieldTwo;
             }
             else if (type == "RemovedTasks")
             {
@@ -1400,10 +1402,10 @@ namespace Renderers.ViewModel
 
             List<string> filterIDs = new List<string>();
 
-            // Each active task in P1Tasks is matched by the value of its identifier field, not by
-            // the dictionary key. Null or inactive tasks are skipped and never appear in the
-            // filter.
-            foreach (IBelrovelTask t2 in tool.P1Tasks.Values)
+            // Each active task in P1Tasks (P2Tasks for added tasks) is matched by the value of its
+            // identifier field, not by the dictionary key. Null or inactive tasks are skipped and
+            // never appear in the filter.
+            foreach (IBelrovelTask t2 in (type == "AddedTasks" ? tool.P2Tasks.Values : tool.P1Tasks.Values))
             {
                 if (t2.IsNullOrInactive())
                     continue;
@@ -1428,13 +1430,14 @@ namespace Renderers.ViewModel
             }
 
 
-            // The provider is looked up again and the first project is made active before
+            // The provider is looked up again and the filtered project is made active before
             // filtering. Without this, the filter would run against whichever project the provider
             // last had open.
-            ITaskProvider one = TaskProviderPluginManager.Instance.GetTaskProviderById(infoOne.TaskProviderId);
+            ExtractedTaskInformation info = (type == "AddedTasks") ? infoTwo : infoOne;
+            ITaskProvider one = TaskProviderPluginManager.Instance.GetTaskProviderById(info.TaskProviderId);
             if (one != null)
             {
-                one.SetActiveProject(infoOne.ProjectItemData);
+                one.SetActiveProject(info.ProjectItemData);
                 one.PerformFilterOnTasks(filterIDs, false, string.Empty);
             }
         }
