@@ -68,9 +68,9 @@ namespace Renderers.ViewModel
                 case GASPTrainingSteps.JustifiedTasksIntro:
                     vm.TrainerTitle = "How Do I Manage Justified Tasks?";
                     vm.TrainerContent = "Justified tasks are user defined tasks that are exempt from the criteria calculations and effectively, the end results.";
-                    // Goes straight to RemoveReportItem, so the JustifiedTasksAdd case below is
-                    // never reached from within this sequence.
-                    vm.CurrentTrainingStep = GASPTrainingSteps.RemoveReportItem;
+                    // Moves on to JustifiedTasksAdd, whose case below shows the remove report
+                    // items text.
+                    vm.CurrentTrainingStep = GASPTrainingSteps.JustifiedTasksAdd;
                     break;
 
                 case GASPTrainingSteps.JustifiedTasksAdd:
