@@ -331,13 +331,12 @@ namespace Renderers
 
                 if (fieldCode.StartsWith(" MERGEFIELD"))
                 {
-                    int end = fieldCode.IndexOf("\\");
+                    int end = fieldCode.IndexOf("\\") < 0 ? fieldCode.Length : fieldCode.IndexOf("\\");
                     int length = fieldCode.Length;
 
                     // The field code text starts with " MERGEFIELD" (11 characters), so the name
-                    // runs from index 11 up to the first backslash switch. A field with no switch
-                    // gives end = -1 and Substring throws, which ProcessReport catches and reports
-                    // as the error.
+                    // runs from index 11 up to the first backslash switch, or to the end of the
+                    // code when the field has no switch.
                     string mergedField = fieldCode.Substring(11, end - 11);
                     mergedField = mergedField.Trim();
                     // Quoted field names such as MERGEFIELD "Score" arrive with quotes, so they
@@ -458,8 +457,8 @@ namespace Renderers
                         }
 
                         // Tables are always populated for every matrix cell, so the appendix is
-                        // built even when createTaskSheet is false.
-                        if (tables.Count > 0)
+                        // built only when createTaskSheet is true.
+                        if (createTaskSheet && tables.Count > 0)
                         {
                             // Move to the end of the document and start a new page, so the task
                             // sheets follow the report body.
@@ -514,7 +513,7 @@ namespace Renderers
 
                 if (fieldCode.StartsWith(" MERGEFIELD"))
                 {
-                    int end = fieldCode.IndexOf("\\");
+                    int end = fieldCode.IndexOf("\\") < 0 ? fieldCode.Length : fieldCode.IndexOf("\\");
                     int length = fieldCode.Length;
 
                     string mergedField = fieldCode.Substring(11, end - 11);
@@ -618,7 +617,7 @@ namespace Renderers
 
                 if (fieldCode.StartsWith(" MERGEFIELD"))
                 {
-                    int end = fieldCode.IndexOf("\\");
+                    int end = fieldCode.IndexOf("\\") < 0 ? fieldCode.Length : fieldCode.IndexOf("\\");
                     int length = fieldCode.Length;
 
                     string mergedField = fieldCode.Substring(11, end - 11);
@@ -684,7 +683,7 @@ namespace Renderers
                                             {
                                                 if (tableField.Code.Text.StartsWith(" MERGEFIELD"))
                                                 {
-                                                    int tableEnd = tableField.Code.Text.IndexOf("\\");
+                                                    int tableEnd = tableField.Code.Text.IndexOf("\\") < 0 ? tableField.Code.Text.Length : tableField.Code.Text.IndexOf("\\");
                                                     int tableLength = tableField.Code.Text.Length;
 
                                                     string tableMergedField = tableField.Code.Text.Substring(11, tableEnd - 11);
@@ -698,8 +697,7 @@ namespace Renderers
                                             Row row = null;
 
                                             // The last row that holds a merge field is used as the
-                                            // template row. A table with no such row leaves row
-                                            // null and throws on Select.
+                                            // template row. A table with no such row is skipped.
                                             foreach (Row tableRow in table.Rows)
                                             {
                                                 foreach (Field tableField in tableRow.Range.Fields)
@@ -710,6 +708,11 @@ namespace Renderers
                                                         break;
                                                     }
                                                 }
+                                            }
+
+                                            if (row == null)
+                                            {
+                                                continue;
                                             }
 
                                             row.Select();
