@@ -176,7 +176,7 @@ namespace Renderers
             row[percentileColumn].CellText = "Avg";
             // The average is shown with two decimals, while the percentiles use the default double
             // formatting.
-            row[valueColumn].CellText = slackInDays.Average().ToString("f2");
+            row[valueColumn].CellText = slackInDays.Count == 0 ? "N/A" : slackInDays.Average().ToString("f2");
 
             ExcelHelpers.MakeTable(worksheet, 10, 6, percentileTable);
             
