@@ -275,10 +275,11 @@ namespace Renderers
                 ExcelColumnInformation col10 = table3.AddColumn("Task Calendar");
                 ExcelColumnInformation col11 = table3.AddColumn("Summary");
 
-                // This loops over every eligible task, not only the weekend starters or finishers,
-                // so the detail table lists all remaining work. The Summary column is always "No"
-                // because summary tasks were filtered out earlier.
-                foreach (BelrovelTaskBase task in eligibleTasks)
+                // This loops over the eligible tasks that start or finish on a Saturday or Sunday.
+                // The Summary column is always "No" because summary tasks were filtered out earlier.
+                foreach (BelrovelTaskBase task in eligibleTasks.Where(p =>
+                    p.Start.DayOfWeek == DayOfWeek.Saturday || p.Start.DayOfWeek == DayOfWeek.Sunday ||
+                    p.Finish.DayOfWeek == DayOfWeek.Saturday || p.Finish.DayOfWeek == DayOfWeek.Sunday))
                 {
                     ExcelRowData rowData = table3.AddRow();
                     rowData["UID"].CellText = task.StrippedUniqueID();
