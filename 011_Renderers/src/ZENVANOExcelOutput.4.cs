@@ -68,10 +68,9 @@ namespace Renderers
             rowData1[colTwo].CellText = durationsInDays.ToArray().Percentile(.25).ToString();
             rowData1 = tableData.AddRow();
             rowData1[colOne].CellText = "Avg";
-            // Average() throws InvalidOperationException when the list is empty, so a project with
-            // no remaining detail tasks cannot get past this line. The percentile rows above do
-            // not guard against an empty list either.
-            rowData1[colTwo].CellText = durationsInDays.Average().ToString("f2");
+            // Average() throws InvalidOperationException when the list is empty, so for a project
+            // with no remaining detail tasks the average is shown as N/A (the percentiles give 0).
+            rowData1[colTwo].CellText = durationsInDays.Any() ? durationsInDays.Average().ToString("f2") : "N/A";
             Microsoft.Office.Interop.Excel.Range range = ExcelHelpers.MakeTable(workSheet, 10, 6, tableData);
             var statistics = new ExcelTable();
             colOne = statistics.AddColumn(" ");
@@ -80,20 +79,20 @@ namespace Renderers
             rowData1 = statistics.AddRow();
             rowData1[colOne].CellText = "Threshold";
             rowData1[colTwo1].CellText = "44";
-            rowData1[col3].CellText = "1";
+            rowData1[col3].CellText = "66";
             rowData1 = statistics.AddRow();
             rowData1[colOne].CellText = "Less Than or Equal To";
             rowData1[colOne].AutoFit = true;
             rowData1[colTwo1].CellText = durationsInDays.Where(p => p <= 44).Count().ToString();
-            // The second column uses a threshold of 1 day, which matches the "1" in the header
+            // The second column uses a threshold of 66 days, which matches the "66" in the header
             // row. Together with the 44-day column, it splits the same task set at two points.
             // Each "Less Than or Equal To" count plus its "Greater Than" count equals Total
             // Remaining Detail.
-            rowData1[col3].CellText = durationsInDays.Where(p => p <= 01).Count().ToString();
+            rowData1[col3].CellText = durationsInDays.Where(p => p <= 66).Count().ToString();
             rowData1 = statistics.AddRow();
             rowData1[colOne].CellText = "Greater Than";
             rowData1[colTwo1].CellText = durationsInDays.Where(p => p > 44).Count().ToString();
-            rowData1[col3].CellText = durationsInDays.Where(p => p > 01).Count().ToString();
+            rowData1[col3].CellText = durationsInDays.Where(p => p > 66).Count().ToString();
             // The statistics table uses rows 10 to 13 (a header and three data rows). The detail
             // table starts at row 17, below it.
             range = ExcelHelpers.MakeTable(workSheet, 10, 10, statistics);
