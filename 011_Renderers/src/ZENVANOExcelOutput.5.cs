@@ -60,12 +60,12 @@ namespace Renderers
             // split into active and not active happens in the two counts below.
             List<IBelrovelTask> activeSNETs = tasksOfInterest.Where(p => { return p.ConstraintType == ConstraintType.StartNoEarlierThan; }).ToList();
 
-            // A start on or after the constraint date counts as active. For example, a constraint
-            // date of 3 March with a start of 3 March is active, while a start of 1 March counts
+            // A start on or before the constraint date counts as active. For example, a constraint
+            // date of 3 March with a start of 3 March is active, while a start of 5 March counts
             // as not active on the next line. The two predicates are exact complements, so every
             // SNET task is counted once, and the two cells add up to the size of the list.
-            int activeSnetConstraintCount = activeSNETs.Where(p => { return p.Start >= p.ConstraintDate; }).Count();
-            int notActiveSNETConstraintCount = activeSNETs.Where(p => { return p.Start < p.ConstraintDate; }).Count();
+            int activeSnetConstraintCount = activeSNETs.Where(p => { return p.Start <= p.ConstraintDate; }).Count();
+            int notActiveSNETConstraintCount = activeSNETs.Where(p => { return p.Start > p.ConstraintDate; }).Count();
 
             ExcelTable t = new ExcelTable();
             t.CreateSupportingTaskSheet = createTaskSheet;
@@ -109,7 +109,7 @@ namespace Renderers
                     taskRow["Summary"].CellText = t2.Summary ? "Yes" : "No";
                     // Keep this test identical to the count predicate above, otherwise the Yes
                     // rows in the list will not match the Active count in the summary.
-                    taskRow["Active"].CellText = t2.Start >= t2.ConstraintDate ? "Yes" : "No";
+                    taskRow["Active"].CellText = t2.Start <= t2.ConstraintDate ? "Yes" : "No";
                 }
 
                 ExcelHelpers.MakeTable(ws, 14, 2, taskTable);
