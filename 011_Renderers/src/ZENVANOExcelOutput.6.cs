@@ -62,15 +62,15 @@ namespace Renderers
                 {
                     // Dictionary.Add throws ArgumentException on a repeated key, so UniqueID must
                     // be distinct among the applicable tasks. The stored figure is the number of
-                    // commas, not the number of entries: "4,7,9" stores 2, and a single entry such
-                    // as "4" stores 0.
-                    successors.Add(task.UniqueID, task.Successors.CountCharacters(','));
+                    // entries: "4,7,9" stores 3, and a single entry such
+                    // as "4" stores 1.
+                    successors.Add(task.UniqueID, task.Successors.CountCharacters(',') + 1);
                 }
                 if (!string.IsNullOrEmpty(task.Predecessors))
                 {
                     // Same rules as the successor count. Each UniqueID may appear only once, and
-                    // the value is a comma count, so "12,15" stores 1.
-                    predecessors.Add(task.UniqueID, task.Predecessors.CountCharacters(','));
+                    // the value is an entry count, so "12,15" stores 2.
+                    predecessors.Add(task.UniqueID, task.Predecessors.CountCharacters(',') + 1);
                 }
             }
 
@@ -78,10 +78,9 @@ namespace Renderers
             // task has any successors, the result is 0.
             int maxNumSuccessors = successors.Count() > 0 ? successors.Max(p => p.Value) : 0;
             int maxNumPredecessors = predecessors.Count() > 0 ? predecessors.Max(p => p.Value) : 0;
-            // The figure shown is the larger of the two maxima, so it can come from successors as
-            // well as predecessors. For example, a predecessor maximum of 3 and a successor
-            // maximum of 5 shows 5.
-            int maxSucPred = Math.Max(maxNumPredecessors, maxNumSuccessors);
+            // The figure shown is the predecessor maximum only. For example, a predecessor
+            // maximum of 3 and a successor maximum of 5 shows 3.
+            int maxSucPred = maxNumPredecessors;
             ExcelTable summary_table = new ExcelTable();
             // This flag is copied onto the summary table, and the same flag decides below whether
             // the detail table is built at all.
