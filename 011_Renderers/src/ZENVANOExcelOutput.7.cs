@@ -27,18 +27,18 @@ namespace Renderers
         private String lastError = "";
         private ReportUtils reportUtils = new SPAInternal.ReportUtils();
         /// <summary>
-        /// Colours are stored as ARGB integers so they can be assigned directly to a tab colour;
+        /// Colours are stored as OLE (BGR) integers so they can be assigned directly to a tab colour;
         /// the index order decides which sheet gets which colour.
         /// </summary>
-        private List<int> tabColors = new List<int> {       System.Drawing.Color.FromArgb(240, 255, 240).ToArgb(), //light green 
-                                                            System.Drawing.Color.FromArgb(191, 233, 238).ToArgb(), //light blue
-                                                            System.Drawing.Color.FromArgb(201, 201, 205).ToArgb(), //slate blue
-                                                            System.Drawing.Color.FromArgb(234, 234, 234).ToArgb(), //light grey
-                                                            System.Drawing.Color.FromArgb(255, 239, 191).ToArgb(), //chamois
-                                                            System.Drawing.Color.FromArgb(222, 196, 176).ToArgb(), //light tan
-                                                            System.Drawing.Color.FromArgb(250, 230, 230).ToArgb(), //pink lavender
-                                                            System.Drawing.Color.FromArgb(245, 240, 255).ToArgb(), //light lavender
-                                                            System.Drawing.Color.FromArgb(238, 211, 185).ToArgb() //peach puff
+        private List<int> tabColors = new List<int> {       System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.FromArgb(240, 255, 240)), //light green 
+                                                            System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.FromArgb(191, 233, 238)), //light blue
+                                                            System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.FromArgb(201, 201, 205)), //slate blue
+                                                            System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.FromArgb(234, 234, 234)), //light grey
+                                                            System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.FromArgb(255, 239, 191)), //chamois
+                                                            System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.FromArgb(222, 196, 176)), //light tan
+                                                            System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.FromArgb(250, 230, 230)), //pink lavender
+                                                            System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.FromArgb(245, 240, 255)), //light lavender
+                                                            System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.FromArgb(238, 211, 185)) //peach puff
                                                         };
 
         private void DrawBP21Dependencies(ReportOutput reportOutput, ExtractedTaskInformation key)
@@ -293,8 +293,8 @@ namespace Renderers
             // right of this 150-point-wide sidebar.
             var shape = worksheet.Shapes.AddTextbox(Microsoft.Office.Core.MsoTextOrientation.msoTextOrientationHorizontal, 4, 4, 150, 1500);
             shape.Fill.Visible = (Microsoft.Office.Core.MsoTriState)Microsoft.Office.Core.MsoTriState.msoTrue;
-            shape.Fill.ForeColor.RGB = System.Drawing.Color.FromArgb(230, 226, 215).ToArgb();
-            shape.Fill.BackColor.RGB = System.Drawing.Color.FromArgb(230, 226, 215).ToArgb();
+            shape.Fill.ForeColor.RGB = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.FromArgb(230, 226, 215));
+            shape.Fill.BackColor.RGB = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.FromArgb(230, 226, 215));
             // Both gradient colours are the same, so the fill looks like one flat colour.
             shape.Fill.TwoColorGradient(Microsoft.Office.Core.MsoGradientStyle.msoGradientHorizontal, 3);
             shape.TextFrame.Characters(Type.Missing, Type.Missing).Text = text;
