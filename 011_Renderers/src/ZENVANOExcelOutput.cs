@@ -95,8 +95,8 @@ namespace Renderers
             string createTaskSheetsSetting = "";
             bool retVal = false;
 
-            // A missing key leaves filename null. It only pre-fills the dialog, because the chosen
-            // directory is never written back to settings.
+            // A missing key leaves filename null. It pre-fills the dialog, and the chosen
+            // directory is written back to settings when the dialog is confirmed.
             settings.TryGetValue("OutputDirectory", out filename);
             settings.TryGetValue("CreateTaskSheets", out createTaskSheetsSetting);
             // bool.Parse throws on any text other than "true" or "false", ignoring case; an empty
@@ -119,6 +119,7 @@ namespace Renderers
             {
                 var xlTemplateFile = settingsForm.TemplateDocument;
                 filename = settingsForm.OutputDirectory;
+                settings["OutputDirectory"] = filename;
 
                 settings["SheetName"] = settingsForm.SheetName;
                 settings["CreateTaskSheets"] = settingsForm.CreateTaskSheets.ToString();
