@@ -262,19 +262,19 @@ namespace Reports {
 					}
 					if (criteria.ScoreColorCount > 2) {
 						if (color == yellowBackground) {
-							result = GetPercentString(leftPercent) + "-" + GetPercentString(rightPercent) + "%," +
+							result = GetPercentString(left - rightPercent) + "-" + GetPercentString(left) + "," +
 								GetPercentString(right) + "-" + GetPercentString(extreme);
 						}
 						if (color == redBackground) {
-							result = "0%-" + GetPercentString(rightPercent) + "," +
-								GetPercentString(right) + "-100%";
+							result = "0%-" + GetPercentString(left - rightPercent) + "," +
+								GetPercentString(extreme) + "-100%";
 						}
 					} else {
 						if (color == yellowBackground) {
 							result = "N/A";
 						}
 						if (color == redBackground) {
-							result = "0%-" + GetPercentString(rightPercent) + "," +
+							result = "0%-" + GetPercentString(left) + "," +
 								GetPercentString(right) + "-100%";
 						}
 					}
