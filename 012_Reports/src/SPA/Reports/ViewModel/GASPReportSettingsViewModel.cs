@@ -46,7 +46,7 @@ namespace SPA.Reports.ViewModel
 
 		public static readonly DependencyProperty TrainingPaneMarginProperty
 		= DependencyProperty.Register("TrainingPaneMargin", typeof(Thickness), typeof(GASPReportSettingsViewModel),
-		new UIPropertyMetadata(null));
+		new UIPropertyMetadata(default(Thickness)));
 
 		public static readonly DependencyProperty TrainingModeProperty
 		= DependencyProperty.Register("TrainingMode", typeof(bool), typeof(GASPReportSettingsViewModel),
