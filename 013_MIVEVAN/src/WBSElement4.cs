@@ -183,9 +183,8 @@ namespace MIVEVAN
 						}
 						else
 						{
-							// Milestone weight is converted and must be numeric, but the match
-							// test below does not use it; non-numeric text throws and ends the
-							// run.
+							// Milestone weight is converted and must be numeric; non-numeric
+							// text throws and ends the run.
 							msWeight =  System.Convert.ToDouble(tempObject);
 						}
 
@@ -198,8 +197,8 @@ namespace MIVEVAN
                             // And this isn't a Summary
                             if (currentTask.Summary == false)
                             {
-                                // And the task has no Baseline Work assigned or has a non-zero Baseline Work
-                                if ((currentTask.BaselineWork.ToString().Length == 0) || (System.Convert.ToInt32(currentTask.BaselineWork.ToString(), 10) != 0))
+                                // And the task has a non-zero Milestone Weight
+                                if (msWeight != 0)
                                 {
                                     testHit = true;
                                 }
