@@ -186,7 +186,7 @@ namespace SPACommon
 							{
 								convlv = t.Project + "\\" + convlv;
 							} else if (tag.Contains("\\"))  {
-							     convlv = ConvertSuccessor(tag); 
+							     convlv = ConvertSuccessor(convlv); 
 							} 
 							// Only the first link to a given successor is kept. The Add calls
 							// below throw if the same from/to key was already added.
@@ -263,8 +263,8 @@ namespace SPACommon
 			foreach(IBelrovelTask d in tasks)
 			{
 				// Tasks with no successors never appear as keys here, so a missing key means there
-				// are no predecessors. There is no null check on d here, unlike BuildSuccessors.
-				if (successors.ContainsKey(d.UniqueID)) {
+				// are no predecessors. Null tasks are skipped, as in BuildSuccessors.
+				if (d != null && successors.ContainsKey(d.UniqueID)) {
 					temp = successors[d.UniqueID];
 					foreach(string str in temp)
 					{
