@@ -211,7 +211,7 @@ namespace SPAInternal
 					durUnit = DurationUnits.Month;
 					userItemVal = userItemVal.Substring(0, userItemVal.Length - 2);
 				}
-				else
+				else if (userItemVal.Length > 0)
 				{
 					char unitInt = userItemVal[userItemVal.Length - 1];
 					switch (unitInt)
