@@ -174,7 +174,7 @@ namespace SPAInternal.Objects
 
         public int GetHashCode(ProjectSetItem item)
         {
-            return item.Id.GetHashCode() ^ item.Name.GetHashCode() ^ item.Singleton.GetHashCode() ^ item.SetType.GetHashCode();
+            return item.Id.GetHashCode();
         }
 
         #endregion
