@@ -335,18 +335,21 @@ namespace SPAInternal.Objects
 
                 if (scorePercent >= midStart && scorePercent <= midEnd)
                 {
+                    renderedScore.IsRed = false;
                     renderedScore.IsGreen = true;
                     renderedScore.ColorSort = 2;
                 }
 
                 if (scorePercent > midEnd && scorePercent <= endEnd)
                 {
+                    renderedScore.IsRed = false;
                     renderedScore.IsYellow = true;
                     renderedScore.ColorSort = 1;
                 }
 
                 if (scorePercent < midStart && scorePercent >= endStart)
                 {
+                    renderedScore.IsRed = false;
                     renderedScore.IsYellow = true;
                     renderedScore.ColorSort = 1;
                 }
