@@ -173,7 +173,7 @@ namespace SPAInternal.Objects
 
         public int GetHashCode(ReportSetItem item)
         {
-            return item.Id.GetHashCode() ^ item.Name.GetHashCode() ^ item.Singleton.GetHashCode() ^ item.SetType.GetHashCode();
+            return item.Id.GetHashCode();
         }
 
         #endregion
