@@ -71,7 +71,7 @@ namespace SPAInternal.OfficeHelpers
 			for (int i = 1; i < workbook.Sheets.Count + 1; i++)
 			{
 				Worksheet worksheet = workbook.Sheets[i] as Worksheet;
-				if (worksheet.Name == sheetName)
+				if (worksheet != null && worksheet.Name == sheetName)
 				{
 					worksheet.Delete();
 					// Only the first sheet with a matching name is deleted; no match leaves the
