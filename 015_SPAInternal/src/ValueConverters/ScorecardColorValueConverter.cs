@@ -15,8 +15,8 @@ namespace SPAInternal.ValueConverters
 		/// </summary>
 		public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
 		{
-			// This is a System.Drawing brush, not a WPF Media brush.
-			return new SolidBrush(Color.Green);
+			// This is a WPF Media brush, not a System.Drawing brush.
+			return System.Windows.Media.Brushes.Green;
 		}
 
 		public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
