@@ -42,8 +42,8 @@ namespace BelriZa
             DependencyProperty.RegisterAttached("InternalAdorner", typeof(ControlAdorner), typeof(Adorners));
 
         /// <summary>
-        /// Its change handler writes one static DataContext shared by all panels, so the last
-        /// element set wins for every panel.
+        /// Its change handler passes each element's value to that element's own panel; an element
+        /// without one gets the last value set.
         /// </summary>
         public static DependencyProperty AdornerDataContextProperty =
              DependencyProperty.RegisterAttached("AdornerDataContext", typeof(object), typeof(FrameworkElement),
@@ -124,9 +124,9 @@ namespace BelriZa
         public static void SetInternalAdorner(DependencyObject target, ControlAdorner value)
         {
             target.SetValue(InternalAdornerProperty, value);
-            // Every newly registered panel picks up the shared static DataContext, not this
-            // element's own AdornerDataContext.
-            UpdateDataContext((UIElement)target, DataContext);
+            // Every newly registered panel picks up this element's own AdornerDataContext, or the
+            // last one set when the element has none.
+            UpdateDataContext((UIElement)target, GetAdornerDataContext((UIElement)target) ?? DataContext);
         }
 
         private static void UpdateAdorner(UIElement adorned)
@@ -147,29 +147,36 @@ namespace BelriZa
             UpdateDataContext(target, dataContext);
         }
 
-        static bool hasTriedToLoadLayer = false;
+        private static ArrayList pendingLayerLoad = new ArrayList();
+
+        private static void RetryUpdateAdorner(UIElement adorned)
+        {
+            pendingLayerLoad.Remove(adorned);
+            if (AdornerLayer.GetAdornerLayer(adorned) != null)
+                UpdateAdorner(adorned);
+        }
+
         private static void UpdateAdorner(UIElement adorned, bool isVisible, ControlTemplate controlTemplate)
         {
             AdornerLayer adornerLayer = AdornerLayer.GetAdornerLayer(adorned);
             // Used when the adorner layer is not there yet; the retry runs the parameterless
             // overload, which re-reads visibility and template.
-            UpdateAdornerDelegate delegater = new UpdateAdornerDelegate(UpdateAdorner);
+            UpdateAdornerDelegate delegater = new UpdateAdornerDelegate(RetryUpdateAdorner);
 
             if (adornerLayer == null)
             {
-                // One flag is shared by all elements. While a retry is pending, other elements
-                // without a layer get no retry of their own. A successful pass resets the flag.
-                if (!hasTriedToLoadLayer)
+                // Each element gets at most one pending retry. The retry clears its entry when it runs.
+                if (!pendingLayerLoad.Contains(adorned))
                 {
                     // Loaded priority defers the retry until the window has loaded and its adorner
                     // layer normally exists.
                     Dispatcher.CurrentDispatcher.BeginInvoke(DispatcherPriority.Loaded, delegater, adorned);
-                    hasTriedToLoadLayer = true;
+                    pendingLayerLoad.Add(adorned);
                 }
                 return;
             }
 
-            hasTriedToLoadLayer = false;
+            pendingLayerLoad.Remove(adorned);
 
             ControlAdorner adorner = GetInternalAdorner(adorned);
             if ((adorner == null))
@@ -196,7 +203,7 @@ namespace BelriZa
                         var newControl = adorner.Child;
                         newControl.Template = controlTemplate;
                         // An existing visible panel is updated in place rather than rebuilt.
-                        newControl.DataContext = DataContext;
+                        newControl.DataContext = GetAdornerDataContext(adorned) ?? DataContext;
                         return;
                     }
                 }
@@ -212,6 +219,7 @@ namespace BelriZa
         private static void AdornerDataContextChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             DataContext = e.NewValue;
+            UpdateDataContext((UIElement)d, e.NewValue);
         }
 
         public static object GetAdornerDataContext(UIElement target)
@@ -239,8 +247,8 @@ namespace BelriZa
 
             if (adorner == null)
                 return;
-            // Uses the shared static DataContext; the trainingContent argument is ignored.
-            adorner.Child.DataContext = DataContext;
+            // Uses the trainingContent argument passed for this element.
+            adorner.Child.DataContext = trainingContent;
         }
     }
 
