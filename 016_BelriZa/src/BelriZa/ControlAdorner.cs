@@ -36,6 +36,8 @@ namespace BelriZa
         }
 
         private Control _child;
+        private Transform _baseTransform;
+        private Transform _appliedTransform;
         public Control Child
         {
             get { return _child; }
@@ -86,6 +88,10 @@ namespace BelriZa
             }
 
             Transform oldTransform = this.RenderTransform;
+            if (_appliedTransform != null && oldTransform == _appliedTransform)
+                oldTransform = _baseTransform;
+            else
+                _baseTransform = oldTransform;
             if (oldTransform == null || oldTransform == Transform.Identity)
             {
                 this.RenderTransform = transform;
@@ -99,6 +105,7 @@ namespace BelriZa
                 newTransform.Children.Add(transform);
                 this.RenderTransform = new MatrixTransform(newTransform.Value);
             }
+            _appliedTransform = this.RenderTransform;
         }
     }
 }
