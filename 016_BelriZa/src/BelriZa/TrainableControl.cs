@@ -1,3 +1,4 @@
+using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Collections.Generic;
@@ -20,11 +21,11 @@ namespace BelriZa
         }
 
         /// <summary>
-        /// Every element whose parameter has ever changed, so a later call can re-run the
-        /// visibility callbacks on all of them. Entries are never removed one by one, only all at
-        /// once by ClearElementsWithTags.
+        /// Every element whose parameter has ever changed, held weakly, so a later call can re-run the
+        /// visibility callbacks on all of them. Entries of collected elements are dropped on refresh,
+        /// and all entries are removed at once by ClearElementsWithTags.
         /// </summary>
-        private static HashSet<UIElement> elementsWithTagsProperty = new HashSet<UIElement>();
+        private static List<WeakReference> elementsWithTagsProperty = new List<WeakReference>();
 
 
         public static readonly DependencyProperty TrainableParameterProperty;
@@ -39,8 +40,14 @@ namespace BelriZa
 
         public static void UpdateTrainableControls()
         {
-            foreach (UIElement element in elementsWithTagsProperty)
+            elementsWithTagsProperty.RemoveAll(r => !r.IsAlive);
+            foreach (WeakReference reference in elementsWithTagsProperty)
             {
+                UIElement element = reference.Target as UIElement;
+                if (element == null)
+                {
+                    continue;
+                }
                 // Called for its side effect: GetIsVisible re-runs the callbacks and writes the
                 // result to IsVisibleProperty, which can add or remove the panel.
                 Adorners.GetIsVisible(element);
@@ -69,9 +76,10 @@ namespace BelriZa
         /// <param name="e"></param>
         private static void TagsChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            if (!elementsWithTagsProperty.Contains((UIElement)d))
+            UIElement element = (UIElement)d;
+            if (!elementsWithTagsProperty.Exists(r => r.Target == element))
             {
-                elementsWithTagsProperty.Add((UIElement)d);
+                elementsWithTagsProperty.Add(new WeakReference(element));
             }
 
         }
