@@ -864,9 +864,9 @@ namespace Renderers.ViewModel
                 htmlsb.AppendLine("<td>0.95 or greater</td>");
                 htmlsb.AppendLine("</tr>");
 
-                // The image for BEI follows the revised score, while the cell shows the
-                // traditional score as a ratio with no percent sign.
-                image = (dcmaTool.RevisedBEIScore < .95f ? "red.gif" : "green.gif");
+                // The image for BEI follows the traditional score that the cell shows as a ratio
+                // with no percent sign.
+                image = (dcmaTool.TraditionalBEIScore < .95f ? "red.gif" : "green.gif");
                 htmlsb.AppendLine("<tr>");
                 htmlsb.AppendLine("<td align=\"right\">14.</td>");
                 htmlsb.AppendLine("<td><a href=\"#bei\">Baseline Execution Index</a></td>");
