@@ -903,25 +903,31 @@ namespace SPA.Tools
 			}
 
 			preventSettingsHistoryUpdates = true;
-
-			DataContractSerializer serializer = new DataContractSerializer(ProjectSettingsHistory.GetType());
-			
-			using (FileStream fs = File.Open(configFilePath, FileMode.Open))
+			try
 			{
-				Dictionary<string, LPSettings> settingObject = (Dictionary<string, LPSettings>)serializer.ReadObject(fs);
-
-				if (settingObject != null)
+				DataContractSerializer serializer = new DataContractSerializer(ProjectSettingsHistory.GetType());
+			
+				using (FileStream fs = File.Open(configFilePath, FileMode.Open, FileAccess.Read))
 				{
-					foreach (KeyValuePair<string, LPSettings> settings in settingObject)
+					Dictionary<string, LPSettings> settingObject = (Dictionary<string, LPSettings>)serializer.ReadObject(fs);
+
+					if (settingObject != null)
 					{
-						ProjectSettingsHistory[settings.Key] = settings.Value;
+						foreach (KeyValuePair<string, LPSettings> settings in settingObject)
+						{
+							ProjectSettingsHistory[settings.Key] = settings.Value;
+						}
 					}
 				}
 			}
-
-			// If reading the file throws, this line is skipped and history updates stay turned off
-			// for the rest of the window's life.
-			preventSettingsHistoryUpdates = false;
+			catch (SerializationException)
+			{
+				// A damaged file leaves the history empty, as when no settings file exists.
+			}
+			finally
+			{
+				preventSettingsHistoryUpdates = false;
+			}
 		}
 
 		private void RetrieveProjectSettingsHistory()
