@@ -840,12 +840,9 @@ namespace Renderers
                     return false;
                 }
 
-                // A fresh Word instance is fetched when RenderOutput did not run in this session.
-                // The document opens read-only.
-                if (app == null)
-                {
-                    app = OfficeUtils.GetWordInstance();
-                }
+                // A Word instance is fetched again, since the one RenderOutput used may have been
+                // closed. The document opens read-only.
+                app = OfficeUtils.GetWordInstance();
 
                 object file;
 

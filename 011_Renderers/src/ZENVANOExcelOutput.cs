@@ -222,6 +222,7 @@ namespace Renderers
 
             try
             {
+                app = null;
                 try
                 {
                     // Reuses an Excel instance that is already running. GetActiveObject throws
@@ -232,8 +233,6 @@ namespace Renderers
                 {
                 }
 
-                // app is a field, so on later projects it may still hold the instance from the
-                // previous call, and no new instance is started.
                 if (app == null)
                 {
                     // No Excel application instance running.  Start a new one.
