@@ -369,13 +369,13 @@ namespace pculib {
                 RegistryKey rkCLSID = Registry.ClassesRoot.OpenSubKey(key + "\\CLSID");
                 if (rkCLSID != null)
                 {
-                    String sKey = rkCLSID.GetValue("").ToString();
+                    String sKey = Convert.ToString(rkCLSID.GetValue(""));
 
                     // Print Assembly.
                     RegistryKey rkInstall = Registry.ClassesRoot.OpenSubKey("CLSID\\" + sKey + "\\InprocServer32");
                     // For managed add-ins the default value of InprocServer32 is often the runtime
                     // host DLL rather than the add-in assembly itself.
-                    String assembly = rkInstall.GetValue("").ToString();
+                    String assembly = Convert.ToString(rkInstall.GetValue(""));
                     result += "Location: " + assembly + "\r\n";
                     if (!File.Exists(assembly))
                     {
