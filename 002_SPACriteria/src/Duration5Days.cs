@@ -64,20 +64,17 @@ namespace SPACriteria
                     // test below.
                     bool isComplete = util.IsCompleteTask(task);
 
-                    // Matches incomplete, non-milestone, non-summary tasks under 5 working days.
+                    // Matches incomplete effort tasks under 5 working days.
                     // DayDuration decides how long a day is.
                     if (util.DurationEvaluation(task, DurationUnits.Days, DurationEvaluator.LessThan, 5, projectInformation.DayDuration)
-                        && !util.IsMilestoneTask(task)
-                        && !task.Summary
+                        && util.IsEffortTask(task, projectInformation.DayDuration)
                         && !isComplete)
                     {
                         this.matchCount++;
                         this.markedTasks.Add(task.UniqueID);
                     }
 
-                    // The denominator is incomplete effort tasks. The numerator filter differs
-                    // from it, so a matched task may fall outside the total, and the percentage
-                    // could exceed 100.
+                    // The denominator is incomplete effort tasks, the same filter as the numerator.
                     if (util.IsEffortTask(task, projectInformation.DayDuration) && !isComplete)
                     {
                         this.totalCount++;

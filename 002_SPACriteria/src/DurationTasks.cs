@@ -76,7 +76,7 @@ namespace SPACriteria
                 {
                     bool isSummary = t.Summary;
                     bool isMilestone = utils.IsMilestoneTask(t);
-                    if (!isMilestone && !isSummary && !isComplete)
+                    if (!isMilestone && !isSummary && !isComplete && utils.IsEffortTask(t, projectInformation.DayDuration))
                     {
                         matchCount++;
                         markedTasks.Add(t.UniqueID);
@@ -85,9 +85,7 @@ namespace SPACriteria
 
                 // if it is effort, but not complete
                 bool isEffort = utils.IsEffortTask(t, projectInformation.DayDuration);
-                // The denominator counts incomplete effort tasks only, so a matched task that is
-                // not an effort task raises the numerator but not the total, and the score can go
-                // past 100.
+                // The denominator counts incomplete effort tasks only, as the numerator does.
                 if (isEffort &&
                     !isComplete)
                 {
