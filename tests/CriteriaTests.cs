@@ -45,6 +45,14 @@ namespace Tests
             AssertRun(new MissingPredecessors(), tasks, 1, 3, "1");
             AssertRun(new MissingSuccessors(), tasks, 1, 3, "2");
             AssertRun(new NoFinishToStartPred(), tasks, 1, 3, "2");
+
+            // An open milestone tied by a start-to-start link is no effort task: it is neither
+            // matched nor counted. Milestones are the share MissingLogic14 scores.
+            tasks.Add(new BelrovelTaskBase { UniqueID = "6", Milestone = true, Predecessors = "1SS" });
+            AssertRun(new NoFinishToStartPred(), tasks, 1, 3, "2");
+            var milestones = new MissingLogic14();
+            Assert.True(milestones.PerformCalculation(tasks, Info()));
+            Assert.Equal(20f, milestones.GetScore());
         }
 
         [Fact]
@@ -60,6 +68,14 @@ namespace Tests
 
             AssertRun(new FinishBeforeStartTasks(), tasks, 1, 3, "1");
             AssertRun(new ActualStartFutureTasks(), tasks, 1, 3, "2");
+
+            // Finished tasks planned to start before the status date are not ones that should
+            // have started; an unfinished one and one not started yet are.
+            tasks[0].Start = tasks[2].Start = new DateTime(2020, 5, 4);
+            tasks.Add(new BelrovelTaskBase { UniqueID = "5", Duration = 2 * Day, Start = new DateTime(2020, 5, 4) });
+            var shouldStart = new ShouldStartTasks();
+            Assert.True(shouldStart.PerformCalculation(tasks, Info()));
+            Assert.Equal(new[] { "2", "5" }, shouldStart.GetMarkedTasks());
         }
 
         [Fact]
@@ -122,6 +138,10 @@ namespace Tests
             Assert.Equal(new[] { "2" }, bei.GetMarkedTasks());
             Assert.Contains("Unplanned", bei.AdditionalTableData);
             Assert.DoesNotContain("Dropped", bei.AdditionalTableData);
+
+            // The same criterion run again, as for a second project, lists the tasks once.
+            Assert.True(bei.PerformCalculation(tasks, Info()));
+            Assert.Equal(bei.AdditionalTableData.IndexOf("Unplanned"), bei.AdditionalTableData.LastIndexOf("Unplanned"));
         }
 
         [Fact]
