@@ -198,6 +198,16 @@ namespace Tests
             // Row 7 holds the headers; Detail, Milestone, Summary, Summary & Milestone, All.
             Assert.Equal(new[] { "Total Count", "2", "1", "1", "0", "4" }, Enumerable.Range(2, 6).Select(c => cell(8, c)));
             Assert.Equal(new[] { "Remaining", "1", "1", "1", "0", "3" }, Enumerable.Range(2, 6).Select(c => cell(9, c)));
+
+            // Remaining detail durations are split at 44 and 66 days: the open task lasts 5.
+            sheet = OpenSheet(renderer, "Durations");
+            Assert.Equal(new[] { "66", "1", "0" }, Enumerable.Range(11, 3).Select(r => cell(r, 12)));
+
+            // With no open detail task the report is still made, its average duration N/A.
+            output.ExtractedTasksByProject[output.ProjectKeys[0]] = tasks.Take(3).ToList();
+            Assert.True(renderer.RenderOutput(output, new FinalReportOutputInformation()), renderer.LastError);
+            sheet = OpenSheet(renderer, "Durations");
+            Assert.Equal(new[] { "0", "N/A" }, new[] { cell(11, 3), cell(14, 7) });
         }
 
         private static Microsoft.Office.Interop.Excel.Worksheet OpenSheet(IOutputRenderer renderer, string sheetName)
