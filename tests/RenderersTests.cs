@@ -228,13 +228,22 @@ namespace Tests
         {
             var renderer = new ExcelAnalyzerRenderer();
             renderer.Initialize(renderer.GetDefaultSettings(ReportTypeIds.SimpleListId));
-            Assert.True(renderer.RenderOutput(MakeReportOutput(ReportTypeIds.SimpleListId, false), new FinalReportOutputInformation()), renderer.LastError);
+            ReportOutput output = MakeReportOutput(ReportTypeIds.SimpleListId, false);
+            // Green 40%-60%, with a yellow band 5 wide on each side.
+            Criteria band = output.OutputItems[0].Criteria;
+            band.Grading = GradingType.PercentRange;
+            band.LeftValue = 50;
+            band.MiddleValue = 10;
+            band.EndValue = 5;
+            band.ScoreColorCount = 3;
+            Assert.True(renderer.RenderOutput(output, new FinalReportOutputInformation()), renderer.LastError);
 
             var sheet = OpenSheet(renderer, "Main");
             var headers = Enumerable.Range(1, 8).Select(c => Cell(sheet, 1, c)).ToList();
             int count = headers.IndexOf("# of Tasks") + 1;
             Assert.Equal(new[] { "Missing Logic", "3" }, new[] { Cell(sheet, 2, 2), Cell(sheet, 2, count) });
             Assert.Equal(new[] { "High Float", "2" }, new[] { Cell(sheet, 3, 2), Cell(sheet, 3, count) });
+            Assert.Equal(new[] { "40%-60%", "35%-40%,60%-65%", "0%-35%,65%-100%" }, Enumerable.Range(count + 1, 3).Select(c => Cell(sheet, 2, c)));
         }
 
         [Fact]
