@@ -24,8 +24,8 @@ namespace Tests
             });
             var tasks = new List<IBelrovelTask>
             {
-                new BelrovelTaskBase { UniqueID = "1", OutlineCode3 = "50/50", BaselineDuration = 30 * CriteriaTests.Day },
-                new BelrovelTaskBase { UniqueID = "2", OutlineCode3 = "50/50", BaselineDuration = 10 * CriteriaTests.Day, Text2 = "Smith" },
+                new BelrovelTaskBase { UniqueID = "1", OutlineCode3 = "50/50", BaselineDuration = 30 * CriteriaTests.Day, Text5 = "NA", Number1 = 40 },
+                new BelrovelTaskBase { UniqueID = "2", OutlineCode3 = "50/50", BaselineDuration = 10 * CriteriaTests.Day, Text2 = "Smith", Text5 = "n/a", BaselineWork = 480 },
                 new BelrovelTaskBase { UniqueID = "3", OutlineCode3 = "0/100", BaselineDuration = 30 * CriteriaTests.Day, Text2 = "Jones" },
                 new BelrovelTaskBase { UniqueID = "4", OutlineCode3 = "50/50", BaselineDuration = 30 * CriteriaTests.Day, Active = false },
             };
@@ -39,6 +39,17 @@ namespace Tests
             var cam = new CostAccountManager();
             Assert.True(cam.PerformCalculation(tasks, CriteriaTests.Info(provider)), cam.LastError());
             Assert.Equal(new[] { "1" }, cam.GetMarkedTasks());
+
+            // Without an MPM WBS element, a task that carries milestone weight is the one marked.
+            var weighted = new WBSElement4();
+            var weightProvider = new FieldProvider(new Dictionary<CriteriaFieldType, string>
+            {
+                { CriteriaFieldType.Outline3, "OutlineCode3" },
+                { CriteriaFieldType.WBSElement, "Text5" },
+                { CriteriaFieldType.WtPct, "Number1" },
+            });
+            Assert.True(weighted.PerformCalculation(tasks, CriteriaTests.Info(weightProvider)), weighted.LastError());
+            Assert.Equal(new[] { "1" }, weighted.GetMarkedTasks());
 
             // A field the provider cannot read stops the check with the task named.
             var wbs = new WBSElement3();
