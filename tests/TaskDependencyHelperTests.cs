@@ -33,6 +33,18 @@ namespace Tests
             Assert.Equal(0, helper.LinkLagTable["101/103"]);
             Assert.Equal(-480, helper.LinkLagTable["102/104"]);
             Assert.Equal(480, helper.LinkLagTable["103/104"]);
+
+            // A link into an inserted project names its file, then the task's ID, type and lag;
+            // a missing task is passed over.
+            tasks = new List<IBelrovelTask>
+            {
+                new BelrovelTaskBase { UniqueID = "101", ID = "1", Project = "P", Successors = @"C:\plans\Sub.mpp\2FS+1d" },
+                new BelrovelTaskBase { UniqueID = "202", ID = "2", Project = "Sub" },
+                null,
+            };
+            helper = new TaskDependencyHelper(tasks, 8);
+            Assert.Equal(new[] { "101" }, helper.Predecessors["202"]);
+            Assert.Equal(480, helper.LinkLagTable["101/202"]);
         }
     }
 }
