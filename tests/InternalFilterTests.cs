@@ -44,6 +44,7 @@ namespace Tests
         [InlineData("Duration", ComparisonOperator.eo, "10d", true, false)]
         [InlineData("Duration", ComparisonOperator.le, "0", false, true)]
         [InlineData("Duration", ComparisonOperator.lt, "1mo", true, true)]
+        [InlineData("Duration", ComparisonOperator.eo, "", false, false)]
         public void EachOperatorComparesTheFieldAsItsType(string field, ComparisonOperator op, string value, bool expectedA, bool expectedB)
         {
             Assert.Equal(new[] { expectedA, expectedB }, Evaluate(Row(field, op, value)));
