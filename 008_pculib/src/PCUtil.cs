@@ -176,13 +176,16 @@ namespace pculib {
 
         /// <summary>
         /// Any result other than 0, including RET_ERROR from a registry failure, counts as not
-        /// found, so an error in both checks yields RET_MISMATCH.
+        /// found, so an error in all checks yields RET_MISMATCH.
         /// </summary>
         public Int32 checkForAtLeastProj2003() {
             if (checkForProj2003() == 0) {
                 return RET_MATCH;
             }
             if (checkForProj2007() == 0) {
+                return RET_MATCH;
+            }
+            if (checkForProj2010() == 0) {
                 return RET_MATCH;
             }
             return RET_MISMATCH;
@@ -351,7 +354,7 @@ namespace pculib {
 
                 // Print the friendly name.
                 RegistryKey rkFriendly = Registry.CurrentUser.OpenSubKey(fullname);
-                String friendly = rkFriendly.GetValue("FriendlyName").ToString();
+                String friendly = Convert.ToString(rkFriendly.GetValue("FriendlyName"));
                 result += "Found Addin: " + friendly + "\r\n";
 
                 // Is there a CommandLineSafe entry?
@@ -366,13 +369,13 @@ namespace pculib {
                 RegistryKey rkCLSID = Registry.ClassesRoot.OpenSubKey(key + "\\CLSID");
                 if (rkCLSID != null)
                 {
-                    String sKey = rkCLSID.GetValue("").ToString();
+                    String sKey = Convert.ToString(rkCLSID.GetValue(""));
 
                     // Print Assembly.
                     RegistryKey rkInstall = Registry.ClassesRoot.OpenSubKey("CLSID\\" + sKey + "\\InprocServer32");
                     // For managed add-ins the default value of InprocServer32 is often the runtime
                     // host DLL rather than the add-in assembly itself.
-                    String assembly = rkInstall.GetValue("").ToString();
+                    String assembly = Convert.ToString(rkInstall.GetValue(""));
                     result += "Location: " + assembly + "\r\n";
                     if (!File.Exists(assembly))
                     {

@@ -95,8 +95,8 @@ namespace Renderers
             string createTaskSheetsSetting = "";
             bool retVal = false;
 
-            // A missing key leaves filename null. It only pre-fills the dialog, because the chosen
-            // directory is never written back to settings.
+            // A missing key leaves filename null. It pre-fills the dialog, and the chosen
+            // directory is written back to settings when the dialog is confirmed.
             settings.TryGetValue("OutputDirectory", out filename);
             settings.TryGetValue("CreateTaskSheets", out createTaskSheetsSetting);
             // bool.Parse throws on any text other than "true" or "false", ignoring case; an empty
@@ -119,6 +119,7 @@ namespace Renderers
             {
                 var xlTemplateFile = settingsForm.TemplateDocument;
                 filename = settingsForm.OutputDirectory;
+                settings["OutputDirectory"] = filename;
 
                 settings["SheetName"] = settingsForm.SheetName;
                 settings["CreateTaskSheets"] = settingsForm.CreateTaskSheets.ToString();
@@ -221,6 +222,7 @@ namespace Renderers
 
             try
             {
+                app = null;
                 try
                 {
                     // Reuses an Excel instance that is already running. GetActiveObject throws
@@ -231,8 +233,6 @@ namespace Renderers
                 {
                 }
 
-                // app is a field, so on later projects it may still hold the instance from the
-                // previous call, and no new instance is started.
                 if (app == null)
                 {
                     // No Excel application instance running.  Start a new one.

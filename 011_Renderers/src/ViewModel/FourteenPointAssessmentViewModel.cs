@@ -135,6 +135,7 @@ namespace Renderers.ViewModel
             // settings and which justification columns and images the report renders, so changing
             // it mid-run has no effect until the next run.
             isJustificationEnabled = isJustificationEnabledDelegate();
+            dcmaTool = null;
 
             // && binds tighter than ||, so each clause pairs one LOE mode with its selection. If
             // the chosen mode has no selected field or filter, the run falls back to NotIdentified
@@ -241,7 +242,12 @@ namespace Renderers.ViewModel
         {
             // An error text from the tool takes precedence. It is shown and logged, and no report
             // is produced. A cancelled run is logged as completed but renders nothing.
-            if (!String.IsNullOrEmpty(dcmaTool.LastError))
+            if (e.Error != null)
+            {
+                MessageBox.Show("ERROR: " + e.Error.Message);
+                Globals.Log.WriteLogLine(LogType.Error, e.Error.Message);
+            }
+            else if (dcmaTool != null && !String.IsNullOrEmpty(dcmaTool.LastError))
             {
                 MessageBox.Show("ERROR: " + dcmaTool.LastError);
                 Globals.Log.WriteLogLine(LogType.Error, dcmaTool.LastError);
@@ -858,9 +864,9 @@ namespace Renderers.ViewModel
                 htmlsb.AppendLine("<td>0.95 or greater</td>");
                 htmlsb.AppendLine("</tr>");
 
-                // The image for BEI follows the revised score, while the cell shows the
-                // traditional score as a ratio with no percent sign.
-                image = (dcmaTool.RevisedBEIScore < .95f ? "red.gif" : "green.gif");
+                // The image for BEI follows the traditional score that the cell shows as a ratio
+                // with no percent sign.
+                image = (dcmaTool.TraditionalBEIScore < .95f ? "red.gif" : "green.gif");
                 htmlsb.AppendLine("<tr>");
                 htmlsb.AppendLine("<td align=\"right\">14.</td>");
                 htmlsb.AppendLine("<td><a href=\"#bei\">Baseline Execution Index</a></td>");
