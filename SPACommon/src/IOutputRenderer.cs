@@ -30,7 +30,7 @@ namespace SPACommon
         bool HasDefaultSettings { get; }
 
         /// <summary>
-        /// The outputs made by the last RenderOutput.
+        /// The outputs RenderOutput has made; those of earlier runs stay, after them come the new.
         /// </summary>
         List<OutputDefinition> FinalOutputs { get; }
 
