@@ -67,7 +67,7 @@ namespace SPACriteria
                     // carries over to the next one.
                     bool isBSmatch = false;
                     bool isBFmatch = false;
-                    if ((Boolean)task.Summary)
+                    if (task.Summary)
                     {
                         // Only direct outline children are compared here. Deeper levels are
                         // checked when their own summary is visited.

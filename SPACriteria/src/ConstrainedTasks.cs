@@ -60,13 +60,13 @@ namespace SPACriteria
                 if (!task.IsNullOrInactive())
                 {
                     // Only open non-summary constrained tasks match, the same tasks the total counts.
-                    if (u.IsConstrainedTask(task) && (task.ActualFinish == DateTime.MinValue) && ((Boolean)(task.Summary) == false))
+                    if (u.IsConstrainedTask(task) && (task.ActualFinish == DateTime.MinValue) && (task.Summary == false))
                     {
                         matchCount++;
                         markedTasks.Add(task.UniqueID);
                     }
                     // An unset actual finish (DateTime.MinValue) marks the task as open.
-                    if ((task.ActualFinish == DateTime.MinValue) && ((Boolean)(task.Summary) == false))
+                    if ((task.ActualFinish == DateTime.MinValue) && (task.Summary == false))
                     {
                         totalCount++;
                     }

@@ -135,7 +135,7 @@ namespace SPACriteria
 
             // Calculate score for criterion
             if (totalCount > 0)
-                score = ((float)((float)matchCount / (int)totalCount) * 100);
+                score = ((float)matchCount / totalCount) * 100;
 
             return !disabled;
         }

@@ -61,7 +61,7 @@ namespace SPACriteria
                 {
                     // Only summary tasks are matched and marked; every active task, summary or
                     // not, adds to the total.
-                    if ((Boolean)task.Summary)
+                    if (task.Summary)
                     {
                         matchCount++;
                         markedTasks.Add(task.UniqueID);
