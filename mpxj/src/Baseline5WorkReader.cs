@@ -14,7 +14,6 @@ namespace mpxj
         public
             Baseline5WorkReader()
         {
-            // $G-COP-000
 
             _Factory = new TimeValueFactory();
         }
@@ -25,7 +24,6 @@ namespace mpxj
         public override
             void Read(net.sf.mpxj.Task aMPXJTask, sal.Task aTask, ProjectFile aMPXJProjectFile, sal.Project aProject, sal.FinderBag aFinderBag)
         {
-            // $G-PTJR-008
 
             sal.TaskBaseline5Work fPropertyValue = null;
 
@@ -38,7 +36,6 @@ namespace mpxj
                 // Zero work, in any unit, is treated as no baseline work.
                 if (valueDouble != 0.0d)
                 {
-                    // G-COP-045
                     fPropertyValue = new sal.TaskBaseline5Work(_Factory.Make(valueDouble, valueTimeUnit));
                 }
             }

@@ -2,7 +2,6 @@ using System;
 using net.sf.mpxj;
 
 
-// $G-NAU-005
 using Duration = net.sf.mpxj.Duration;
 
 namespace mpxj
@@ -17,7 +16,6 @@ namespace mpxj
         public
             BaselineDurationReader()
         {
-            // $G-COP-000
 
             _Factory = new TimeValueFactory();
         }
@@ -28,7 +26,6 @@ namespace mpxj
         public override
             void Read(net.sf.mpxj.Task aMPXJTask, sal.Task aTask, ProjectFile aMPXJProjectFile, sal.Project aProject, sal.FinderBag aFinderBag)
         {
-            // $G-PTJR-008
 
             sal.TaskBaselineDuration fPropertyValue = null;
 
@@ -42,7 +39,6 @@ namespace mpxj
                 // unit.
                 if (valueDouble != 0.0d)
                 {
-                    // G-COP-045
                     fPropertyValue = new sal.TaskBaselineDuration(_Factory.Make(valueDouble, valueTimeUnit));
                 }
             }

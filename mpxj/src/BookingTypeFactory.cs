@@ -14,7 +14,6 @@ namespace mpxj
         public
             sal.bookingtype.Enumeration Make(BookingType aBookingType)
         {
-            // $G-COP-002
 
             switch (aBookingType.getValue())
             {

@@ -4,7 +4,6 @@ using net.sf.mpxj;
 
 namespace mpxj
 {
-    // $G-COP-009
 
     // method statement added
 
@@ -15,7 +14,6 @@ namespace mpxj
         public
             sal.constraint.Enumeration Make(ConstraintType aConstraintType)
         {
-            // $G-COP-002
 
             switch (aConstraintType.getValue())
             {

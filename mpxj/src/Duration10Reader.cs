@@ -14,7 +14,6 @@ namespace mpxj
         public
             Duration10Reader()
         {
-            // $G-COP-000
 
             _Factory = new TimeValueFactory();
         }
@@ -25,7 +24,6 @@ namespace mpxj
         public override
             void Read(net.sf.mpxj.Task aMPXJTask, sal.Task aTask, ProjectFile aMPXJProjectFile, sal.Project aProject, sal.FinderBag aFinderBag)
         {
-            // $G-PTJR-008
 
             sal.TaskDuration10 fPropertyValue = null;
 
@@ -39,7 +37,6 @@ namespace mpxj
                 // 2.5 days becomes a time value.
                 if (valueDouble != 0.0d)
                 {
-                    // G-COP-011
                     fPropertyValue = new sal.TaskDuration10(_Factory.Make(valueDouble, valueTimeUnit));
                 }
             }

@@ -18,7 +18,6 @@ namespace mpxj
         public
             Duration3Reader()
         {
-            // $G-COP-000
 
             _Factory = new TimeValueFactory();
         }
@@ -26,7 +25,6 @@ namespace mpxj
         public override
             void Read(net.sf.mpxj.Task aMPXJTask, sal.Task aTask, ProjectFile aMPXJProjectFile, sal.Project aProject, sal.FinderBag aFinderBag)
         {
-            // $G-PTJR-008
 
             sal.TaskDuration3 fPropertyValue = null;
 
@@ -39,7 +37,6 @@ namespace mpxj
                 // A zero-length duration leaves the property null, whatever its unit.
                 if (valueDouble != 0.0d)
                 {
-                    // G-COP-045
                     fPropertyValue = new sal.TaskDuration3(_Factory.Make(valueDouble, valueTimeUnit));
                 }
             }

@@ -13,7 +13,6 @@ namespace mpxj
         public override
             void Read(string aFileName, ProjectFile aMPXJProjectFile, sal.Project aProject, net.sf.mpxj.ProjectHeader aMPXJHeader, sal.ProjectHeader aHeader, sal.FinderBag aFinderBag)
         {
-            // $G-PTJR-003
 
             sal.ProjectHeaderFileName fPropertyValue = null;
 

@@ -12,7 +12,6 @@ namespace mpxj
         public override
             void Read(net.sf.mpxj.Resource aMPXJResource, sal.Resource aResource, net.sf.mpxj.ProjectFile aMPXJProjectFile, sal.Project aProject, sal.FinderBag aFinderBag)
         {
-            // $G-PTJR-002
 
             sal.ResourceFlag6 fPropertyValue = null;
 

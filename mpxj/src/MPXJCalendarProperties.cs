@@ -10,7 +10,6 @@ namespace mpxj
     internal
     class MPXJCalendarProperties : sal.CalendarProperties
     {
-        // $G-COP-010
 
         public
             MPXJCalendarProperties() : base()

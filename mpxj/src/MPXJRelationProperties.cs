@@ -10,7 +10,6 @@ namespace mpxj
     internal
     class MPXJRelationProperties : sal.RelationProperties
     {
-        // $G-COP-010
 
         public
             MPXJRelationProperties() : base()

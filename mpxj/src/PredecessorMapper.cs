@@ -17,7 +17,6 @@ namespace mpxj
         public
             PredecessorMapper()
         {
-            // $G-COP-000
 
             // constructor statement added
 
@@ -31,7 +30,6 @@ namespace mpxj
         public
             void Map(net.sf.mpxj.ProjectFile aMPXJProjectFile, sal.Project aProject, sal.FinderBag aFinderBag, UniqueIDOffsetModel aUniqueIDOffsetModel, ExternalPredecessorList aExternalPredecessorList)
         {
-            // $G-PTJR-004
 
             java.util.List valueList = aMPXJProjectFile.getAllTasks();
             java.util.ListIterator valueIterator = valueList.listIterator();

@@ -20,7 +20,6 @@ namespace mpxj
         public
             ResourcePropertyReaderList()
         {
-            // $G-NI-00
 
             // list statement added
             Add(new AccrueAtResourcePropertyReader());
@@ -31,7 +30,6 @@ namespace mpxj
             Add(new ActualOvertimeWorkResourcePropertyReader());
             Add(new ActualWorkResourcePropertyReader());
 
-            // G-NI-444
             Add(new ACWPResourcePropertyReader());
 
             // Availability window dates and the base calendar follow the earned value reader.
@@ -81,7 +79,6 @@ namespace mpxj
             Add(new BaselineWorkResourcePropertyReader());
 
 
-            // G-NI-444
             Add(new BCWPResourcePropertyReader());
             // Earned value readers come in their own block, kept apart from the plain cost
             // readers.
@@ -111,7 +108,6 @@ namespace mpxj
             Add(new CostVarianceResourcePropertyReader());
             Add(new CreatedDateResourcePropertyReader());
 
-            // G-NI-444
             Add(new CVResourcePropertyReader());
 
             // Numbered custom date fields 1 to 10.
@@ -256,7 +252,6 @@ namespace mpxj
             // The standard rate reader is added a second time here, after the start dates.
             Add(new StandardRateResourcePropertyReader());
 
-            // G-NI-444
             Add(new SVResourcePropertyReader());
             // Custom text readers 1 to 30. Text readers leave their property null for both null
             // and empty strings.
@@ -298,7 +293,6 @@ namespace mpxj
             Add(new TypeResourcePropertyReader());
             Add(new UniqueIDResourcePropertyReader());
 
-            // G-NI-444
             Add(new WindowsUserAccountResourcePropertyReader());
             // Work and work variance readers are the last entries in the list.
             Add(new WorkResourcePropertyReader());

@@ -13,7 +13,6 @@ namespace mpxj
         public override
             void Read(string aFileName, ProjectFile aMPXJProjectFile, sal.Project aProject, ProjectHeader aMPXJHeader, sal.ProjectHeader aHeader, sal.FinderBag aFinderBag)
         {
-            // $G-PTJR-006
 
             sal.ProjectHeaderStatusDate fPropertyValue = null;
 

@@ -12,7 +12,6 @@ namespace mpxj
         public override
             void Read(net.sf.mpxj.Task aMPXJTask, sal.Task aTask, ProjectFile aMPXJProjectFile, sal.Project aProject, sal.FinderBag aFinderBag)
         {
-            // $G-PTJR-007
 
             sal.TaskText13 fPropertyValue = null;
 
