@@ -47,7 +47,7 @@ namespace Renderers
     {
         #region Private Objects
 
-        private const int twips = 96;
+        private const int unitsPerInch = 96;
 
         private CoachHintWindow coachWindow;
 
@@ -304,8 +304,8 @@ namespace Renderers
             List<Bitmap> bitmaps = new List<Bitmap>();
             int width = 700;
             int height = 0;
-            int x = 0;
-            int y = 0;
+            int top = 0;
+            int rowsOnPage = 0;
             int scorecardItemCount = scorecardListView.Items.Count;
             int itemIndex = 0;
             //Get the number of pages that need to be printed based on stripsPerPage
@@ -320,17 +320,16 @@ namespace Renderers
             //For each page that needs to be printed, do the following.
             for (int i = 0; i < pageCount; i++)
             {
-                x = 0;
-                y = 0;
+                top = 0;
+                rowsOnPage = 0;
                 Bitmap headerBitmap = DrawHeading(width, CurrentOutputDefinition.DisplayName);
-                // x holds the vertical draw offset here, and y counts the rows drawn on this page.
-                x += headerBitmap.Height;
+                top += headerBitmap.Height;
 
 
                 //Get a bitmap of a single scorecard to represent all scorecard page bitmap heights
                 //We multiply by the stripsPerPage to ensure that there is enough space to print
                 //stripsPerPage on a single page
-                int itemHeight = GetScaledListViewItemAsBitmap(0, 700).Height;
+                int itemHeight = GetScaledListViewItemAsBitmap(0, width).Height;
                 height = itemHeight * stripsPerPage;
                 height += headerBitmap.Height;
                 //Initialize the page bitmap
@@ -341,11 +340,11 @@ namespace Renderers
                 g.DrawImage(headerBitmap, 0, 0, width, headerBitmap.Height);
                 //Draw up to stripsPerPage scorecard items below the header, continuing
                 //with the item where the previous page stopped
-                for (; y < stripsPerPage && itemIndex < scorecardItemCount; itemIndex++, y++)
+                for (; rowsOnPage < stripsPerPage && itemIndex < scorecardItemCount; itemIndex++, rowsOnPage++)
                 {
-                    var scaledBitmap = GetScaledListViewItemAsBitmap(itemIndex, 700);
-                    g.DrawImage(scaledBitmap, 0, x, width, scaledBitmap.Height);
-                    x += scaledBitmap.Height;
+                    var scaledBitmap = GetScaledListViewItemAsBitmap(itemIndex, width);
+                    g.DrawImage(scaledBitmap, 0, top, width, scaledBitmap.Height);
+                    top += scaledBitmap.Height;
                 }
             }
 
@@ -534,7 +533,7 @@ namespace Renderers
         }
 
         /// <summary>
-        /// twips is 96 units per inch. Example: 8.5 in gives 816, 11 in gives 1056, and the margin
+        /// WPF draws 96 units per inch. Example: 8.5 in gives 816, 11 in gives 1056, and the margin
         /// is 48, half an inch.
         /// </summary>
         private FixedPage CreateFixedPage(double heightInInches, double widthInInches)
@@ -542,9 +541,9 @@ namespace Renderers
             return new FixedPage
             {
                 Background = Brushes.White,
-                Margin = new Thickness(twips * .5),
-                Width = twips * widthInInches,
-                Height = twips * heightInInches
+                Margin = new Thickness(unitsPerInch * .5),
+                Width = unitsPerInch * widthInInches,
+                Height = unitsPerInch * heightInInches
             };
         }
 
