@@ -56,16 +56,16 @@ namespace Renderers
             // "Formulas and Methods Used" text in the sidebar. If this filter changes, update the
             // sidebar text with it.
             List<IBelrovelTask> tasksOfInterest = reportOutput.ExtractedTasksByProject[key].Where<IBelrovelTask>(p => { return p.PercentComplete < 100 && !p.Summary && !p.Recurring; }).ToList();
-            // Despite its name, this list holds every unfinished SNET task, active or not; the
-            // split into active and not active happens in the two counts below.
-            List<IBelrovelTask> activeSNETs = tasksOfInterest.Where(p => { return p.ConstraintType == ConstraintType.StartNoEarlierThan; }).ToList();
+            // Every unfinished SNET task, active or not; the split into active and not active
+            // happens in the two counts below.
+            List<IBelrovelTask> snetTasks = tasksOfInterest.Where(p => { return p.ConstraintType == ConstraintType.StartNoEarlierThan; }).ToList();
 
             // A start on or before the constraint date counts as active. For example, a constraint
             // date of 3 March with a start of 3 March is active, while a start of 5 March counts
             // as not active on the next line. The two predicates are exact complements, so every
             // SNET task is counted once, and the two cells add up to the size of the list.
-            int activeSnetConstraintCount = activeSNETs.Where(p => { return p.Start <= p.ConstraintDate; }).Count();
-            int notActiveSNETConstraintCount = activeSNETs.Where(p => { return p.Start > p.ConstraintDate; }).Count();
+            int activeSnetConstraintCount = snetTasks.Where(p => { return p.Start <= p.ConstraintDate; }).Count();
+            int notActiveSNETConstraintCount = snetTasks.Where(p => { return p.Start > p.ConstraintDate; }).Count();
 
             ExcelTable t = new ExcelTable();
             t.CreateSupportingTaskSheet = createTaskSheet;
@@ -95,7 +95,7 @@ namespace Renderers
                 // Each row is cast to BelrovelTaskBase because StrippedUniqueID and the other
                 // helpers used below are called on that type; every element of the list must be
                 // one.
-                foreach (BelrovelTaskBase t2 in activeSNETs)
+                foreach (BelrovelTaskBase t2 in snetTasks)
                 {
                     ExcelRowData taskRow = taskTable.AddRow();
 
@@ -160,16 +160,16 @@ namespace Renderers
             DrawSideBar(ws, sideBarText);
 
             List<IBelrovelTask> tasksOfInterest = reportOutput.ExtractedTasksByProject[key].Where<IBelrovelTask>(p => { return p.PercentComplete < 100 && !p.Summary && !p.Recurring; }).ToList();
-            // As on the SNET sheet, this list holds every unfinished task of this constraint type,
-            // whichever way it is classified below.
-            List<IBelrovelTask> activeFNETs = tasksOfInterest.Where(p => { return p.ConstraintType == ConstraintType.FinishNoEarlierThan; }).ToList();
+            // As on the SNET sheet, every unfinished task of this constraint type, whichever way
+            // it is classified below.
+            List<IBelrovelTask> fnetTasks = tasksOfInterest.Where(p => { return p.ConstraintType == ConstraintType.FinishNoEarlierThan; }).ToList();
 
             // Here a finish on or before the constraint date counts as active. For example, a
             // constraint date of 10 May with a finish of 9 May is active, and a finish of 12 May
             // is not active. The two predicates are complements, so each task lands in exactly one
             // count.
-            int activeFnetConstraintCount = activeFNETs.Where(p => { return p.Finish <= p.ConstraintDate; }).Count();
-            int notActiveFNETConstraintCount = activeFNETs.Where(p => { return p.Finish > p.ConstraintDate; }).Count();
+            int activeFnetConstraintCount = fnetTasks.Where(p => { return p.Finish <= p.ConstraintDate; }).Count();
+            int notActiveFNETConstraintCount = fnetTasks.Where(p => { return p.Finish > p.ConstraintDate; }).Count();
 
             ExcelTable t = new ExcelTable();
             t.CreateSupportingTaskSheet = createTaskSheet;
@@ -195,7 +195,7 @@ namespace Renderers
                 taskTable.AddColumn("Summary");
                 taskTable.AddColumn("Active");
 
-                foreach (BelrovelTaskBase t2 in activeFNETs)
+                foreach (BelrovelTaskBase t2 in fnetTasks)
                 {
                     ExcelRowData taskRow = taskTable.AddRow();
 
