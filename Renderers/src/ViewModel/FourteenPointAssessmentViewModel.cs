@@ -481,7 +481,7 @@ namespace Renderers.ViewModel
                 addJustifiedColumnMarkup(htmlsb, 4, dcmaTool.GetRelTypeJustified().Count, "4");
                 // A single flag covers all four relationship types. If any of them was affected by
                 // justification, the marker is shown on the FS, FF plus SS and SF rows alike.
-                bool fsafbj = (dcmaTool.FSTypeAffectedByJustification || dcmaTool.FFTypeAffectedByJustification || dcmaTool.SFTypeAffectedByJustification || dcmaTool.SSTypeAffectedByJustification);
+                bool relTypeJustFlag = (dcmaTool.FSTypeAffectedByJustification || dcmaTool.FFTypeAffectedByJustification || dcmaTool.SFTypeAffectedByJustification || dcmaTool.SSTypeAffectedByJustification);
                 // Relationship Types is a heading row with no score of its own. Its three cells
                 // are left blank, and the per-type rows below carry the scores.
                 htmlsb.AppendLine("<td>&nbsp;</td>");
@@ -509,7 +509,7 @@ namespace Renderers.ViewModel
                 htmlsb.AppendLine("<td>" + FormatScore(dcmaTool.FSScore));
                 if (isJustificationEnabled)
                 {
-                    if (fsafbj)
+                    if (relTypeJustFlag)
                     {
                         htmlsb.AppendLine("<img src=\"justified.png\" width=\"16\" height=\"16\" alt=\"Score affected by justification\" />");
                     }
@@ -523,9 +523,9 @@ namespace Renderers.ViewModel
                 htmlsb.AppendLine("<td>&nbsp;&nbsp;&nbsp;&nbsp;<a href=\"#reltypes\">FF&nbsp;plus&nbsp;SS</a></td>");
                 htmlsb.AppendLine("<td>");
                 // FF and SS are counted together because their goal applies to the combined share.
-                int tempCnt = dcmaTool.GetLinkCountByType("FF") + dcmaTool.GetLinkCountByType("SS");
-                htmlsb.Append(tempCnt);
-                htmlsb.AppendLine(" link" + (tempCnt == 1 ? "" : "s") + "</td>");
+                int ffsslinkcount = dcmaTool.GetLinkCountByType("FF") + dcmaTool.GetLinkCountByType("SS");
+                htmlsb.Append(ffsslinkcount);
+                htmlsb.AppendLine(" link" + (ffsslinkcount == 1 ? "" : "s") + "</td>");
                 if (isJustificationEnabled)
                 {
                     htmlsb.AppendLine("<td>&nbsp;</td>");
@@ -536,7 +536,7 @@ namespace Renderers.ViewModel
                 htmlsb.AppendLine("<td>" + FormatScore(dcmaTool.FFSSScore));
                 if (isJustificationEnabled)
                 {
-                    if (fsafbj)
+                    if (relTypeJustFlag)
                     {
                         htmlsb.AppendLine("<img src=\"justified.png\" width=\"16\" height=\"16\" alt=\"Score affected by justification\" />");
                     }
@@ -561,7 +561,7 @@ namespace Renderers.ViewModel
                 htmlsb.AppendLine("<td>" + FormatScore(dcmaTool.SFScore));
                 if (isJustificationEnabled)
                 {
-                    if (fsafbj)
+                    if (relTypeJustFlag)
                     {
                         htmlsb.AppendLine("<img src=\"justified.png\" width=\"16\" height=\"16\" alt=\"Score affected by justification\" />");
                     }
@@ -1053,9 +1053,9 @@ namespace Renderers.ViewModel
                 htmlsb.AppendLine("<h2>3. Have Lags</h2>");
                 htmlsb.AppendLine("Having lags in a schedule makes it harder to analyze the critical path and can be used to manipulate float or constrain the schedule.  The goal is 5% or less.<p>");
                 htmlsb.AppendLine("Score: ");
-                // hlc is the number of tasks with lags and i is the number of lag links. The zero
+                // haveLagCount is the number of tasks with lags and i is the number of lag links. The zero
                 // test uses links, and the link text uses tasks.
-                int hlc = dcmaTool.HaveLagCount;
+                int haveLagCount = dcmaTool.HaveLagCount;
                 i = dcmaTool.TotalLagCount;
                 d = dcmaTool.HaveLagScore;
                 has = d > 5.00f;
@@ -1078,8 +1078,8 @@ namespace Renderers.ViewModel
                 }
                 else
                 {
-                    htmlsb.Append("Have Lags: <a href=\"#haveLagTasks\">" + hlc);
-                    htmlsb.AppendLine(" Task" + (hlc == 1 ? "" : "s") + "</a>");
+                    htmlsb.Append("Have Lags: <a href=\"#haveLagTasks\">" + haveLagCount);
+                    htmlsb.AppendLine(" Task" + (haveLagCount == 1 ? "" : "s") + "</a>");
                     if (!isUNCEFACT)
                     {
                         htmlsb.AppendLine("&nbsp;&nbsp;&nbsp;<a href=\"data:text/html;charset=utf-8,3\">Filter in project platform</a>");
@@ -1090,7 +1090,7 @@ namespace Renderers.ViewModel
 
                 // This is the same combined justification flag as in the summary table, recomputed
                 // for the detail section.
-                bool fsafbj = (dcmaTool.FSTypeAffectedByJustification || dcmaTool.FFTypeAffectedByJustification || dcmaTool.SFTypeAffectedByJustification || dcmaTool.SSTypeAffectedByJustification);
+                bool relTypeJustFlag = (dcmaTool.FSTypeAffectedByJustification || dcmaTool.FFTypeAffectedByJustification || dcmaTool.SFTypeAffectedByJustification || dcmaTool.SSTypeAffectedByJustification);
 
                 htmlsb.AppendLine("<a name=\"reltypes\" />");
                 htmlsb.AppendLine("<h2>4. Relationship Types</h2>");
@@ -1113,7 +1113,7 @@ namespace Renderers.ViewModel
                 htmlsb.Append(FormatScore(d, false));
                 if (isJustificationEnabled)
                 {
-                    if (fsafbj)
+                    if (relTypeJustFlag)
                     {
                         htmlsb.AppendLine("<img src=\"justified.png\" width=\"16\" height=\"16\" alt=\"Score affected by justification\" />");
                     }
@@ -1132,7 +1132,7 @@ namespace Renderers.ViewModel
                 htmlsb.Append(FormatScore(d));
                 if (isJustificationEnabled)
                 {
-                    if (fsafbj)
+                    if (relTypeJustFlag)
                     {
                         htmlsb.AppendLine("<img src=\"justified.png\" width=\"16\" height=\"16\" alt=\"Score affected by justification\" />");
                     }
@@ -1153,7 +1153,7 @@ namespace Renderers.ViewModel
                 htmlsb.Append(FormatScore(d, false));
                 if (isJustificationEnabled)
                 {
-                    if (fsafbj)
+                    if (relTypeJustFlag)
                     {
                         htmlsb.AppendLine("<img src=\"justified.png\" width=\"16\" height=\"16\" alt=\"Score affected by justification\" />");
                     }
@@ -2021,7 +2021,7 @@ namespace Renderers.ViewModel
             // The filter links in the report all start with "data:text/html;charset=utf-8,", which
             // is 29 characters long. Cutting those off leaves only the metric code. For example,
             // "data:text/html;charset=utf-8,9fj" becomes "9fj".
-            string q = s.Substring(29);
+            string metricCode = s.Substring(29);
             List<string> uids;
 
             // These codes must match the link prefixes written into the report. A bare number or a
@@ -2029,7 +2029,7 @@ namespace Renderers.ViewModel
             // metric. A trailing "j", added by addJustifiedColumnMarkup and addJustificationLinks,
             // selects that metric's justified tasks instead. Any code not listed falls through to
             // an empty list, and the provider is still asked to filter on it.
-            switch (q)
+            switch (metricCode)
             {
                 case "1":
                     uids = dcmaTool.GetMissingLogicTasks().Select(p => p.Key).ToList();
