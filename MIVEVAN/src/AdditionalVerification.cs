@@ -71,8 +71,8 @@ namespace MIVEVAN
 					// Make sure the task is active and is not null.
 					if (!task.IsNullOrInactive())
 					{
-						bool flag45;
-						bool flag46;
+						bool milestoneFlag;
+						bool bcwpFlag;
 
 						object val = projectInformation.TaskProvider.GetFieldValue(FlagsDef, task);
 						// A null field value stops the whole run at once and returns false; tasks
@@ -82,7 +82,7 @@ namespace MIVEVAN
 							lastError = "Error obtaining value from Milestone Flag field.  Task name: " + task.Name;
 							return false;
 						}
-						flag45 = System.Convert.ToBoolean(val);
+						milestoneFlag = System.Convert.ToBoolean(val);
 
 						val = projectInformation.TaskProvider.GetFieldValue(FlagsDef1, task);
 						if (val == null)
@@ -90,16 +90,16 @@ namespace MIVEVAN
 							lastError = "Error obtaining value from BCWP Flag field.  Task name: " + task.Name;
 							return false;
 						}
-						flag46 = System.Convert.ToBoolean(val);
+						bcwpFlag = System.Convert.ToBoolean(val);
 
 						bool b = task.Summary;
 
 						// Summary tasks are never marked, but they still add to totalCount below.
 						if (!b)
 						{
-							if (flag45 == true)
+							if (milestoneFlag == true)
 							{
-								if (flag46 == true)
+								if (bcwpFlag == true)
 								{
 									matchCount++;
 									markedTasks.Add(task.UniqueID);
