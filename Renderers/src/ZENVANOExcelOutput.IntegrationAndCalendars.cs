@@ -136,11 +136,11 @@ namespace Renderers
                 "Non-summary, non-recurring tasks where percent complete is less than 100% are examined.  If the predecessor or successor chain is empty, the task is added to the table.";
             DrawSideBar(sheet, sideText);
 
-            var eitil = reportOutput.ExtractedTasksByProject[key];
+            var projectTasks = reportOutput.ExtractedTasksByProject[key];
             // Only unfinished, non-summary tasks count; the same filter is used for the calendar
             // check so both sheets share one base. A task at 100% complete is never flagged, even
             // with no links.
-            List<IBelrovelTask> eligibleTasks = eitil.Where(p => !p.Summary && p.PercentComplete < 100).ToList();
+            List<IBelrovelTask> eligibleTasks = projectTasks.Where(p => !p.Summary && p.PercentComplete < 100).ToList();
             // Successors and Predecessors are text fields; null and empty both count as missing.
             List<IBelrovelTask> missingSuccessors = eligibleTasks.Where(p => string.IsNullOrEmpty(p.Successors)).ToList();
             List<IBelrovelTask> missingPredecessors = eligibleTasks.Where(p => string.IsNullOrEmpty(p.Predecessors)).ToList();
@@ -227,9 +227,8 @@ namespace Renderers
                 "Activities are scheduled using a hierarchy of calendars.  The Standard Base calendar is overridden by Task calendars, and Task calendars are overridden by resource calendars.  The planned start is examined for the “Starting On” section and the planned finish date is examined for the \"Finishing On\" section.";
             DrawSideBar(sheet, sideText);
 
-            ExtractedTaskInformation itil = key;
-            var eitil = reportOutput.ExtractedTasksByProject[itil];
-            List<IBelrovelTask> eligibleTasks = eitil.Where(p => !p.Summary && p.PercentComplete < 100).ToList();
+            var projectTasks = reportOutput.ExtractedTasksByProject[key];
+            List<IBelrovelTask> eligibleTasks = projectTasks.Where(p => !p.Summary && p.PercentComplete < 100).ToList();
             // Start and Finish are checked separately, so a task that starts on Saturday and
             // finishes on Sunday counts in both columns. The day is judged by the date's own
             // DayOfWeek, with no calendar or holiday lookup.
