@@ -16,7 +16,6 @@ namespace mpxj
         {
             // base
 
-            // list statement added
             base.Types.Add(typeof(sal.CalendarName));
             // Only the types registered here are listed as calendar properties for this source.
             base.Types.Add(typeof(sal.CalendarUniqueID));

@@ -16,7 +16,6 @@ namespace mpxj
         {
             // base
 
-            // list statement added
             base.Types.Add(typeof(sal.RelationLag));
             // Only the types registered here are listed as relation properties for this source.
             base.Types.Add(typeof(sal.RelationType));

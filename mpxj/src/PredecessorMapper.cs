@@ -18,7 +18,6 @@ namespace mpxj
             PredecessorMapper()
         {
 
-            // constructor statement added
 
             _RelationReader = new RelationReader();
         }
@@ -36,35 +35,33 @@ namespace mpxj
 
             while (valueIterator.hasNext())
             {
-                // while (value iterator.has next())
 
                 ///////////////////////////////////////
                 // Various assignments
                 net.sf.mpxj.Task valueTask = valueIterator.next() as net.sf.mpxj.Task;
 
                 // Unique ID 0 is skipped, so it never gains predecessor links.
-                int valueInteger = ((java.lang.Number)valueTask.getUniqueID()).intValue();
+                int taskUniqueID = ((java.lang.Number)valueTask.getUniqueID()).intValue();
 
-                if (valueInteger == 0)
+                if (taskUniqueID == 0)
                 {
                     continue;
                 }
 
                 bool valueExternal = valueTask.getExternalTask();
-                int valueInteger2 = 0;
+                int subprojectOffset = 0;
 
                 // The subproject offset may be null. In that case it counts as 0, and an external
                 // task with offset 0 is skipped below.
                 if(valueTask.getSubprojectTasksUniqueIDOffset()!=null)
                 {
-                    valueInteger2 = ((java.lang.Number)valueTask.getSubprojectTasksUniqueIDOffset()).intValue();
+                    subprojectOffset = ((java.lang.Number)valueTask.getSubprojectTasksUniqueIDOffset()).intValue();
                 }
 
                 // Handles local tasks, plus external tasks that carry a non-zero subproject
                 // offset.
-                if ((valueExternal == false) || (valueExternal == true && valueInteger2 != 0))
+                if ((valueExternal == false) || (valueExternal == true && subprojectOffset != 0))
                 {
-                    // if ...
 
                     // We only want to create Predecessors when we are dealing with objects
                     // in this subproject, not this project
@@ -72,54 +69,52 @@ namespace mpxj
 
                     ///////////////////////////////////////
                     // Update Task UID
-                    valueInteger += aUniqueIDOffsetModel.UniqueIDOffset.Value;
+                    taskUniqueID += aUniqueIDOffsetModel.UniqueIDOffset.Value;
 
                     ///////////////////////////////////////
                     // Find Task
-                    sal.Task valueTask2;
+                    sal.Task successorTask;
 
                     // The lookup uses the ID after the model's offset is added. For example, a
                     // library ID of 12 with an offset of 1000 is found as 1012.
-                    sal.TaskUniqueID valueUniqueID = new sal.TaskUniqueID(valueInteger);
-                    valueTask2 = aFinderBag.TaskFinder.Find(valueUniqueID);
+                    sal.TaskUniqueID valueUniqueID = new sal.TaskUniqueID(taskUniqueID);
+                    successorTask = aFinderBag.TaskFinder.Find(valueUniqueID);
 
 
 
                     ///////////////////////////////////////
-                    // __predecessors
-                    java.util.List valueList2 = valueTask.getPredecessors();
+                    java.util.List predecessors = valueTask.getPredecessors();
 
                     // A null predecessor list is skipped, so the task gets no links.
-                    if(valueList2!=null)
+                    if(predecessors!=null)
                     {
-                    for (int i = valueList2.size(), j = 0; j != i; ++j)
+                    for (int i = predecessors.size(), j = 0; j != i; ++j)
                     {
-                        // for (int i..)
 
-                        net.sf.mpxj.Relation valueRelation = (net.sf.mpxj.Relation)valueList2.get(j);
-                        net.sf.mpxj.Task valueTask3 = valueRelation.getTargetTask();
+                        net.sf.mpxj.Relation valueRelation = (net.sf.mpxj.Relation)predecessors.get(j);
+                        net.sf.mpxj.Task predecessorTask = valueRelation.getTargetTask();
 
 
                         // A predecessor that lives in another file is queued together with its
                         // successor instead of being read now. The successor may be null if the
                         // lookup failed.
-                        if (valueTask3.getExternalTask())
+                        if (predecessorTask.getExternalTask())
                         {
                             ExternalPredecessor valueExternalPredecessor = new ExternalPredecessor();
 
-                            valueExternalPredecessor.Task = valueTask2;
+                            valueExternalPredecessor.Task = successorTask;
                             valueExternalPredecessor.MPXJRelation = valueRelation;
 
                             aExternalPredecessorList.Add(valueExternalPredecessor);
                         }
-                        else if (valueTask2 != null)
+                        else if (successorTask != null)
                         {
                             // A local link is read only when the successor task was found, so
                             // unmatched IDs are dropped without error.
                             _RelationReader.Read(
                                 aMPXJProjectFile, aProject,
                                 valueTask,
-                                valueTask2,
+                                successorTask,
 
                                 aFinderBag,
                                 aUniqueIDOffsetModel,

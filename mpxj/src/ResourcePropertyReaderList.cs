@@ -21,7 +21,6 @@ namespace mpxj
             ResourcePropertyReaderList()
         {
 
-            // list statement added
             Add(new AccrueAtResourcePropertyReader());
             // Actual cost, overtime cost, overtime work and work readers come as a group after the
             // accrual reader.
@@ -297,7 +296,6 @@ namespace mpxj
             // Work and work variance readers are the last entries in the list.
             Add(new WorkResourcePropertyReader());
             Add(new WorkVarianceResourcePropertyReader());
-            // list statement added
         }
     }
 }
