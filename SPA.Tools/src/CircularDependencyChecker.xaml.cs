@@ -129,14 +129,14 @@ namespace SPA.Tools
         }
 
         /// <summary>
-        /// This runs off the UI thread. doit catches its own exceptions and records them in
+        /// This runs off the UI thread. FindCircularDependencies catches its own exceptions and records them in
         /// lastError, so e.Error stays null and the completion handler checks lastError instead.
         /// </summary>
         private void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             ProjectSetItem projectItem = e.Argument as ProjectSetItem;
 
-            this.doit(projectItem);
+            this.FindCircularDependencies(projectItem);
         }
 
         private void backgroundWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -178,7 +178,7 @@ namespace SPA.Tools
         {
             bool abort = false;
 
-            // An exception in doit skips the report and the button resets entirely, and only the
+            // An exception in FindCircularDependencies skips the report and the button resets entirely, and only the
             // error text is shown.
             if (this.lastError.Length > 0)
             {
@@ -227,7 +227,7 @@ namespace SPA.Tools
         /// Runs on the worker thread. Progress runs 1 (extracting), 10 (tables), 40 and 50
         /// (trimming), then 80 and 100, with -1 for text-only lines.
         /// </summary>
-        private void doit(ProjectSetItem projectItem)
+        private void FindCircularDependencies(ProjectSetItem projectItem)
         {
             try
             {
@@ -236,9 +236,9 @@ namespace SPA.Tools
                 TaskAbstracter taskAbstracter = new TaskAbstracter();
 
                 this.projectInfo = taskAbstracter.GetProjectInformation(projectItem).Values.FirstOrDefault();
-                // This local hides the lastError field. Extraction errors go to
-                // lastTaskExtractionError, and the report shows them because depUtils stays null.
-                string lastError = "";
+                // Extraction errors go to lastTaskExtractionError, and the report shows them
+                // because depUtils stays null.
+                string extractionErrors = "";
 
                 taskAbstracter.TaskExtractionEvent += TaskExtractionUpdate;
                 Dictionary<ExtractedTaskInformation, List<IBelrovelTask>> tasksDict = new Dictionary<ExtractedTaskInformation, List<IBelrovelTask>>();
@@ -252,8 +252,8 @@ namespace SPA.Tools
                 }
                 else
                 {
-                    taskAbstracter.ErrorList.ForEach(p => lastError += p + " ");
-                    this.lastTaskExtractionError = lastError;
+                    taskAbstracter.ErrorList.ForEach(p => extractionErrors += p + " ");
+                    this.lastTaskExtractionError = extractionErrors;
                     return;
                 }
 
