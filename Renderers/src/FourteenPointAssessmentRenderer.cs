@@ -19,7 +19,7 @@ namespace Renderers
         #region fields
         
         private Dictionary<string, FourteenPointAssessmentViewModel> viewModels;
-        private OutputRequestDelegate fx;
+        private OutputRequestDelegate outputRequest;
         private string lastError;
         private List<OutputDefinition> finalOutputs;
         FourteenPointAssessmentViewModel currentViewModel;
@@ -41,29 +41,29 @@ namespace Renderers
             add
             {
                 // Lock-free subscribe: delegates are immutable, so Combine builds a new list, and
-                // CompareExchange stores it only if fx still holds the value read. If another
-                // thread changed fx in between, the loop retries with the newer value, so no
+                // CompareExchange stores it only if outputRequest still holds the value read. If another
+                // thread changed outputRequest in between, the loop retries with the newer value, so no
                 // handler is lost.
-                OutputRequestDelegate current = fx;
+                OutputRequestDelegate current = outputRequest;
                 OutputRequestDelegate previous;
                 do
                 {
                     previous = current;
                     OutputRequestDelegate combined = (OutputRequestDelegate)System.Delegate.Combine((System.Delegate)previous, (System.Delegate)value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fx, combined, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref outputRequest, combined, previous);
                 } while (!ReferenceEquals(current, previous));
             }
             remove
             {
                 // Same retry loop as add. Removing a handler that is not subscribed leaves the
                 // list unchanged.
-                OutputRequestDelegate current = fx;
+                OutputRequestDelegate current = outputRequest;
                 OutputRequestDelegate previous;
                 do
                 {
                     previous = current;
                     OutputRequestDelegate reduced = (OutputRequestDelegate)System.Delegate.Remove((System.Delegate)previous, (System.Delegate)value);
-                    current = System.Threading.Interlocked.CompareExchange(ref fx, reduced, previous);
+                    current = System.Threading.Interlocked.CompareExchange(ref outputRequest, reduced, previous);
                 } while (!ReferenceEquals(current, previous));
             }
         }

@@ -180,14 +180,14 @@ namespace Renderers.ViewModel {
             int index = 1;
             foreach ( List<string> path in cpTool.CriticalPaths ) {
                 List<SPACommon.IBelrovelTask> tasks = cpTool.taskListFromPath( path );
-                string stask = "";
-                if ( tasks.Count != 1 ) stask = "s";
+                string pluralSuffix = "";
+                if ( tasks.Count != 1 ) pluralSuffix = "s";
                 if ( tasks.Count > 0 ) {
                     // Each path heading links to a data URI holding only the path number; the view
                     // can read that number and pass it to FilterPathInProvider.
-                    sb.AppendLine( "<p><strong>Path #" + index + ":</strong>  <a href=\"data:text/html;charset=utf-8," + index + "\">" + tasks.Count + " task" + stask + "</a></p>" );
+                    sb.AppendLine( "<p><strong>Path #" + index + ":</strong>  <a href=\"data:text/html;charset=utf-8," + index + "\">" + tasks.Count + " task" + pluralSuffix + "</a></p>" );
                 } else {
-                    sb.AppendLine( "<p><strong>Path #" + index + ":</strong>  " + tasks.Count + " task" + stask + "</p>" );
+                    sb.AppendLine( "<p><strong>Path #" + index + ":</strong>  " + tasks.Count + " task" + pluralSuffix + "</p>" );
                 }
 
                 //make a table
