@@ -72,41 +72,41 @@ namespace MIVEVAN
                 string elemType="";
                 double evpct = 0;
 
-                object holderr = projectInformation.TaskProvider.GetFieldValue(evMethod, task);
+                object fieldValue = projectInformation.TaskProvider.GetFieldValue(evMethod, task);
                 // A null field value stops the whole run and returns false, leaving partial
                 // counts.
-                if (holderr == null)
+                if (fieldValue == null)
                 {
                     lastError = "Error obtaining value from Project for EV Method field.  Task name: " + task.Name;
                     return false;
                 }
                 // The EV method is read and must not be null, or the run stops, even though the
                 // match test does not use it.
-                evmethod = Convert.ToString(holderr);
+                evmethod = Convert.ToString(fieldValue);
 
-                holderr = projectInformation.TaskProvider.GetFieldValue(pctComplete, task);
-                if (holderr == null)
+                fieldValue = projectInformation.TaskProvider.GetFieldValue(pctComplete, task);
+                if (fieldValue == null)
                 {
                     lastError = "Error obtaining value from Project for EV Percent Complete field.  Task name: " + task.Name;
                     return false;
                 }
-                evpct = Convert.ToDouble(holderr);
+                evpct = Convert.ToDouble(fieldValue);
 
-                holderr = projectInformation.TaskProvider.GetFieldValue(evMEV, task);
-                if (holderr == null)
+                fieldValue = projectInformation.TaskProvider.GetFieldValue(evMEV, task);
+                if (fieldValue == null)
                 {
                     lastError = "Error obtaining value from Project for MEV field.  Task name: " + task.Name;
                     return false;
                 }
-                string elementa = Convert.ToString(holderr);
+                string elementa = Convert.ToString(fieldValue);
 
-                holderr = projectInformation.TaskProvider.GetFieldValue(elementType, task);
-                if (holderr == null)
+                fieldValue = projectInformation.TaskProvider.GetFieldValue(elementType, task);
+                if (fieldValue == null)
                 {
                     lastError = "Error obtaining value from Project for Element Type field.  Task name: " + task.Name;
                     return false;
                 }
-                elemType = Convert.ToString(holderr);
+                elemType = Convert.ToString(fieldValue);
 
               // =========== The test goes in this part of the code
 				if (!task.Summary && evpct < 100 && task.ActualFinish !=DateTime.MinValue && elemType != "O" )

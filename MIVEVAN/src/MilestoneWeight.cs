@@ -73,25 +73,25 @@ namespace MIVEVAN
                 bool  flag= false;
                 double msWeight = 0;
 
-                object holderr = projectInformation.TaskProvider.GetFieldValue(MilestoneFlag, task);
+                object fieldValue = projectInformation.TaskProvider.GetFieldValue(MilestoneFlag, task);
                 // A missing field value stops the whole run and returns false, leaving counts that
                 // cover only the tasks scanned so far.
-                if (holderr == null)
+                if (fieldValue == null)
                 {
                     lastError = "Error obtaining value from Milestone Flag field.  Task name: " + task.Name;
                     return false;
                 }
                 // Convert.ToBoolean throws on text it cannot parse, such as "Yes"; the catch below
                 // then stores the message and returns false.
-                flag = Convert.ToBoolean(holderr);
+                flag = Convert.ToBoolean(fieldValue);
 
-                holderr = projectInformation.TaskProvider.GetFieldValue(milestoneWeight, task);
-                if (holderr == null)
+                fieldValue = projectInformation.TaskProvider.GetFieldValue(milestoneWeight, task);
+                if (fieldValue == null)
                 {
                     lastError = "Error obtaining value from Milestone weight field.  Task name: " + task.Name;
                     return false;
                 }
-                msWeight = Convert.ToDouble(holderr);
+                msWeight = Convert.ToDouble(fieldValue);
 
                 // Summary tasks are counted in the total but never flagged. A task matches only
                 // with a weight of exactly 0 and the flag set; for example weight 0 with flag true

@@ -69,25 +69,25 @@ namespace MIVEVAN
                 bool  flag= false;
                 double msWeight = 0;
 
-                object holderr = projectInformation.TaskProvider.GetFieldValue(MilestoneFlag, task);
+                object fieldValue = projectInformation.TaskProvider.GetFieldValue(MilestoneFlag, task);
                 // A null field value stops the whole run and returns false, leaving partial
                 // counts.
-                if (holderr == null)
+                if (fieldValue == null)
                 {
                     lastError = "Error obtaining value from Milestone Flag field.  Task name: " + task.Name;
                     return false;
                 }
                 // Convert.ToBoolean throws on text it cannot parse; the catch stores the message
                 // and returns false.
-                flag = Convert.ToBoolean(holderr);
+                flag = Convert.ToBoolean(fieldValue);
 
-                holderr = projectInformation.TaskProvider.GetFieldValue(milestoneWeight, task);
-                if (holderr == null)
+                fieldValue = projectInformation.TaskProvider.GetFieldValue(milestoneWeight, task);
+                if (fieldValue == null)
                 {
                     lastError = "Error obtaining value from Milestone weight field.  Task name: " + task.Name;
                     return false;
                 }
-                msWeight = Convert.ToDouble(holderr);
+                msWeight = Convert.ToDouble(fieldValue);
 
                 // The reverse of MilestoneWeight: a non-summary task matches when it has any
                 // nonzero weight, negative included, and the flag is off. For example weight 8

@@ -68,15 +68,15 @@ namespace MIVEVAN
 				bool matched = false;
                 string WBSElement = "";
 
-                object holderr = projectInformation.TaskProvider.GetFieldValue(mevElement, task);
+                object fieldValue = projectInformation.TaskProvider.GetFieldValue(mevElement, task);
                 // A null field value stops the whole run and returns false, leaving partial
                 // counts.
-                if (holderr == null)
+                if (fieldValue == null)
                 {
                     lastError = "Error obtaining value from Project for WBS Method field.  Task name: " + task.Name;
                     return false;
                 }
-                WBSElement = holderr.ToString();
+                WBSElement = fieldValue.ToString();
 
                 // "NA" and "n/a" match in any case; surrounding spaces or other spellings do not.
                 if (WBSElement.ToLower() == "na" || WBSElement.ToLower() == "n/a") {

@@ -83,41 +83,41 @@ namespace MIVEVAN
 
                 // The EV method is read and must not be null, or the run stops, even though the
                 // match test below does not use it.
-                object holderr = projectInformation.TaskProvider.GetFieldValue(mevMethod, task);
+                object fieldValue = projectInformation.TaskProvider.GetFieldValue(mevMethod, task);
                 // Any null field value stops the whole run and returns false, leaving partial
                 // counts.
-                if (holderr == null)
+                if (fieldValue == null)
                 {
                     lastError = "Error obtaining value from Project for EV Method field.  Task name: " + task.Name;
                     return false;
                 }
-                evmethod = Convert.ToString(holderr);
+                evmethod = Convert.ToString(fieldValue);
 
-                holderr = projectInformation.TaskProvider.GetFieldValue(mevElement, task);
-                if (holderr == null)
+                fieldValue = projectInformation.TaskProvider.GetFieldValue(mevElement, task);
+                if (fieldValue == null)
                 {
                     lastError = "Error obtaining value from Project for WBS Method field.  Task name: " + task.Name;
                     return false;
                 }
-                WBSElement = Convert.ToString(holderr);
+                WBSElement = Convert.ToString(fieldValue);
 
-                holderr = projectInformation.TaskProvider.GetFieldValue(include1, task);
-                if (holderr == null)
+                fieldValue = projectInformation.TaskProvider.GetFieldValue(include1, task);
+                if (fieldValue == null)
                 {
                     lastError = "Error obtaining value from Project for Flag 1 field.  Task name: " + task.Name;
                     return false;
                 }
                 // Convert.ToBoolean throws on text it cannot parse; the catch stores the message
                 // and returns false.
-                flag1 = Convert.ToBoolean(holderr);
+                flag1 = Convert.ToBoolean(fieldValue);
 
-                holderr = projectInformation.TaskProvider.GetFieldValue(include2, task);
-                if (holderr == null)
+                fieldValue = projectInformation.TaskProvider.GetFieldValue(include2, task);
+                if (fieldValue == null)
                 {
                     lastError = "Error obtaining value from Project for Flag 2 field.  Task name: " + task.Name;
                     return false;
                 }
-                flag2 = Convert.ToBoolean(holderr);
+                flag2 = Convert.ToBoolean(fieldValue);
 
                 // "NA" and "n/a" match in any case, but surrounding spaces or other spellings do
                 // not. Summary tasks are not excluded, unlike the milestone checks.

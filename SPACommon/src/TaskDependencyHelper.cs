@@ -135,7 +135,7 @@ namespace SPACommon
 			string lks;
 			bool percent = false;
 			double lag;
-			string convlv;
+			string successorKey;
 			foreach(IBelrovelTask t in tasks)
 			{
 				if (t == null)
@@ -179,20 +179,20 @@ namespace SPACommon
 								lag = t.Duration * (lag / 100.0);
 							}
 							
-							convlv = trimDep(tag);
+							successorKey = trimDep(tag);
 							// A bare ID is qualified with this task's project so it matches the
 							// uidTab keys.
-							if (!convlv.Contains("\\"))
+							if (!successorKey.Contains("\\"))
 							{
-								convlv = t.Project + "\\" + convlv;
+								successorKey = t.Project + "\\" + successorKey;
 							} else if (tag.Contains("\\"))  {
-							     convlv = ConvertSuccessor(convlv); 
+							     successorKey = ConvertSuccessor(successorKey); 
 							} 
 							// Only the first link to a given successor is kept. The Add calls
 							// below throw if the same from/to key was already added.
-							if (uidTab.ContainsKey(convlv) && !dependLists.Contains(uidTab[convlv]))
+							if (uidTab.ContainsKey(successorKey) && !dependLists.Contains(uidTab[successorKey]))
 							{
-								string UID = uidTab[convlv];
+								string UID = uidTab[successorKey];
 								TaskLinkTypes.Add(t.UniqueID.ToString() + "/" + UID, linkType);
                                 LinkLagTable.Add(t.UniqueID.ToString() + "/" + UID, lag);
 								dependLists.Add(UID);
