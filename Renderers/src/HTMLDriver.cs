@@ -167,7 +167,7 @@ namespace Renderers
 
             // ShowDialog returns a nullable bool; only an explicit true, from the OK path, accepts
             // the dialog's values.
-            if (res != null && (bool)res && res != null)
+            if (res != null && (bool)res)
             {
                 templateDocument = htmlDriverSettings.TemplateDocument;
                 outputDirectory = htmlDriverSettings.OutputDirectory;

@@ -468,8 +468,7 @@ namespace SPA.Tools
         /// </summary>
         private static string writeFile(String html, String appDataFolder, String appTitle)
         {
-            String appdirPath = appDataFolder;
-            String path = appdirPath + "\\dependencies.html";
+            String path = appDataFolder + "\\dependencies.html";
             StreamWriter sw;
             try
             {

@@ -315,7 +315,7 @@ namespace SPA.Tools
 
 				// Current Loop State.  The way the work is done the loopcount is decrementing instead of incrementing, so 
 				// we need to look at it the other way around, but still give the application time to update the UI
-				int loopCount = (int)e.ProgressPercentage;
+				int loopCount = e.ProgressPercentage;
 				// The reported value counts down the work still to do, so it is subtracted from
 				// the total to get the work already done.
 				int workDone = maxLoop - loopCount;
@@ -628,9 +628,8 @@ namespace SPA.Tools
 
 		private static string writeFile(string html, string dataFolder, string appTitle)
 		{
-			string folder = dataFolder;
 			// A fixed file name means every run overwrites the previous report in the data folder.
-			string path = folder + "\\longestpath.html";
+			string path = dataFolder + "\\longestpath.html";
 
 			StreamWriter sw;
 			try

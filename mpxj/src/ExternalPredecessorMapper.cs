@@ -55,7 +55,7 @@ namespace mpxj
 				string _DefaultExternalTaskProject = aMasterProject.Header.FileName.FullFileName;
 				// The external project name is resolved against the master project's own file, so
 				// a relative name works from the master's folder.
-				string _MasterExternalTaskProject = (string) _ExternalTask.getExternalTaskProject();
+				string _MasterExternalTaskProject = _ExternalTask.getExternalTaskProject();
 				PathFinder _PathFinder = null;
 				if (!string.IsNullOrEmpty(_MasterExternalTaskProject)) 
 				{
@@ -82,7 +82,7 @@ namespace mpxj
 					//predecessor project the master project
 					//Extract and convert the unique id.
 					java.lang.Integer _UniqueIDInteger 
-						= (java.lang.Integer) _ExternalTask.getUniqueID();
+						= _ExternalTask.getUniqueID();
 					// In the master project the MPXJ unique id is looked up as is, with no
 					// subproject offset applied.
 					sal.TaskUniqueID _TaskUniqueID 

@@ -381,8 +381,7 @@ namespace Renderers.ViewModel
         /// </summary>
         static string writeFile(string html, string appDataFolder, string appTitle)
         {
-            string fileFolder = appDataFolder;
-            string path = fileFolder + "\\dependencies.html";
+            string path = appDataFolder + "\\dependencies.html";
 
             // now write the file
             StreamWriter ws;

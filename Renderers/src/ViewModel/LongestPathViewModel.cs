@@ -261,8 +261,7 @@ namespace Renderers.ViewModel {
         /// writeFile
         /// </summary>
         private string writeFile( string html, string dataFolder, string appTitle ) {
-            string f = dataFolder;
-            string filePath = f + "\\longestpath.html";
+            string filePath = dataFolder + "\\longestpath.html";
 
             StreamWriter SW;
             try {
