@@ -179,13 +179,13 @@ namespace pculib {
         /// found, so an error in all checks yields RET_MISMATCH.
         /// </summary>
         public Int32 checkForAtLeastProj2003() {
-            if (checkForProj2003() == 0) {
+            if (checkForProj2003() == RET_MATCH) {
                 return RET_MATCH;
             }
-            if (checkForProj2007() == 0) {
+            if (checkForProj2007() == RET_MATCH) {
                 return RET_MATCH;
             }
-            if (checkForProj2010() == 0) {
+            if (checkForProj2010() == RET_MATCH) {
                 return RET_MATCH;
             }
             return RET_MISMATCH;
