@@ -354,8 +354,7 @@ namespace Renderers
 
         public bool DoOutputFile(OutputDefinition outputDefinition)
         {
-            bool success = true;
-            return success;
+            return true;
         }
 
         public bool HasDefaultSettings

@@ -193,8 +193,7 @@ namespace Reports
 
             if (settings != null)
             {
-                var overallScoreSetupRows = settings.Where(p => p.ReportId == id).FirstOrDefault();
-                return overallScoreSetupRows;
+                return settings.Where(p => p.ReportId == id).FirstOrDefault();
             }
 
             return null;               

@@ -32,8 +32,7 @@ namespace SPACriteria
 
         public string Description()
         {
-            String temp = "Schedule progress should drive the end dates of the program. Not scheduling forward or leaving incomplete work in the past does not allow for a true picture of the project status and projected end date.";
-            return temp;
+            return "Schedule progress should drive the end dates of the program. Not scheduling forward or leaving incomplete work in the past does not allow for a true picture of the project status and projected end date.";
         }
 
         public string Version()

@@ -27,9 +27,8 @@ namespace mpxj {
       reader.setPreserveNoteFormatting(true);
 
       // MPP Files!
-      java.io.File pmFile3 = new java.io.File(aFileName);
-      net.sf.mpxj.ProjectFile projFromMpp = reader.read(pmFile3);
-      return projFromMpp;
+      java.io.File mppFile = new java.io.File(aFileName);
+      return reader.read(mppFile);
     }
   }
 

@@ -15,8 +15,7 @@ namespace mpxj
             net.sf.mpxj.mpp.MPPReader r = new net.sf.mpxj.mpp.MPPReader();
             r.setPreserveNoteFormatting(true);
             java.io.File file = new java.io.File(fileName);
-            net.sf.mpxj.ProjectFile aMPXJProjectFile = r.read(file);
-            return aMPXJProjectFile;
+            return r.read(file);
         }
 
         /// <summary>

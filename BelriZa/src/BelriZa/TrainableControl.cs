@@ -56,8 +56,7 @@ namespace BelriZa
 
         public static object GetTrainableParameter(UIElement target)
         {
-            var value = target.GetValue(TrainableParameterProperty);
-            return value;
+            return target.GetValue(TrainableParameterProperty);
         }
 
         public static void SetTrainableParameter(UIElement target, object value)
