@@ -1313,9 +1313,11 @@ namespace Renderers.ViewModel
 
             List<object> keys = new List<object>();
             // Keys for most categories are read from the first schedule's tasks with its
-            // identifier field. Added tasks exist only in the second schedule, so their keys are
-            // read from its tasks with the second schedule's field instead.
+            // identifier field, and filtered in its project. Added tasks exist only in the second
+            // schedule, so their keys are read from its tasks with its field, and filtered there.
             CriteriaFieldType keyField = SelectedUniqueIDFieldOne;
+            Dictionary<object, IBelrovelTask> scheduleTasks = tool.P1Tasks;
+            ExtractedTaskInformation info = infoOne;
 
             if (type == "AddedTasks")
             {
@@ -1324,10 +1326,11 @@ namespace Renderers.ViewModel
                 // are.
                 keys = tool.AddedTasks.Keys.ToList<object>();
                 keyField = SelectedUniqueIDFieldTwo;
+                scheduleTasks = tool.P2Tasks;
+                info = infoTwo;
             }
             else if (type == "RemovedTasks")
             {
-                keyField = SelectedUniqueIDFieldOne;
                 keys = tool.RemovedTasks.Keys.ToList<object>();
             }
             else if (type == "DidNotFinish")
@@ -1405,7 +1408,7 @@ namespace Renderers.ViewModel
             // Each active task in P1Tasks (P2Tasks for added tasks) is matched by the value of its
             // identifier field, not by the dictionary key. Null or inactive tasks are skipped and
             // never appear in the filter.
-            foreach (IBelrovelTask t2 in (type == "AddedTasks" ? tool.P2Tasks.Values : tool.P1Tasks.Values))
+            foreach (IBelrovelTask t2 in scheduleTasks.Values)
             {
                 if (t2.IsNullOrInactive())
                     continue;
@@ -1433,7 +1436,6 @@ namespace Renderers.ViewModel
             // The provider is looked up again and the filtered project is made active before
             // filtering. Without this, the filter would run against whichever project the provider
             // last had open.
-            ExtractedTaskInformation info = (type == "AddedTasks") ? infoTwo : infoOne;
             ITaskProvider one = TaskProviderPluginManager.Instance.GetTaskProviderById(info.TaskProviderId);
             if (one != null)
             {
