@@ -676,21 +676,18 @@ namespace Renderers
 
                                                     var matchedTasks = mrow.Score[key].MatchedTasks.Join(columnOutputItem.Score[key].MatchedTasks, t => t.UniqueIdentifier, o => o.UniqueIdentifier, (t, o) => t).ToList();
 
-                                                    // When task sheets are requested, a sheet is registered
-                                                    // for every cell, even when no link is created for it,
-                                                    // so task sheets are emitted for cells whose score is
-                                                    // not linked.
                                                     var sheetKey = Guid.NewGuid().ToString();
                                                     if (createTaskSheet)
                                                     {
+                                                        // When task sheets are requested, a sheet is registered
+                                                        // for every cell, even when no link is created for it,
+                                                        // so task sheets are emitted for cells whose score is
+                                                        // not linked.
                                                         justifiedPairInformation.Add(sheetKey, pair);
                                                         justificationFieldPairMap.Add(sheetKey, justPair);
                                                         sheetInformation.Add(sheetKey, matchedTasks);
                                                         sheetNames.Add(sheetKey, mrow.Criteria.Name + "/" + columnOutputItem.Criteria.Name); 
-                                                    }
 
-                                                    if (createTaskSheet)
-                                                    {
                                                         // && binds tighter than ||. The link appears when
                                                         // the column has a raw score and the intersection is
                                                         // non-empty, or when either side has justified
