@@ -55,32 +55,21 @@ namespace Renderers
             // the detail rows are drawn from this filtered list.
             List<IBelrovelTask> applicable_tasks = reportOutput.ExtractedTasksByProject[key].Where(p => p.PercentComplete < 100 && !p.Summary && !p.Recurring).ToList();
             Dictionary<string, int> predecessors = new Dictionary<string, int>();
-            Dictionary<string, int> successors = new Dictionary<string, int>();
             foreach (BelrovelTaskBase task in applicable_tasks)
             {
-                if (!string.IsNullOrEmpty(task.Successors))
+                if (!string.IsNullOrEmpty(task.Predecessors))
                 {
                     // Dictionary.Add throws ArgumentException on a repeated key, so UniqueID must
                     // be distinct among the applicable tasks. The stored figure is the number of
-                    // entries: "4,7,9" stores 3, and a single entry such
-                    // as "4" stores 1.
-                    successors.Add(task.UniqueID, task.Successors.CountCharacters(',') + 1);
-                }
-                if (!string.IsNullOrEmpty(task.Predecessors))
-                {
-                    // Same rules as the successor count. Each UniqueID may appear only once, and
-                    // the value is an entry count, so "12,15" stores 2.
+                    // entries: "4,7,9" stores 3, and a single entry such as "4" stores 1.
                     predecessors.Add(task.UniqueID, task.Predecessors.CountCharacters(',') + 1);
                 }
             }
 
             // Max throws on an empty sequence, so the count is checked first. If no applicable
-            // task has any successors, the result is 0.
-            int maxNumSuccessors = successors.Count() > 0 ? successors.Max(p => p.Value) : 0;
+            // task has any predecessors, the result is 0. Only predecessors count towards
+            // convergence, as the sidebar says.
             int maxNumPredecessors = predecessors.Count() > 0 ? predecessors.Max(p => p.Value) : 0;
-            // The figure shown is the predecessor maximum only. For example, a predecessor
-            // maximum of 3 and a successor maximum of 5 shows 3.
-            int maxSucPred = maxNumPredecessors;
             ExcelTable summary_table = new ExcelTable();
             // This flag is copied onto the summary table, and the same flag decides below whether
             // the detail table is built at all.
@@ -90,7 +79,7 @@ namespace Renderers
             ExcelRowData summary_summary_table_row = summary_table.AddRow();
             summary_summary_table_row[" "].CellText = "Max Convergence";
             summary_summary_table_row[" "].AutoFit = true;
-            summary_summary_table_row["Count"].CellText = maxSucPred.ToString();
+            summary_summary_table_row["Count"].CellText = maxNumPredecessors.ToString();
             // The summary table starts at row 10, column 2. This leaves rows above it for the
             // header drawn by DrawBestPracticesHeader, and column A for the sidebar.
             ExcelHelpers.MakeTable(current_worksheet, 10, 2, summary_table);
