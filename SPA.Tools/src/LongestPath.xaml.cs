@@ -851,23 +851,12 @@ namespace SPA.Tools
 				settings.ProjectItem = projectItem;
 				settings.ApplicationFolder = this.settings.ApplicationFolder;
 				// Each entry keeps its own copy of the option values at the moment of saving.
-				settings.Settings = CloneSettings(this.settings);
+				settings.Settings = this.settings.Clone();
 				settings.UseSettingsEndDate = (radioButtonListStep2.SelectedIndex == 1);
 
 				ProjectSettingsHistory[projectFriendlyName] = settings;
 				
 				SaveProjectSettingsHistory();
-			}
-		}
-
-		private static LongestPathSettings CloneSettings(LongestPathSettings source)
-		{
-			DataContractSerializer serializer = new DataContractSerializer(typeof(LongestPathSettings));
-			using (MemoryStream ms = new MemoryStream())
-			{
-				serializer.WriteObject(ms, source);
-				ms.Position = 0;
-				return (LongestPathSettings)serializer.ReadObject(ms);
 			}
 		}
 

@@ -25,5 +25,10 @@ namespace SPA.Tools.criticalpath
         public string ApplicationDirectory{ get; set; }
         public string ApplicationTitle{ get; set; }
         public string ApplicationFolder{ get; set; }
+
+        public LongestPathSettings Clone()
+        {
+            return (LongestPathSettings)MemberwiseClone();
+        }
     }
 }
