@@ -60,14 +60,15 @@ namespace SPACriteria
             {
                 if (!task.IsNullOrInactive())
                 {
-                    // The result is computed once and reused by both the match test and the total
+                    // The results are computed once and reused by both the match test and the total
                     // test below.
                     bool isComplete = util.IsCompleteTask(task);
+                    bool isEffort = util.IsEffortTask(task, projectInformation.DayDuration);
 
                     // Matches incomplete effort tasks under 5 working days.
                     // DayDuration decides how long a day is.
                     if (util.DurationEvaluation(task, DurationUnits.Days, DurationEvaluator.LessThan, 5, projectInformation.DayDuration)
-                        && util.IsEffortTask(task, projectInformation.DayDuration)
+                        && isEffort
                         && !isComplete)
                     {
                         this.matchCount++;
@@ -75,7 +76,7 @@ namespace SPACriteria
                     }
 
                     // The denominator is incomplete effort tasks, the same filter as the numerator.
-                    if (util.IsEffortTask(task, projectInformation.DayDuration) && !isComplete)
+                    if (isEffort && !isComplete)
                     {
                         this.totalCount++;
                     }

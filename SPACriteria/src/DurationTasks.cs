@@ -69,22 +69,20 @@ namespace SPACriteria
                     continue;
 
                 bool isComplete = utils.IsCompleteTask(t);
+                // if it is effort, but not complete
+                bool isEffort = utils.IsEffortTask(t, projectInformation.DayDuration);
        
                 // Durations are compared in days, using the project's day length to convert them.
                 bool inRange = utils.DurationEvaluation(t, DurationUnits.Days, oper, days, projectInformation.DayDuration);
                 if (inRange)
                 {
-                    bool isSummary = t.Summary;
-                    bool isMilestone = utils.IsMilestoneTask(t);
-                    if (!isMilestone && !isSummary && !isComplete && utils.IsEffortTask(t, projectInformation.DayDuration))
+                    if (isEffort && !isComplete)
                     {
                         matchCount++;
                         markedTasks.Add(t.UniqueID);
                     }
                 }
 
-                // if it is effort, but not complete
-                bool isEffort = utils.IsEffortTask(t, projectInformation.DayDuration);
                 // The denominator counts incomplete effort tasks only, as the numerator does.
                 if (isEffort &&
                     !isComplete)
