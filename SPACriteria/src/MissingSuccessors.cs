@@ -62,9 +62,9 @@ namespace SPACriteria
                 //skip tasks considered uninitialized
                 if (task.IsNullOrInactive()) continue;
 
-                // The match test uses the same summary and completion filter as the denominator,
-                // so every matched task is also counted in the total.
-                if (task.ActualFinish == DateTime.MinValue && !task.Summary && criteriaUtils.IsMissingSuccessors(task))
+                // IsMissingSuccessors leaves out summary and finished tasks, the same filter as the
+                // denominator, so every matched task is also counted in the total.
+                if (criteriaUtils.IsMissingSuccessors(task))
                 {
                     matchCount++;
                     markedTasks.Add(task.UniqueID);

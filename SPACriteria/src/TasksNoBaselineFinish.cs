@@ -58,8 +58,8 @@ namespace SPACriteria
 
                 DateTime finishDate = t.ActualFinish;
 
-                // Matching uses the helper's own rule, limited to unfinished, non-summary tasks.
-                if (finishDate == DateTime.MinValue && !t.Summary && utils.IsMissingBaselineTask(t))
+                // The helper's rule already leaves out finished and summary tasks.
+                if (utils.IsMissingBaselineTask(t))
                 {
                     matchCount++;
                     markedTasks.Add(t.UniqueID);
