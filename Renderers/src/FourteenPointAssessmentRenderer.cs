@@ -41,9 +41,9 @@ namespace Renderers
             add
             {
                 // Lock-free subscribe: delegates are immutable, so Combine builds a new list, and
-                // CompareExchange stores it only if outputRequest still holds the value read. If another
-                // thread changed outputRequest in between, the loop retries with the newer value, so no
-                // handler is lost.
+                // CompareExchange stores it only if outputRequest still holds the value read. If
+                // another thread changed outputRequest in between, the loop retries with the newer
+                // value, so no handler is lost.
                 OutputRequestDelegate current = outputRequest;
                 OutputRequestDelegate previous;
                 do

@@ -129,8 +129,9 @@ namespace SPA.Tools
         }
 
         /// <summary>
-        /// This runs off the UI thread. FindCircularDependencies catches its own exceptions and records them in
-        /// lastError, so e.Error stays null and the completion handler checks lastError instead.
+        /// This runs off the UI thread. FindCircularDependencies catches its own exceptions and
+        /// records them in lastError, so e.Error stays null and the completion handler checks
+        /// lastError instead.
         /// </summary>
         private void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -178,8 +179,8 @@ namespace SPA.Tools
         {
             bool abort = false;
 
-            // An exception in FindCircularDependencies skips the report and the button resets entirely, and only the
-            // error text is shown.
+            // An exception in FindCircularDependencies skips the report and the button resets
+            // entirely, and only the error text is shown.
             if (this.lastError.Length > 0)
             {
                 abort = true;

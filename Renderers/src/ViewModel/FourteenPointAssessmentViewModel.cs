@@ -1053,8 +1053,8 @@ namespace Renderers.ViewModel
                 htmlsb.AppendLine("<h2>3. Have Lags</h2>");
                 htmlsb.AppendLine("Having lags in a schedule makes it harder to analyze the critical path and can be used to manipulate float or constrain the schedule.  The goal is 5% or less.<p>");
                 htmlsb.AppendLine("Score: ");
-                // haveLagCount is the number of tasks with lags and i is the number of lag links. The zero
-                // test uses links, and the link text uses tasks.
+                // haveLagCount is the number of tasks with lags and i is the number of lag links. The
+                // zero test uses links, and the link text uses tasks.
                 int haveLagCount = dcmaTool.HaveLagCount;
                 i = dcmaTool.TotalLagCount;
                 d = dcmaTool.HaveLagScore;
