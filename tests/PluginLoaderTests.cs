@@ -21,6 +21,9 @@ namespace Tests
             var plugins = new PluginLoader().GetPluginLists(new List<Type> { typeof(ISPACriteria) });
 
             Assert.Single(plugins.OfType<MissingPredecessors>());
+            // The type list names the same types, each with its assembly.
+            var types = new PluginLoader().GetPluginAssemblyTypeList<ISPACriteria>(typeof(ISPACriteria));
+            Assert.Contains(types, t => t.PluginType == typeof(MissingPredecessors) && t.FullAssembly == typeof(MissingPredecessors).Assembly.FullName);
         }
     }
 }

@@ -67,6 +67,7 @@ namespace PluginManager
                     // Interfaces are matched by full name, so a same-named interface loaded from
                     // another assembly also matches.
                     List<Type> typeList = types.Where(p => p.GetInterface(Interface.FullName) != null && !p.IsAbstract).ToList();
+                    _PluginAssemblyTypes.AddRange(typeList.Select(t => new PluginAssemblyType { FullAssembly = asm.FullName, PluginType = t }));
                 }
                 catch (ReflectionTypeLoadException ex)
                 {
