@@ -67,6 +67,7 @@ namespace Tests
 
             project.SearchCommand.Execute("REVIEW");
             Assert.Equal("Design(Review plan)", Names(project.Tasks.Tasks));
+            Assert.Equal("Bob, Alice", project.Tasks.Tasks[0].ChildTasks[0].ResourceNames);
             project.SearchCommand.Execute("Build");
             Assert.Equal("Build", Names(project.Tasks.Tasks));
         }

@@ -9,8 +9,8 @@ using System.Windows.Input;
 namespace ProjectViewer.ViewModel
 {
     /// <summary>
-    /// Wraps one MppTask. The three-argument constructor builds a task with no children or
-    /// resources. The four-argument one builds the whole subtree.
+    /// Wraps one MppTask. The three-argument constructor builds a task with its resources and no
+    /// children. The four-argument one builds the whole subtree.
     /// </summary>
     public class TaskViewModel : WorkspaceViewModel
     {
@@ -25,6 +25,11 @@ namespace ProjectViewer.ViewModel
             CopyToClipboard = new RelayCommand((param) => System.Windows.Clipboard.SetText(this.ToString()));
             this.DisplayName = mppTask.Name;
             _mppTask = mppTask;
+            foreach (var assignedResource in mppTask.Resources)
+            {
+                if (assignedResource != null)
+                    Resources.Add(new ResourceViewModel(_projectStartDate, _projectFinishDate, assignedResource));
+            }
         }
 
         private MppTask _mppTask = null;
@@ -53,11 +58,6 @@ namespace ProjectViewer.ViewModel
             foreach (var childTask in mppTask.ChildTasks)
             {
                 ChildTasks.Add(new TaskViewModel(_projectStartDate, _projectFinishDate, childTask, parent));
-            }
-            foreach (var assignedResource in mppTask.Resources)
-            {
-                if (assignedResource != null)
-                    Resources.Add(new ResourceViewModel(_projectStartDate, _projectFinishDate, assignedResource));
             }
         }
 
