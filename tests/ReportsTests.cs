@@ -222,13 +222,16 @@ namespace Tests
             List<LetterGrade> grades = setup.GradeScale;
 
             var scale = new GradeScaleViewModel(grades);
-            LetterGrade b = grades[4];
+            LetterGrade b = scale.Grades[4];
             scale.RecalulateRanges(b, 90);
             Assert.Equal(86, b.LowerValue);
-            Assert.Equal(85.9, grades[5].UpperValue, 6);
+            Assert.Equal(85.9, scale.Grades[5].UpperValue, 6);
             scale.RecalulateRanges(b, 70);
             Assert.Equal(81, b.LowerValue);
-            Assert.Equal(80.9, grades[5].UpperValue, 6);
+            Assert.Equal(80.9, scale.Grades[5].UpperValue, 6);
+            // The setup's own scale is left as it was until the dialog's grades are taken back.
+            Assert.Equal(83, grades[4].LowerValue);
+            Assert.Equal(82.9, grades[5].UpperValue, 6);
         }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using SPAInternal;
 using SPAInternal.Objects;
 
@@ -60,9 +61,12 @@ namespace Reports.ViewModel
 			recalculating = false;
 		}
 
+        /// <summary>
+        /// Edits copies of the grades, so the caller's scale changes only if it takes Grades back.
+        /// </summary>
         public GradeScaleViewModel(List<LetterGrade> grades)
         {
-            this.Grades = grades;
+            this.Grades = grades.Select(g => new LetterGrade { GradeLetter = g.GradeLetter, LowerValue = g.LowerValue, UpperValue = g.UpperValue }).ToList();
         }
 
         public GradeScaleViewModel()
