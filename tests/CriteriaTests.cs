@@ -76,6 +76,12 @@ namespace Tests
             var shouldStart = new ShouldStartTasks();
             Assert.True(shouldStart.PerformCalculation(tasks, Info()));
             Assert.Equal(new[] { "2", "5" }, shouldStart.GetMarkedTasks());
+
+            // By default the task state matches tasks that start more than 0 days from today.
+            tasks.Add(new BelrovelTaskBase { UniqueID = "6", Duration = 2 * Day, Start = DateTime.Today.AddDays(3) });
+            var state = new TaskStartFinishedState();
+            Assert.True(state.PerformCalculation(tasks));
+            Assert.Equal(new[] { "6" }, state.GetMarkedTasks());
         }
 
         [Fact]
@@ -219,6 +225,12 @@ namespace Tests
             AssertRun(new TasksWithSSorFFLinks(), tasks, 2, 4, "101", "103");
             AssertRun(new CriticalWithPredsContainingLags(), tasks, 1, 4, "103");
             AssertRun(new CriticalMissingPreds(), tasks, 1, 4, "101");
+
+            // A blank row and an inactive task are left out of the lead and lag checks.
+            tasks.Add(null);
+            tasks.Add(new BelrovelTaskBase { UniqueID = "105", Critical = true, Active = false, Successors = "3+1d,2-1d" });
+            AssertRun(new CriticalWithSuccContainingLags(), tasks, 1, 4, "101");
+            AssertRun(new CriticalWithSuccContainingLeads(), tasks, 0, 4);
         }
 
         [Fact]

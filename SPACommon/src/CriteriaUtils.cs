@@ -238,7 +238,7 @@ namespace SPACommon
     /// Between is the lower end of a range: the value given or more. A second input closes the
     /// range.
     /// </summary>
-    private static bool Compare(double actual, CriteriaOperatorType operatorType, int value)
+    public static bool Compare(double actual, CriteriaOperatorType operatorType, int value)
     {
       switch (operatorType)
       {

@@ -90,7 +90,7 @@ namespace SPACriteria
                 bool matched = false;
                 if (!task.IsNullOrInactive())
                 {
-                    // DateTime.MinValue stands for "no actual start". A task matches if either
+                    // DateTime.MinValue stands for "no actual start". A task matches if any
                     // enabled condition holds, and it is counted only once.
                     if (started && task.ActualStart != DateTime.MinValue)
                     {
@@ -98,6 +98,18 @@ namespace SPACriteria
                     }
 
                     if (finished && task.ActualFinish != DateTime.MinValue)
+                    {
+                        matched = true;
+                    }
+
+                    // Starts and Finishes compare the days from today to the task's start or
+                    // finish with their Within operator and Days.
+                    if (starts && CriteriaUtils.Compare((task.Start.Date - DateTime.Today).TotalDays, startOperator, startWithin))
+                    {
+                        matched = true;
+                    }
+
+                    if (finishes && CriteriaUtils.Compare((task.Finish.Date - DateTime.Today).TotalDays, finishOperator, finishWithin))
                     {
                         matched = true;
                     }

@@ -58,16 +58,16 @@ namespace SPACriteria.ZENVANO
 
             foreach (IBelrovelTask task in tasks)
             {
-                // This loop does no null or inactive check, unlike the other criteria. A null
-                // entry throws here, and inactive tasks are still counted. Only a positive lag
-                // written with "+" matches.
+                // Blank rows and inactive tasks are left out. Only a positive lag written with "+"
+                // matches.
+                if (task.IsNullOrInactive()) continue;
                 if (ZENVANOUtils.IsZENVANOCritical(task) && task.Predecessors.Contains("+"))
                 {
                     matchCount++;
                     markedTasks.Add(task.UniqueID);
                 }
 
-                // The total counts every task, matched or not, including summaries.
+                // The total counts every active task, matched or not, including summaries.
                 totalCount++;
             }
 

@@ -54,8 +54,8 @@ namespace SPACriteria.ZENVANO
 
             foreach (IBelrovelTask task in tasks)
             {
-                // Null and inactive tasks are not filtered out here. What IsZENVANOCritical does with
-                // them decides the outcome.
+                // Blank rows and inactive tasks are left out.
+                if (task.IsNullOrInactive()) continue;
                 if (ZENVANOUtils.IsZENVANOCritical(task))
                 {
                     // This is a plain substring test, so any "-" anywhere in the predecessor
@@ -66,7 +66,7 @@ namespace SPACriteria.ZENVANO
                         markedTasks.Add(task.UniqueID);
                     }
                 }
-                // The total counts every task in the list, critical or not.
+                // The total counts every active task in the list, critical or not.
                 ++totalCount;
             }
 

@@ -57,15 +57,15 @@ namespace SPACriteria.ZENVANO
 
             foreach (IBelrovelTask task in tasks)
             {
-                // There is no null or inactive check. A null task throws, and inactive tasks are
-                // counted.
+                // Blank rows and inactive tasks are left out.
+                if (task.IsNullOrInactive()) continue;
                 if (ZENVANOUtils.IsZENVANOCritical(task) && task.Successors.Contains("+"))
                 {
                     matchCount++;
                     markedTasks.Add(task.UniqueID);
                 }
 
-                // Every task in the list adds to the total.
+                // Every active task adds to the total.
                 totalCount++;
             }
 

@@ -54,16 +54,16 @@ namespace SPACriteria.ZENVANO
 
             foreach (IBelrovelTask task in tasks)
             {
-                // A "-" anywhere in the successor text is taken as a lead. There is no null guard
-                // on the task or on Successors, and a null Successors throws.
+                // A "-" anywhere in the successor text is taken as a lead. Blank rows and inactive
+                // tasks are left out.
+                if (task.IsNullOrInactive()) continue;
                 if (task.IsZENVANOCritical() && task.Successors.Contains("-")) 
                 {
                     this.matchCount++;
                     this.markedTasks.Add(task.UniqueID);
                 }
  
-                // The total counts every task in the list, inactive ones included, since nothing
-                // filters them.
+                // The total counts every active task in the list.
                 this.totalCount++;
             }
 

@@ -57,10 +57,11 @@ namespace SPACriteria.ZENVANO
             bool success = true;
             Reset();
             
-            // No active or summary filter is applied here, so every task in the list adds to the
-            // total.
+            // Blank rows and inactive tasks are left out; no summary filter is applied, so every
+            // active task in the list adds to the total.
             foreach (IBelrovelTask task in tasks)
             {
+                if (task.IsNullOrInactive()) continue;
                 // A plain substring test is used, so each task is matched at most once, however
                 // many of its links carry a sign.
                 if (task.Successors.Contains("+") || task.Successors.Contains("-"))

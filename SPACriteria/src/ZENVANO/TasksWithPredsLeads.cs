@@ -57,16 +57,16 @@ namespace SPACriteria.ZENVANO
 
             foreach (IBelrovelTask task in tasks)
             {
-                // The test is a text search on the predecessor string, so any '+' or '-' in it
-                // matches. There is no inactive skip, and a null Predecessors string would throw
-                // here.
+                // Blank rows and inactive tasks are left out. The test is a text search on the
+                // predecessor string, so any '+' or '-' in it matches.
+                if (task.IsNullOrInactive()) continue;
                 if (task.Predecessors.Contains("+") || task.Predecessors.Contains("-"))
                 {
                     matchCount++;
                     markedTasks.Add(task.UniqueID);
                 }
 
-                // Every task counts toward the total, including summaries.
+                // Every active task counts toward the total, including summaries.
                 totalCount++;
             }
             if (totalCount > 0)
