@@ -600,7 +600,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
       // Remember the newly focused element of the selected window
       if ((this.SelectedWindow != null) && (this.SelectedUIContent != null)) {
         DockingWindowContainer? container = QuaneniaSoftware.Windows.Media.VisualTreeHelperExtended.GetCurrentOrAncestor(e.NewFocus as DependencyObject, typeof(DockingWindowContainer)) as DockingWindowContainer;
-        bool isSelectedContent = (this.SelectedUIContent == container);
+        bool isSelectedContent = (e.NewFocus is System.Windows.Media.Visual) && this.SelectedUIContent.IsAncestorOf((System.Windows.Media.Visual)e.NewFocus);
         if ((container == this) && (isSelectedContent) && !(e.NewFocus is DockingWindow) && !(e.NewFocus is DockingWindowContainer)) {
           this.SelectedWindow.FocusedElement = e.NewFocus;
         }

@@ -713,7 +713,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking
                             if (this.CanRaftResolved)
                                 this.Undock();
                         }
-                        else if (this.CanDockLeftResolved && this.CanDockTopResolved && this.CanDockRightResolved && this.CanDockBottomResolved)
+                        else if (this.CanDockLeftResolved || this.CanDockTopResolved || this.CanDockRightResolved || this.CanDockBottomResolved)
                             this.Dock();
                     }
                     dockSite.ActivateWindow((DockingWindow)this);

@@ -37,8 +37,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking {
 				DependencyObject oldObject = toContent as DependencyObject;
 				if (newObject != null && oldObject != null) {
 
-					ToolWindow oldItemContainer = (ToolWindow)LogicalTreeHelper.GetParent(newObject);
-					ToolWindow newItemContainer = (ToolWindow)LogicalTreeHelper.GetParent(oldObject);
+					ToolWindow oldItemContainer = LogicalTreeHelper.GetParent(newObject) as ToolWindow;
+					ToolWindow newItemContainer = LogicalTreeHelper.GetParent(oldObject) as ToolWindow;
 					if ((oldItemContainer != null) && (newItemContainer != null)) {
 
 						// Get old and new indices

@@ -514,8 +514,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives
 				if (container.IsKeyboardFocusWithin)
 					return false;
 				this.Popup.Close(this.DefaultCloseAnimation);
-				activeToolWindow = null;
 			}
+			activeToolWindow = null;
 			return true;
 		}
 

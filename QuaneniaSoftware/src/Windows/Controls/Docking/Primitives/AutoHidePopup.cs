@@ -126,9 +126,9 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives
 
 			// Setup the name scope
 			NameScope.SetNameScope(this, new NameScope());
-			RegisterName("AutoHidePopup", this);
-			RegisterName("TranslateTransform", this.translateTransform);
-			RegisterName("ScaleTransform", this.scaleTransform);
+			RegisterName(SlideHostAnimationName, this);
+			RegisterName(TranslateTransformAnimationName, this.translateTransform);
+			RegisterName(ScaleTransformAnimationName, this.scaleTransform);
 		}
 
 		/// <summary>
@@ -222,7 +222,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives
 					this.DefineSimpleDoubleAnimation(0, TranslateTransformAnimationName, TranslateTransform.YProperty);
 					this.DefineSimpleDoubleAnimation(1, ScaleTransformAnimationName, ScaleTransform.ScaleXProperty);
 					this.DefineSimpleDoubleAnimation(1, ScaleTransformAnimationName, ScaleTransform.ScaleYProperty);
-					this.DefineSimpleDoubleAnimation(1, ScaleTransformAnimationName, OpacityProperty);
+					this.DefineSimpleDoubleAnimation(1, SlideHostAnimationName, OpacityProperty);
 				}
 
 				// Add the Slide animation
@@ -291,7 +291,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives
 						animation.From = 0;
 					animation.To = (isOpening ? 1 : 0);
 					animation.Duration = duration;
-					Storyboard.SetTargetName(animation, ScaleTransformAnimationName);
+					Storyboard.SetTargetName(animation, SlideHostAnimationName);
 					Storyboard.SetTargetProperty(animation, new PropertyPath(OpacityProperty));
 					this.storyboard.Children.Add(animation);
 				}

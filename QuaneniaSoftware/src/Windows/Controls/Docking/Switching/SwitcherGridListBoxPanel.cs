@@ -129,7 +129,7 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Switching
 
 			// Calculate the number of columns.  This will be the total number of items divided
 			// by the number of items per column, so that the visible items may be scrollable
-			columns = Math.Max(Math.Min((int)Math.Ceiling((count - 1) / ((float)rows)), listBox.MaxColumns), 1);
+			columns = Math.Max(Math.Min((int)Math.Ceiling(count / ((float)rows)), listBox.MaxColumns), 1);
 
 			// Determine the number of items visible in the view
 			visibleItemsCount = Math.Min((columns * rows), count);
@@ -145,7 +145,6 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Switching
 			// Reserve a slot for each scroll button that is shown
 			if (listBox.CanScrollUp)
 			{
-				visibilityIndex++;
 				visibleItemsCount--;
 			}
 			if (listBox.CanScrollDown)
