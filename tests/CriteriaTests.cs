@@ -47,12 +47,14 @@ namespace Tests
             AssertRun(new NoFinishToStartPred(), tasks, 1, 3, "2");
 
             // An open milestone tied by a start-to-start link is no effort task: it is neither
-            // matched nor counted. Milestones are the share MissingLogic14 scores.
+            // matched nor counted. MissingLogic14 scores the share of active tasks missing a
+            // predecessor or a successor: 1, 2 and 6 of five.
             tasks.Add(new BelrovelTaskBase { UniqueID = "6", Milestone = true, Predecessors = "1SS" });
             AssertRun(new NoFinishToStartPred(), tasks, 1, 3, "2");
-            var milestones = new MissingLogic14();
-            Assert.True(milestones.PerformCalculation(tasks, Info()));
-            Assert.Equal(20f, milestones.GetScore());
+            var missingLogic = new MissingLogic14();
+            Assert.True(missingLogic.PerformCalculation(tasks, Info()));
+            Assert.Equal(new[] { "1", "2", "6" }, missingLogic.GetMarkedTasks());
+            Assert.Equal(60f, missingLogic.GetScore());
         }
 
         [Fact]
@@ -118,9 +120,15 @@ namespace Tests
                 new BelrovelTaskBase { UniqueID = "2", ConstraintType = ConstraintType.StartNoEarlierThan },
                 new BelrovelTaskBase { UniqueID = "3", ConstraintType = ConstraintType.ASAP },
                 new BelrovelTaskBase { UniqueID = "4", ConstraintType = ConstraintType.FNLT },
+                // An inactive critical task and a blank row are neither matched nor counted.
+                new BelrovelTaskBase { UniqueID = "5", Critical = true, ConstraintType = ConstraintType.FinishNoEarlierThan, Active = false },
+                null,
             };
 
             AssertRun(new HardConstraints(), tasks, 2, 4, "1", "4");
+            AssertRun(new CriticalTasksWithConstraints(), tasks, 0, 4);
+            AssertRun(new RemainingFNET(), tasks, 0, 4);
+            AssertRun(new RemainingSNET(), tasks, 1, 4, "2");
             tasks[3].Active = false;
             AssertRun(new ConstrainedTasks(), tasks, 2, 3, "1", "2");
         }
@@ -221,14 +229,16 @@ namespace Tests
                 new BelrovelTaskBase { UniqueID = "104", ID = "4", Project = "P", Critical = true, PercentComplete = 100 },
             };
 
+            // A blank row and an inactive task are left out of every check.
+            tasks.Add(null);
+            tasks.Add(new BelrovelTaskBase { UniqueID = "105", Critical = true, Active = false, Summary = true, Successors = "3+1d,2-1d" });
             AssertRun(new TasksWithStartToFinish(), tasks, 1, 4, "101");
             AssertRun(new TasksWithSSorFFLinks(), tasks, 2, 4, "101", "103");
             AssertRun(new CriticalWithPredsContainingLags(), tasks, 1, 4, "103");
             AssertRun(new CriticalMissingPreds(), tasks, 1, 4, "101");
-
-            // A blank row and an inactive task are left out of the lead and lag checks.
-            tasks.Add(null);
-            tasks.Add(new BelrovelTaskBase { UniqueID = "105", Critical = true, Active = false, Successors = "3+1d,2-1d" });
+            AssertRun(new CriticalMissingSuccessors(), tasks, 1, 4, "103");
+            AssertRun(new InProgressTasks(), tasks, 0, 4);
+            AssertRun(new SummaryTasksWithDependencies(), tasks, 0, 4);
             AssertRun(new CriticalWithSuccContainingLags(), tasks, 1, 4, "101");
             AssertRun(new CriticalWithSuccContainingLeads(), tasks, 0, 4);
         }

@@ -49,8 +49,8 @@ namespace SPACriteria
         }
 
         /// <summary>
-        /// Called once per task. Every active task adds to the total, and only milestone tasks add to the
-        /// matched count and the marked list. Always returns true.
+        /// Called once per task. Every active task adds to the total, and only tasks missing a predecessor
+        /// or a successor add to the matched count and the marked list. Always returns true.
         /// </summary>
         public bool PerformCalculation(IBelrovelTask task)
         {
@@ -61,7 +61,7 @@ namespace SPACriteria
             {
                 return calcSuccessful;
             }
-            if (utils.IsMilestoneTask(task))
+            if (utils.IsMissingPredecessors(task) || utils.IsMissingSuccessors(task))
             {
                 matchCount++;
                 // A task passed in twice is counted twice and appears twice in the marked list.

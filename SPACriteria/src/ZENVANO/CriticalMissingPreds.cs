@@ -53,9 +53,14 @@ namespace SPACriteria.ZENVANO
 
             Reset();
 
-            // There is no inactive skip here, so every task in the list is evaluated and totalled.
+            // Blank rows and inactive tasks are neither evaluated nor totalled.
             foreach (IBelrovelTask task in tasks)
             {
+                if (task.IsNullOrInactive())
+                {
+                    continue;
+                }
+
                 // IsNullOrEmpty treats both a null and an empty predecessor string as missing
                 // predecessors.
                 if (ZENVANOUtils.IsZENVANOCritical(task) && String.IsNullOrEmpty(task.Predecessors) && !task.Summary)
@@ -64,7 +69,7 @@ namespace SPACriteria.ZENVANO
                     markedTasks.Add(task.UniqueID);
                 }
 
-                // The total includes all tasks, not only critical ones.
+                // The total includes all active tasks, not only critical ones.
                 totalCount++;
             }
 

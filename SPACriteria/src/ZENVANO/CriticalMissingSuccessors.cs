@@ -53,15 +53,20 @@ namespace SPACriteria.ZENVANO
 
             foreach (IBelrovelTask task in tasks)
             {
+                if (task.IsNullOrInactive())
+                {
+                    continue;
+                }
+
                 // Only incomplete, critical, non-summary tasks with empty or null successor text
-                // count. Null tasks are not filtered out.
+                // count. Blank rows and inactive tasks are left out above.
                 if (task.IsZENVANOCritical() && string.IsNullOrEmpty(task.Successors) && !task.Summary)
                 {
                     this.matchCount++;
                     this.markedTasks.Add(task.UniqueID);
                 }
 
-                // The total includes every entry, summary and complete tasks among them.
+                // The total includes every active task, summary and complete tasks among them.
                 this.totalCount++;
             }
 

@@ -65,6 +65,11 @@ namespace SPACriteria.ZENVANO
             // Get all critical tasks which exhibit constraints.
             foreach (IBelrovelTask t in tasks)
             {
+                if (t.IsNullOrInactive())
+                {
+                    continue;
+                }
+
                 // Any constraint other than As Soon As Possible counts. Criticality is decided by
                 // ZENVANOUtils.IsZENVANOCritical.
                 if (ZENVANOUtils.IsZENVANOCritical(t) && t.ConstraintType != ConstraintType.AsSoonAsPossible)
@@ -73,8 +78,7 @@ namespace SPACriteria.ZENVANO
                     markedTasks.Add(t.UniqueID);
                 }
 
-                // The total counts every entry in the list, with no filter for inactive tasks. The
-                // score is the raw match count.
+                // The total counts every active task in the list. The score is the raw match count.
                 totalCount++;
             }
 

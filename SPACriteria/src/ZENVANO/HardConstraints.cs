@@ -59,6 +59,11 @@ namespace SPACriteria.ZENVANO
             // Get all tasks which exhibit hard constraints.
             foreach (IBelrovelTask t in tasks)
             {
+                // Blank rows and inactive tasks are neither flagged nor counted.
+                if (t.IsNullOrInactive())
+                {
+                    continue;
+                }
                 // Only these four constraint types count as hard. Other constraints, such as Start
                 // No Earlier Than, are not flagged.
                 if (t.ConstraintType == ConstraintType.FinishNoLaterThan
@@ -69,8 +74,7 @@ namespace SPACriteria.ZENVANO
                     matchCount++;
                     markedTasks.Add(t.UniqueID);
                 }
-                // Every entry in the list is counted in the total, with no filter for inactive or
-                // summary tasks.
+                // Every active task is counted in the total, with no filter for summary tasks.
                 totalCount++;
             }
 

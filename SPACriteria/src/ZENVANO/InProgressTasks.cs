@@ -57,6 +57,11 @@ namespace SPACriteria.ZENVANO
 
             foreach (IBelrovelTask task in tasks)
             {
+                if (task.IsNullOrInactive())
+                {
+                    continue;
+                }
+
                 // A task counts as in progress only when ActualStart is set and ActualFinish is
                 // still MinValue. A finish with no start never matches.
                 if (!task.Summary && task.ActualStart != DateTime.MinValue && task.ActualFinish == DateTime.MinValue)
@@ -66,7 +71,7 @@ namespace SPACriteria.ZENVANO
                 }
 
                 // The total includes summaries and tasks that were never started, so it is the
-                // whole list length.
+                // number of active tasks.
                 totalCount++;
             }
 

@@ -57,6 +57,11 @@ namespace SPACriteria.ZENVANO
             
             foreach (IBelrovelTask task in tasks)
             {
+                if (task.IsNullOrInactive())
+                {
+                    continue;
+                }
+
                 // A task counts as remaining when PercentComplete is below 100. Tasks at 100 and
                 // summary tasks never match.
                 if (task.ConstraintType == ConstraintType.FinishNoEarlierThan && !task.Summary && task.PercentComplete < 100)
@@ -64,8 +69,8 @@ namespace SPACriteria.ZENVANO
                     matchCount++;
                     markedTasks.Add(task.UniqueID);
                 }
-                // No filter is applied to the total, so inactive and summary tasks are included as
-                // well.
+                // Only blank rows and inactive tasks are left out of the total, so summary tasks are
+                // included as well.
                 totalCount++;
             }
             return success;

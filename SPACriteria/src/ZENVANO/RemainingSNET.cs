@@ -53,9 +53,14 @@ namespace SPACriteria.ZENVANO
 
             Reset();
 
-            // This loop has no IsNullOrInactive check, so inactive tasks are counted too.
+            // Blank rows and inactive tasks are neither matched nor counted.
             foreach (IBelrovelTask task in tasks)
             {
+                if (task.IsNullOrInactive())
+                {
+                    continue;
+                }
+
                 // Remaining means percent complete below 100; summary rows never match.
                 if ((task.ConstraintType == ConstraintType.StartNoEarlierThan) &&
                     !task.Summary && task.PercentComplete < 100)
@@ -64,7 +69,7 @@ namespace SPACriteria.ZENVANO
                     markedTasks.Add(task.UniqueID);
                 }
 
-                // Every task in the list adds to the total, whether it matches or not.
+                // Every active task adds to the total, whether it matches or not.
                 totalCount++;
             }
 

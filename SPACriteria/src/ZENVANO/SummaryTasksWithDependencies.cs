@@ -50,6 +50,10 @@ namespace SPACriteria.ZENVANO
             Reset();
 
             foreach (IBelrovelTask task in tasks) {
+                if (task.IsNullOrInactive()) {
+                    continue;
+                }
+
                 if (task.Summary) {
                     if (task.PercentComplete < 100 && !task.Recurring) {
                         // A null or empty string means no links. Any other text counts, including
@@ -61,7 +65,7 @@ namespace SPACriteria.ZENVANO
                     }
                 }
 
-                // The total counts every list entry, including non-summary tasks.
+                // The total counts every active task, including non-summary tasks.
                 ++totalCount;
             }
 

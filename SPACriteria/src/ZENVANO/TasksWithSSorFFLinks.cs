@@ -56,6 +56,10 @@ namespace SPACriteria.ZENVANO
             TaskDependencyHelper dependencyHelper = new TaskDependencyHelper(tasks, projectInformation.DayDuration);
             foreach (IBelrovelTask task in tasks)
             {
+                if (task.IsNullOrInactive()) {
+                    continue;
+                }
+
                 if (task.PercentComplete < 100) {
                     if (dependencyHelper.Predecessors.ContainsKey(task.UniqueID)) {
                         List<string> predList = dependencyHelper.Predecessors[task.UniqueID];
@@ -90,8 +94,8 @@ namespace SPACriteria.ZENVANO
                 }
 
 
-                // The total counts every task, finished or not, so matches can be higher than the
-                // total.
+                // The total counts every active task, finished or not, so matches can be higher
+                // than the total.
                 ++totalCount;
             }
 

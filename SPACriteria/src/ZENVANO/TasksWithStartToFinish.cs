@@ -58,8 +58,12 @@ namespace SPACriteria.ZENVANO
 
             foreach (IBelrovelTask task in tasks)
             {
-                // There is no null or inactive check here. A null entry throws when
-                // PercentComplete is read.
+                // Blank rows and inactive tasks are neither matched nor counted.
+                if (task.IsNullOrInactive())
+                {
+                    continue;
+                }
+
                 if (task.PercentComplete < 100)
                 {
                     // Tasks with no entry in the successor map are skipped. They still count in
@@ -82,7 +86,7 @@ namespace SPACriteria.ZENVANO
                         }
                     }
                 }
-                // The total is incremented for every list entry, complete tasks included.
+                // The total is incremented for every active task, complete tasks included.
                 this.totalCount++;
             }
 
