@@ -178,13 +178,14 @@ namespace Tests
         [Fact]
         public void ZenvanoBestPracticeSheetsCountTheTasks()
         {
-            // A summary, an open milestone, a finished detail task and an open one.
+            // A summary, an open milestone, a finished detail task and an open one, whose start
+            // is tied only by a finish-to-finish link and whose finish drives the milestone.
             var tasks = new List<IBelrovelTask>()
             {
                 new BelrovelTaskBase() { UniqueID = "1", ID = "1", Name = "Summary", Summary = true, Active = true },
-                new BelrovelTaskBase() { UniqueID = "2", ID = "2", Name = "Milestone", Milestone = true, Active = true },
-                new BelrovelTaskBase() { UniqueID = "3", ID = "3", Name = "Done", PercentComplete = 100, Duration = 4800, Active = true },
-                new BelrovelTaskBase() { UniqueID = "4", ID = "4", Name = "Open", Duration = 2400, Active = true }
+                new BelrovelTaskBase() { UniqueID = "2", ID = "2", Name = "Milestone", Milestone = true, Active = true, Predecessors = "4" },
+                new BelrovelTaskBase() { UniqueID = "3", ID = "3", Name = "Done", PercentComplete = 100, Duration = 4800, Active = true, Successors = "4FF" },
+                new BelrovelTaskBase() { UniqueID = "4", ID = "4", Name = "Open", Duration = 2400, Active = true, Predecessors = "3FF", Successors = "2" }
             };
             ReportOutput output = MakeReportOutput(ReportTypeIds.SimpleListId, false);
             output.ExtractedTasksByProject[output.ProjectKeys[0]] = tasks;
@@ -198,6 +199,12 @@ namespace Tests
             // Row 7 holds the headers; Detail, Milestone, Summary, Summary & Milestone, All.
             Assert.Equal(new[] { "Total Count", "2", "1", "1", "0", "4" }, Enumerable.Range(2, 6).Select(c => cell(8, c)));
             Assert.Equal(new[] { "Remaining", "1", "1", "1", "0", "3" }, Enumerable.Range(2, 6).Select(c => cell(9, c)));
+            Assert.Equal(0.75.ToString("p2"), cell(10, 7));
+
+            // Of the three dangling open tasks, the open detail task has no start link and the
+            // milestone no finish link; the summary has neither.
+            sheet = OpenSheet(renderer, "Dangling Activities");
+            Assert.Equal(new[] { "2", "2" }, new[] { cell(11, 3), cell(12, 3) });
 
             // Remaining detail durations are split at 44 and 66 days: the open task lasts 5.
             sheet = OpenSheet(renderer, "Durations");

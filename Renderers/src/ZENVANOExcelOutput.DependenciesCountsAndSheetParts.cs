@@ -254,8 +254,7 @@ namespace Renderers
             excelRow["Milestone"].CellText = ((double)incompleteMilestones.Count() / (double)reportOutput.ExtractedTasksByProject[key].Count()).ToString("p2");
             excelRow["Summary"].CellText = ((double)incompleteSummaries.Count() / (double)reportOutput.ExtractedTasksByProject[key].Count()).ToString("p2");
             excelRow["Summary & Milestone"].CellText = ((double)incompleteSummaryMilestones.Count() / (double)reportOutput.ExtractedTasksByProject[key].Count()).ToString("p2");
-            // This cell is fixed text rather than a computed ratio.
-            excelRow["All"].CellText = "100%"; 
+            excelRow["All"].CellText = ((double)(from p in reportOutput.ExtractedTasksByProject[key] where p.PercentComplete < 100 select p).Count() / (double)reportOutput.ExtractedTasksByProject[key].Count()).ToString("p2");
 
             // Starts at row 7 because this sheet's header box is only 60 points tall.
             ExcelHelpers.MakeTable(worksheet, 7, 2, table);

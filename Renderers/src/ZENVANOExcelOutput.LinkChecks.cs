@@ -311,9 +311,10 @@ namespace Renderers
             ExcelRowData summary_summary_table_row = summary_table.AddRow();
             summary_summary_table_row[" "].CellText = "Start has no predecessor";
             summary_summary_table_row[" "].AutoFit = true;
-            // Only marked tasks whose predecessor string is empty fall in this row. A marked task
-            // that has only FF predecessors is not counted here even though it was marked.
-            List<IBelrovelTask> incompleteStartNoPred = incompleteTasks.Where(p => string.IsNullOrEmpty(p.Predecessors)).ToList();
+            // A marked task falls in this row when no active predecessor drives its start by a
+            // finish-to-start or start-to-start link, so one with only FF predecessors counts too.
+            TaskDependencyHelper links = new TaskDependencyHelper(reportOutput.ExtractedTasksByProject[key].Where(t => !t.IsNullOrInactive()).ToList(), key.ProjectInformation.DayDuration);
+            List<IBelrovelTask> incompleteStartNoPred = incompleteTasks.Where(p => !links.Predecessors.ContainsKey(p.UniqueID) || !links.Predecessors[p.UniqueID].Any(id => links.getTaskRelationship(id, p.UniqueID) == TaskRelationship.FS || links.getTaskRelationship(id, p.UniqueID) == TaskRelationship.SS)).ToList();
             summary_summary_table_row["Count"].CellText = incompleteStartNoPred.Count().ToString();
             // The denominator is the number of marked tasks, not all unfinished tasks. With 8
             // marked tasks, 2 of them lacking predecessors, the cell shows 25.00 %.
@@ -324,9 +325,9 @@ namespace Renderers
             summary_summary_table_row = summary_table.AddRow();
             summary_summary_table_row[" "].CellText = "Finish has no successor";
 
-            // The same applies to successors. A marked task that has only SS successors but a
-            // non-empty successor string is not counted in this row.
-            List<IBelrovelTask> incompleteFinishNoSuccesor = incompleteTasks.Where(p => string.IsNullOrEmpty(p.Successors)).ToList();
+            // The same applies to successors: only a finish-to-finish or finish-to-start link
+            // drives another task from this one's finish, so one with only SS successors counts.
+            List<IBelrovelTask> incompleteFinishNoSuccesor = incompleteTasks.Where(p => !links.Successors.ContainsKey(p.UniqueID) || !links.Successors[p.UniqueID].Any(id => links.getTaskRelationship(p.UniqueID, id) == TaskRelationship.FF || links.getTaskRelationship(p.UniqueID, id) == TaskRelationship.FS)).ToList();
             summary_summary_table_row["Count"].CellText = incompleteFinishNoSuccesor.Count().ToString();
             // The rows are independent, and a task with neither predecessors nor successors counts
             // in both. The two percentages can therefore add up to more than 100 %.
