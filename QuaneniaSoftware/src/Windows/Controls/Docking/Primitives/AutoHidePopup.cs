@@ -492,6 +492,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Primitives
 		/// </summary>
 		public void CloseImmediately() {
 			this.StopStoryboard();
+			if (this.popup != null)
+				this.popup.IsOpen = false;
 			this.ClearPopupProperties();
 			this.RestoreFocus();
 		}

@@ -75,8 +75,8 @@ namespace QuaneniaSoftware.Windows.Controls.Docking.Switching
 					int arrangeIndex = i - visibilityIndex;
 					if (listBox.CanScrollUp)
 						arrangeIndex += 1;
-					left = (arrangeIndex / listBox.MaxRows) * itemSize.Width;
-					top = (arrangeIndex % listBox.MaxRows) * itemSize.Height;
+					left = (arrangeIndex / rows) * itemSize.Width;
+					top = (arrangeIndex % rows) * itemSize.Height;
 					child.Arrange(new Rect(left, top, itemSize.Width, itemSize.Height));
 				}
 			}
