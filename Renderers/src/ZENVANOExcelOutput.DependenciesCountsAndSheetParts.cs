@@ -193,6 +193,7 @@ namespace Renderers
             List<IBelrovelTask> incompleteMilestones = (from p in milestones where p.PercentComplete < 100 select p).ToList();
             List<IBelrovelTask> incompleteSummaries = (from p in summaries where p.PercentComplete < 100 select p).ToList();
             List<IBelrovelTask> incompleteSummaryMilestones = (from p in summaryMilestones where p.PercentComplete < 100 select p).ToList();
+            List<IBelrovelTask> incompleteAll = (from p in reportOutput.ExtractedTasksByProject[key] where p.PercentComplete < 100 select p).ToList();
 
             DrawBestPracticesHeader("Best Practice 1 - Activity Counts", "The schedule should reflect all activities as defined in the project's work breakdown structure (WBS), which defines in detail the work necessary to accomplish a project's objectives, including activities to be performed by both the owner and contractors.", worksheet, 500, 60);
 
@@ -244,7 +245,7 @@ namespace Renderers
             excelRow["Summary & Milestone"].CellText = (incompleteSummaryMilestones.Count()).ToString();
             // Remaining for All uses every task under 100 percent, including summary tasks, unlike
             // the remaining list on the Dependencies sheet.
-            excelRow["All"].CellText = (from p in reportOutput.ExtractedTasksByProject[key] where p.PercentComplete < 100 select p).Count().ToString();
+            excelRow["All"].CellText = (incompleteAll.Count()).ToString();
 
             excelRow = table.AddRow();
             excelRow["Activity Type"].CellText = "Pct Remaining";
@@ -254,7 +255,7 @@ namespace Renderers
             excelRow["Milestone"].CellText = ((double)incompleteMilestones.Count() / (double)reportOutput.ExtractedTasksByProject[key].Count()).ToString("p2");
             excelRow["Summary"].CellText = ((double)incompleteSummaries.Count() / (double)reportOutput.ExtractedTasksByProject[key].Count()).ToString("p2");
             excelRow["Summary & Milestone"].CellText = ((double)incompleteSummaryMilestones.Count() / (double)reportOutput.ExtractedTasksByProject[key].Count()).ToString("p2");
-            excelRow["All"].CellText = ((double)(from p in reportOutput.ExtractedTasksByProject[key] where p.PercentComplete < 100 select p).Count() / (double)reportOutput.ExtractedTasksByProject[key].Count()).ToString("p2");
+            excelRow["All"].CellText = ((double)incompleteAll.Count() / (double)reportOutput.ExtractedTasksByProject[key].Count()).ToString("p2");
 
             // Starts at row 7 because this sheet's header box is only 60 points tall.
             ExcelHelpers.MakeTable(worksheet, 7, 2, table);
